@@ -1,0 +1,55 @@
+using System.Collections;
+
+[System.Serializable]
+public class JogarShurikensasuke : UnityEngine.MonoBehaviour
+{
+  public UnityEngine.GUITexture BotaoEspecial2;
+  public UnityEngine.GameObject BotaoEspecial2gb;
+  public UnityEngine.GameObject shuriken;
+  public UnityEngine.GameObject target;
+  public bool tGUI;
+  /// <summary>
+  /// Relies on the spawned button being found by its "(Clone)" name.
+  /// </summary>
+  public virtual void Start()
+  {
+    this.animation["KunayJogar"].layer = 1;
+    UnityEngine.Object.Instantiate(BotaoEspecial2gb, new UnityEngine.Vector3(0.05112386f, 0.5270461f, 0f), this.transform.rotation);
+    this.BotaoEspecial2 = UnityEngine.GameObject.Find("ShurikenBotao(Clone)").guiTexture;
+    this.target = UnityEngine.GameObject.FindGameObjectWithTag("Player");
+  }
+  public virtual void Update()
+  {
+    var v = true;
+    var obj = ((sasukemovement)this.GetComponent(typeof(sasukemovement)));
+    UnityEngine.Physics.IgnoreLayerCollision(19, 0, true);
+    UnityEngine.Physics.IgnoreLayerCollision(19, 14, true);
+    UnityEngine.Physics.IgnoreLayerCollision(19, 20, true);
+    UnityEngine.Physics.IgnoreLayerCollision(19, 21, true);
+    if (tGUI == v)
+    {
+      this.animation.CrossFade("KunayJogar");
+      this.animation["KunayJogar"].speed = 1.5f;
+    };
+    if (UnityEngine.Input.GetMouseButtonDown(0) && this.BotaoEspecial2.HitTest(UnityEngine.Input.mousePosition))
+    {
+      obj.TocandoGUIs();
+      this.StartCoroutine(this.Shurikenn());
+    }
+  }
+  /// <summary>
+  /// Sets tGUI for the one-second windup, then launches the projectile forward from the player's x
+  /// and z at height 5.
+  /// </summary>
+  public virtual IEnumerator Shurikenn()
+  {
+    this.tGUI = true;
+    yield return new UnityEngine.WaitForSeconds(1);
+    UnityEngine.GameObject clone1 = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(this.shuriken, new UnityEngine.Vector3((float)this.target.transform.position.x, (float)5, (float)this.target.transform.position.z), this.target.transform.rotation);
+    clone1.rigidbody.AddForce((clone1.transform.forward * 10000));
+    this.tGUI = false;
+  }
+  public virtual void Main()
+  {
+  }
+}

@@ -1,0 +1,37 @@
+using UnityEngine;
+
+[System.Serializable]
+public class MainMenu : MonoBehaviour {
+	public bool paused;
+	public GUIText Touchinhere;
+	
+	public virtual void Awake () {
+		// -1 is Unity's never-sleep value, so the screen stays on on this menu.
+		Screen.sleepTimeout = (-1);
+	}
+	public virtual void Update () {
+		if (Input.GetKeyDown (KeyCode.Escape)) 
+		{
+			Application.Quit();
+		}
+
+		for (int i = 0, aa = (int)Input.touches.Length; i < aa; i++) {
+			var touch = Input.touches[i];
+				if(touch.phase == TouchPhase.Began && Touchinhere.HitTest(touch.position))
+				{
+				Application.LoadLevel("LoadingMenuDeEscolha");
+				}
+		}
+}
+
+    /// <summary>
+    /// Time stops while the app is in the background and returns to normal speed on resume.
+    /// </summary>
+    public virtual void OnApplicationPause(bool pauseStatus) {
+				this.paused = pauseStatus;
+				if(paused)
+					Time.timeScale = 0;
+				else
+					Time.timeScale = 1;
+		}
+}

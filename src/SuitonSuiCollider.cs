@@ -1,0 +1,49 @@
+using System;
+using System.Collections;
+using Boo.Lang;
+using UnityScript.Lang;
+using UnityEngine;
+
+/// <summary>
+/// Moves forward for one second and destroys any Enemy it collides with.
+/// </summary>
+[System.Serializable]
+public class SuitonSuiCollider : MonoBehaviour
+{
+    [SerializeField] public bool movendo;
+
+    public virtual void Start()
+    {
+        this.StartCoroutine(mover());
+    }
+
+    public virtual void Update()
+    {
+        if (movendo)
+            transform.Translate(UnityEngine.Vector3.forward * UnityEngine.Time.deltaTime * (float)(70));
+
+        // Layer 19 ignores collisions with layers 0, 14, 20, 21 and itself. This is a global
+        // physics setting, re-applied every frame.
+        UnityEngine.Physics.IgnoreLayerCollision((int)(19), (int)(0), true);
+        UnityEngine.Physics.IgnoreLayerCollision((int)(19), (int)(14), true);
+        UnityEngine.Physics.IgnoreLayerCollision((int)(19), (int)(20), true);
+        UnityEngine.Physics.IgnoreLayerCollision((int)(19), (int)(21), true);
+        UnityEngine.Physics.IgnoreLayerCollision((int)(19), (int)(19), true);
+    }
+
+    public virtual void OnCollisionEnter(UnityEngine.Collision collision)
+    {
+        if (collision.gameObject.tag == "Enemy")
+        {
+            UnityEngine.Object.Destroy(collision.gameObject);
+            rigidbody.AddForce(transform.forward * (float)(10));
+        }
+    }
+
+    public virtual IEnumerator mover()
+    {
+        this.movendo = true;
+        yield return new UnityEngine.WaitForSeconds((float)(1));
+        this.movendo = false;
+    }
+}

@@ -1,0 +1,47 @@
+using UnityEngine;
+[System.Serializable]
+public class changeskilita : MonoBehaviour {
+	public bool t;
+	public GUITexture BotaoEspecial2;
+	public GameObject BotaoEspecial2gb;
+	public GUIText timermagiaMadara;
+	public GameObject timermagiaMadaragb;
+
+
+/// <summary>
+/// The clone names must exist when this starts, or guiText and guiTexture are read on null.
+/// </summary>
+public virtual void Start () {
+	
+	timermagiaMadara = GameObject.Find("TimermagiaMadara(Clone)").guiText;
+	BotaoEspecial2  = GameObject.Find("SegundoBotaoEspecial(Clone)").guiTexture;
+}
+/// <summary>
+/// Each frame chooses one fire skill from corvoawakening: awakened enables BlackFlames and disables
+/// katonIta, otherwise the reverse. Exactly one is active at a time.
+/// </summary>
+public virtual void Update () {
+	bool T = true;
+	itachiMovement corvo = null;
+	BlackFlames fogoPreto = null;
+	katonIta fogo = null;
+	// The itachiMovement, BlackFlames and katonIta components must all be on this object; a
+	// missing one throws below.
+	corvo = this.gameObject.GetComponent<itachiMovement>();
+	fogoPreto = this.gameObject.GetComponent<BlackFlames>();
+	fogo = this.gameObject.GetComponent<katonIta>();
+	t = corvo.corvoawakening;
+	if(t == T){
+		fogoPreto.GetComponent<BlackFlames>().enabled = true;
+		Debug.Log("BUUUUUUU");
+		fogo.GetComponent<katonIta>().enabled = false;
+		
+	}
+	if(!t){
+		Debug.Log("Boooooooooooooooo");
+		fogoPreto.GetComponent<BlackFlames>().enabled = false;
+		fogo.GetComponent<katonIta>().enabled = true;
+	}
+}
+public virtual void Main () {}
+}

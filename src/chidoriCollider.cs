@@ -1,0 +1,44 @@
+using UnityEngine;
+
+[System.Serializable]
+public class chidoriCollider : MonoBehaviour {
+
+public GameObject bone;
+
+public void Start()
+{
+	bone = GameObject.Find("ORG-hand_R");
+}
+
+/// <summary>
+/// Follows ORG-hand_R in x and z and copies its rotation while keeping its own height; the bone is
+/// found once by name.
+/// </summary>
+public void Update()
+{
+
+float xx = bone.transform.position.x;
+Vector3 newX = gameObject.transform.position;
+newX.x = xx;
+gameObject.transform.position = newX;
+
+float zz = bone.transform.position.z;
+Vector3 newZ = gameObject.transform.position;
+newZ.z = zz;
+gameObject.transform.position = newZ;
+
+this.gameObject.transform.rotation = bone.transform.rotation;
+
+Physics.IgnoreLayerCollision( 19, 0 , true);
+Physics.IgnoreLayerCollision( 19, 14 , true);
+Physics.IgnoreLayerCollision( 19, 20 , true);
+Physics.IgnoreLayerCollision( 19, 21 , true);
+Physics.IgnoreLayerCollision( 19, 19 , true);
+}
+
+public void OnCollisionEnter ( Collision collision )
+{
+	if(collision.gameObject.tag == "Enemy")
+		Destroy ( collision.gameObject );
+}
+}

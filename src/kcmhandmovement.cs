@@ -1,0 +1,19 @@
+using UnityEngine;
+
+/// <summary>
+/// Start and Update are empty, so this component does nothing.
+/// </summary>
+public class kcmhandmovement : MonoBehaviour
+{
+	
+	void Start () 
+	{
+		
+	}
+	
+	
+	void Update () 
+	{
+	
+	}
+}

@@ -1,0 +1,313 @@
+using System;
+
+/// <summary>
+/// Enemy that steers at the player through Rigidbody velocity, rebounds off walls and throws a
+/// fuuton when in the jutsu area. Needs Animation, Rigidbody and Collider on the same object.
+/// </summary>
+[Serializable]
+public class movementninjaAreia : UnityEngine.MonoBehaviour
+{
+    public bool podeatacar = false;
+
+    public int enemiesmortos = 0;
+
+    public UnityEngine.GameObject explosaoninja = null;
+
+    public UnityEngine.GameObject kunai = null;
+
+    public UnityEngine.GameObject fuuton = null;
+
+    public bool kunfuma = false;
+
+    public UnityEngine.GameObject AttackZetsu = null;
+
+    public UnityEngine.GameObject target = null;
+
+    public bool atacando = false;
+
+    public bool leghtchangeposition = false;
+
+    public UnityEngine.Vector3 ab = new UnityEngine.Vector3();
+
+    /// <summary>
+    /// Zero means dead: Update drops a pickup and destroys the object whenever this is 0, so set it
+    /// nonzero in the inspector.
+    /// </summary>
+    public int inimigovida = 0;
+
+    public UnityEngine.Transform Player = null;
+
+    public UnityEngine.GameObject Playerr = null;
+
+    public UnityEngine.Transform myTransform = null;
+
+    public float destinationDistance = 0F;
+
+    public UnityEngine.Vector3 destinationPosition = new UnityEngine.Vector3();
+
+    public float moveSpeed = 0F;
+
+    public float x = 0F;
+
+    public float xx = 0F;
+
+    public float z = 0F;
+
+    public UnityEngine.Vector3 loc = new UnityEngine.Vector3();
+
+    public bool ataque = false;
+
+    public bool ball = false;
+
+    public bool andardirAtena = false;
+
+    public UnityEngine.GameObject[] EspCoinPrefabs = null;
+
+    public movementninjaAreia()
+    {
+    }
+
+    public virtual void Awake()
+    {
+        base.animation["KunayJogar"].speed = 1.5F;
+        this.kunai.active = false;
+        this.Playerr = UnityEngine.GameObject.FindGameObjectWithTag("Player");
+        this.Player = UnityEngine.GameObject.FindGameObjectWithTag("Player").transform;
+        // This is a global physics setting. Layers 0 and 8 stay apart for every object until any
+        // ninja enters a trigger and calls Ignore.
+        UnityEngine.Physics.IgnoreLayerCollision(0, 8, true);
+        this.collider.enabled = false;
+        this.StartCoroutine(this.active());
+    }
+
+    public virtual void Start()
+    {
+        this.rigidbody.velocity = (this.destinationPosition - this.transform.position).normalized * this.moveSpeed;
+    }
+
+    public virtual void Update()
+    {
+        bool trueValue;
+        this.enemiesmortos = UnityEngine.PlayerPrefs.GetInt("inimigosmortos");
+        // While throwing, speed is pinned at 0.1 each frame. That is neither below 0.1 nor above
+        // 1, so neither rigAction nor Andar replaces KunayJogar.
+        if ((this.kunfuma == (trueValue = true)))
+        {
+            this.animation.Play("KunayJogar");
+            this.moveSpeed = 0.1F;
+        }
+
+        this.transform.rotation = UnityEngine.Quaternion.LookRotation(this.rigidbody.velocity.normalized);
+        // Steers at three times moveSpeed, e.g. 0.3 while winding up. Clearing ball skips the
+        // rebound rescale below.
+        if ((this.leghtchangeposition == trueValue))
+        {
+            this.rigidbody.velocity = (this.destinationPosition - this.transform.position).normalized * this.moveSpeed * 3;
+            this.ball = false;
+        }
+
+        if ((this.inimigovida == 0))
+        {
+            // EspCoinPrefabs needs at least one entry. Random.Range(0, 0) returns 0 and indexing
+            // an empty array throws.
+            UnityEngine.GameObject enemy2 = this.EspCoinPrefabs[UnityEngine.Random.Range(0, this.EspCoinPrefabs.Length)];
+            UnityEngine.Object.Instantiate(enemy2, new UnityEngine.Vector3(this.transform.position.x, 7, this.transform.position.z), UnityEngine.Quaternion.Euler(0, 0, 0));
+            UnityEngine.Object.Destroy(this.gameObject);
+        }
+
+        if ((this.moveSpeed < 0.1F))
+        {
+            this.animation.Play("rigAction");
+        }
+
+        UnityEngine.Physics.IgnoreLayerCollision(10, 10, true);
+        this.z = this.rigidbody.velocity.z;
+        // Keeps the direction but sets the speed to moveSpeed * 3, e.g. 20 gives 60 and the cap of
+        // 75 gives 225.
+        if (this.ball)
+        {
+            UnityEngine.Vector3 a = this.rigidbody.velocity.normalized * this.moveSpeed * 3;
+            this.rigidbody.velocity = a;
+        }
+
+        if ((this.moveSpeed > 75))
+        {
+            this.moveSpeed = 75;
+        }
+
+        if ((this.moveSpeed > 1))
+        {
+            this.animation.Play("Andar");
+            this.animation["Andar"].speed = 3;
+        }
+
+        if (this.Player)
+        {
+            this.loc = this.Player.transform.position;
+        }
+
+        this.destinationDistance = UnityEngine.Vector3.Distance(this.destinationPosition, this.myTransform.position);
+        // Each frame within 20 units starts another atacar, so several overlap. Each one clears
+        // ataque one second after it began.
+        if ((this.destinationDistance < 20F))
+        {
+            this.StartCoroutine(this.atacar());
+        }
+
+        // Set after the distance check, so that check uses last frame's player position.
+        this.destinationPosition = this.loc;
+    }
+
+    public virtual System.Collections.IEnumerator atacar()
+    {
+        this.ataque = true;
+        yield return new UnityEngine.WaitForSeconds(1);
+        this.ataque = false;
+    }
+
+    public virtual void OnTriggerEnter(UnityEngine.Collider hit)
+    {
+        this.StartCoroutine(this.andardirecaoatena());
+        this.Ignore();
+        UnityEngine.Debug.Log("PaSoU");
+        if ((((UnityEngine.Object)hit).name == "AreaNinjasMoverProPlayer"))
+        {
+            UnityEngine.Debug.Log("Eu To na Area");
+            this.StartCoroutine(this.LGpos());
+        }
+
+        // podeatacar is true only during LGpos, so a throw cannot start in that window.
+        if ((((UnityEngine.Object)hit).name == "AreaNinjasJutsus" && !this.podeatacar))
+        {
+            UnityEngine.Debug.Log("Eu To na Area Menor");
+            this.StartCoroutine(this.kunay());
+        }
+    }
+
+    public virtual void OnCollisionEnter(UnityEngine.Collision collision)
+    {
+        if ((collision.gameObject.tag == "PlayersAtaqueColisor"))
+        {
+            this.inimigovida = 0;
+            this.MenosVida();
+        }
+
+        UnityEngine.Debug.Log("HITHIT");
+        this.ball = true;
+        this.moveSpeed += 1;
+        if ((collision.gameObject.tag == "Atena"))
+        {
+            UnityEngine.Debug.Log("MMMMMMMMMMMMMMMMMMMMMMMMMMAAAAAAAAAAAAAAAAAAAAAAAAAAAAAAATTTTTTTTTTTTTTTTTTTTTTTTOOOOOOOOOOOOOOOOOOUuuuuuuuuuuuuuuu");
+        }
+
+        if ((collision.gameObject.tag == "Player"))
+        {
+            UnityEngine.Debug.Log("HiTou");
+            this.ball = true;
+            this.StartCoroutine(this.Hit());
+        }
+
+        // Walls only set the direction and zero the vertical speed. ball was set above, so the
+        // next Update rescales to moveSpeed * 3.
+        if ((collision.gameObject.tag == "GroundedUp"))
+        {
+            this.rigidbody.velocity = new UnityEngine.Vector3(this.rigidbody.velocity.x, 0, -30);
+            UnityEngine.Debug.Log("U");
+        }
+
+        if ((collision.gameObject.tag == "GroundedRight"))
+        {
+            this.rigidbody.velocity = new UnityEngine.Vector3(this.x, 0, this.rigidbody.velocity.z + 10);
+            UnityEngine.Debug.Log("R");
+        }
+
+        if ((collision.gameObject.tag == "GroundedLeft"))
+        {
+            this.rigidbody.velocity = new UnityEngine.Vector3(this.xx, 0, this.rigidbody.velocity.z + 10);
+            UnityEngine.Debug.Log("L");
+        }
+
+        if ((collision.gameObject.tag == "GroundedDown"))
+        {
+            this.rigidbody.velocity = new UnityEngine.Vector3(this.rigidbody.velocity.x, 0, 30);
+            UnityEngine.Debug.Log("D");
+        }
+    }
+
+    public virtual void Ignore()
+    {
+        UnityEngine.Physics.IgnoreLayerCollision(0, 8, false);
+    }
+
+    public virtual System.Collections.IEnumerator active()
+    {
+        yield return new UnityEngine.WaitForSeconds(1);
+        this.collider.enabled = true;
+    }
+
+    public virtual System.Collections.IEnumerator Hit()
+    {
+        this.atacando = true;
+        yield return new UnityEngine.WaitForSeconds(5);
+        this.atacando = false;
+    }
+
+    public virtual System.Collections.IEnumerator andardirecaoatena()
+    {
+        this.andardirAtena = true;
+        yield return new UnityEngine.WaitForSeconds(0.5F);
+        this.andardirAtena = false;
+    }
+
+    public virtual void OnDestroy()
+    {
+    }
+
+    /// <summary>
+    /// Near-still steering for 0.5 s, then speed 20 (velocity 60) for at least one frame before
+    /// control returns to rebounds.
+    /// </summary>
+    public virtual System.Collections.IEnumerator LGpos()
+    {
+        this.moveSpeed = 0.1F;
+        this.leghtchangeposition = true;
+        this.podeatacar = true;
+        yield return new UnityEngine.WaitForSeconds(0.5F);
+        this.moveSpeed = 20;
+        yield return new UnityEngine.WaitForSeconds(0);
+        this.leghtchangeposition = false;
+        this.podeatacar = false;
+    }
+
+    /// <summary>
+    /// kunfuma holds the ninja for one second, then the fuuton spawns at target's pose and is
+    /// pushed along its forward. target must be set and the prefab needs a Rigidbody.
+    /// </summary>
+    public virtual System.Collections.IEnumerator kunay()
+    {
+        this.kunfuma = true;
+        this.leghtchangeposition = true;
+        yield return new UnityEngine.WaitForSeconds(1);
+        UnityEngine.GameObject clone = ((UnityEngine.GameObject)(UnityEngine.Object.Instantiate(this.fuuton, this.target.transform.position, this.target.transform.rotation)));
+        clone.rigidbody.AddForce(clone.transform.forward * 3000);
+        this.leghtchangeposition = false;
+        yield return new UnityEngine.WaitForSeconds(0.5F);
+        this.kunfuma = false;
+        this.moveSpeed = 20;
+        this.ball = true;
+    }
+
+    public virtual void MenosVida()
+    {
+        UnityEngine.GameObject enemy1 = this.EspCoinPrefabs[UnityEngine.Random.Range(0, this.EspCoinPrefabs.Length)];
+        UnityEngine.Object.Instantiate(enemy1, new UnityEngine.Vector3(this.transform.position.x, 7, this.transform.position.z), UnityEngine.Quaternion.Euler(0, 0, 0));
+        UnityEngine.Object.Instantiate(this.explosaoninja, new UnityEngine.Vector3(this.transform.position.x, 5, this.transform.position.z), this.transform.rotation);
+        this.enemiesmortos++;
+        // Written back at once so that every enemy's next Update reads the new shared total.
+        UnityEngine.PlayerPrefs.SetInt("inimigosmortos", this.enemiesmortos);
+    }
+
+    public virtual void Main()
+    {
+    }
+}

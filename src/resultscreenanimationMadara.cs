@@ -1,0 +1,17 @@
+using System;
+
+/// <summary>
+/// Loops the idle pose by replaying it every frame.
+/// </summary>
+[Serializable]
+public class resultscreenanimationMadara : UnityEngine.MonoBehaviour
+{
+	public virtual void Start()
+	{
+	}
+	
+	public virtual void Update()
+	{
+		((UnityEngine.Component)this).animation.Play("ParadoMadara");
+	}
+}

@@ -1,0 +1,37 @@
+using System;
+
+/// <summary>
+/// Rotates the character while the mouse is held after a press inside rotatearea; release anywhere
+/// ends the drag.
+/// </summary>
+[Serializable]
+public class rotateselectedjiraya : UnityEngine.MonoBehaviour
+{
+	public UnityEngine.GUITexture rotatearea;
+	public float rot;
+	public float originalMouseX;
+	public bool connectedToMouse;
+	public virtual void Start()
+	{
+		rotatearea = UnityEngine.GameObject.Find("rotatearea").guiTexture;
+	}
+	
+	public virtual void Update()
+	{
+		bool yes = true;
+		((UnityEngine.Component)this).animation.Play("rigAction_015");
+		if (UnityEngine.Input.GetMouseButtonDown(0) && ((UnityEngine.GUIElement)rotatearea).HitTest(UnityEngine.Input.mousePosition))
+		{
+			originalMouseX = UnityEngine.Input.mousePosition.x;
+			connectedToMouse = true;
+		}
+		if (UnityEngine.Input.GetMouseButtonUp(0))
+		{
+			connectedToMouse = false;
+		}
+		if (connectedToMouse == yes)
+		{
+			((UnityEngine.Component)this).transform.localEulerAngles = new UnityEngine.Vector3(0, UnityEngine.Input.mousePosition.x, (float)0);
+		}
+	}
+}

@@ -1,0 +1,24 @@
+using UnityEngine;
+
+public class windcollisor : MonoBehaviour {
+	
+	// Use this for initialization
+	void Start () {
+	}
+	
+	// Update is called once per frame
+	void Update () {
+		Physics.IgnoreLayerCollision(19,0,true);
+		Physics.IgnoreLayerCollision(19,14,true);
+		Physics.IgnoreLayerCollision(19,20,true);
+		Physics.IgnoreLayerCollision(19,21,true);
+	}
+		void OnCollisionEnter (Collision collision) {
+        if (collision.gameObject.tag == "Enemy")
+            		{
+    		// Destroys both objects, so one collider removes at most one enemy.
+    		Destroy(collision.gameObject);    
+				Destroy(gameObject);
+			}
+}
+}
