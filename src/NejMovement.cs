@@ -741,7 +741,7 @@ meucolisor.collider.enabled=false;
 		airpalmAnim=false;
 	}
 	
-	IEnumerator Ativaralvo(){
+	public IEnumerator Ativaralvo(){
 		// Shows the aiming marker for 1 s.
 		alvoativ=true;
 		yield return new WaitForSeconds(1);

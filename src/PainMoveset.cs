@@ -778,7 +778,7 @@ attackTimer = cooldown;
 	}
 	
 	
-	void TocandoGUIs(){
+	public void TocandoGUIs(){
 	tocandoemGUIs =true;
 	tGUI = 0.5f;
 		Debug.Log("Funfouuuuuuuuuuuuuuuuuuuu");
@@ -990,7 +990,7 @@ attackTimer = cooldown;
 	
 	}
 	
-	IEnumerator Ativaralvo(){
+	public IEnumerator Ativaralvo(){
 	// Update reads this flag each frame to show or hide alvo.
 	alvoativ = true;
 	

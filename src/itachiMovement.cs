@@ -105,7 +105,7 @@ using System.Collections;
 		// The value is saved before the clamp below, so within a frame it can be stored outside
 		// 0..3.
 		PlayerPrefs.SetInt("VIDA",vida);
-		target = GameObject.FindGameObjectsWithTag("Enemy");
+		this.target = GameObject.FindGameObjectsWithTag("Enemy");
 		
 		
 		// Health is kept between 0 and 3. A potion's +10 or a heart above 3 is cut back to 3 here
@@ -696,7 +696,7 @@ using System.Collections;
 	public void invisioff(){invisivel = false;}
 	public void corvoef() {}
 	
-	IEnumerator Ativaralvo()
+	public IEnumerator Ativaralvo()
 	{
 		alvoativ = true;
 		yield return new WaitForSeconds(1);

@@ -531,7 +531,7 @@ public class madaraMovement : MonoBehaviour
 		
 	}
 	
-	void TocandoGUIs()
+	public void TocandoGUIs()
 	{
 		tocandoemGUIs = true;
 		tGUI = 0.5f;
@@ -707,7 +707,7 @@ public class madaraMovement : MonoBehaviour
 			susanookatana.active = false;
 		}
 	}
-	IEnumerator Ativaralvo()
+	public IEnumerator Ativaralvo()
 	{
 
 		alvoativ = true;

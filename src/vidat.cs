@@ -4,7 +4,7 @@ public class vidat : MonoBehaviour {
 
 	 // Codigo apenas para testes.
 	 
-	 public Vidacoracao vidac;
+	 public vida1 vidac;
 		// Use this for initialization
 		public void Start () {
 	
@@ -19,7 +19,7 @@ public class vidat : MonoBehaviour {
 		public void OnGUI () {
 		// Both buttons sit at two thirds of the width. On an 800x600 screen they are at y 230 and
 		// 310.
-		if (GUI.Button(new Rect((Screen.width/1.5f), Screen.height/4f + Screen.width/10, 100, 25), "Add Mais coracao")) vidac.addcoracao(1);
-		if (GUI.Button(new Rect((Screen.width/1.5f), Screen.height/4f + Screen.width/10*2, 100, 25), "menos vida")) vidac.addcoracao(-3);
+		if (GUI.Button(new Rect((Screen.width/1.5f), Screen.height/4f + Screen.width/10, 100, 25), "Add Mais coracao")) vidac.maiscoracao(1);
+		if (GUI.Button(new Rect((Screen.width/1.5f), Screen.height/4f + Screen.width/10*2, 100, 25), "menos vida")) vidac.maiscoracao(-3);
 	}
 }
