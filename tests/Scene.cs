@@ -20,6 +20,21 @@ public abstract class Scene
 		return o;
 	}
 
+	// A script as a scene holds it: its object stays inactive while the test fills its fields,
+	// and Wake then runs its Awake.
+	protected static T Asleep<T>(string name, string tag = "Untagged") where T : Component
+	{
+		GameObject o = Obj(name, tag);
+		o.SetActive(false);
+		return o.AddComponent<T>();
+	}
+
+	protected static T Wake<T>(T c) where T : Component
+	{
+		c.gameObject.SetActive(true);
+		return c;
+	}
+
 	// A screen element centred at (x, y) in viewport units, 0.1 wide and high.
 	protected static T Gui<T>(string name, float x, float y, string tag = "Untagged") where T : GUIElement
 	{
