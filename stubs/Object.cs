@@ -44,21 +44,18 @@ namespace UnityEngine
 	public sealed class GameObject : Object
 	{
 		internal readonly List<Component> components = new List<Component>();
-		internal bool activeSelf = true;
+		internal bool activeSelf = true, inScene;
 		public string tag = "Untagged";
 		public int layer;
 
 		public GameObject() : this("New Game Object") { }
-		public GameObject(string name)
+		public GameObject(string name) : this(name, true) { Attach(new Transform()); }
+		// A prefab is an asset, outside the scene: only its copies live.
+		internal GameObject(string name, bool inScene)
 		{
 			this.name = name;
-			Attach(new Transform());
-			Host.objects.Add(this);
-		}
-		internal GameObject(string name, bool register)
-		{
-			this.name = name;
-			if (register) Host.objects.Add(this);
+			this.inScene = inScene;
+			if (inScene) Host.objects.Add(this);
 		}
 
 		internal void Attach(Component c)
@@ -71,7 +68,7 @@ namespace UnityEngine
 		public GameObject gameObject { get { return this; } }
 		public bool activeInHierarchy
 		{
-			get { return activeSelf && !destroyed && (transform.parent == null || transform.parent.gameObject.activeInHierarchy); }
+			get { return activeSelf && inScene && !destroyed && (transform.parent == null || transform.parent.gameObject.activeInHierarchy); }
 		}
 		public bool active { get { return activeInHierarchy; } set { SetActive(value); } }
 		public void SetActive(bool value)

@@ -1,16 +1,74 @@
 // The host's part for the tests: a fresh scene, time and input before each test, and small
 // helpers that build the objects a script looks up.
+using System;
+using System.Reflection;
 using UnityEngine;
 using Xunit;
+using Object = UnityEngine.Object;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 public abstract class Scene
 {
+	static int slot;
+	protected static readonly Vector3 Centre = new Vector3(400, 300, 0);
+
 	protected Scene()
 	{
 		Host.Reset();
 		PlayerPrefs.DeleteAll();
+		slot = 0;
+	}
+
+	// Fills a script's empty public fields as its scene would: an object named after the field,
+	// carrying the field's component (plain objects carry a renderer); screen elements apart.
+	protected static T Fill<T>(T script) where T : Component
+	{
+		foreach (FieldInfo f in script.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance))
+		{
+			object v = f.GetValue(script);
+			if (v != null && (!(v is Object) || (Object)v != null)) continue;
+			v = Make(f.FieldType, f.Name);
+			if (v != null) f.SetValue(script, v);
+		}
+		return script;
+	}
+
+	static object Make(Type t, string name)
+	{
+		if (t == typeof(Texture) || t == typeof(Material) || t == typeof(Mesh))
+		{
+			Object asset = (Object)Activator.CreateInstance(t);
+			asset.name = name;
+			return asset;
+		}
+		if (t == typeof(GameObject)) return Obj(name).AddComponent<SkinnedMeshRenderer>().gameObject;
+		if (!typeof(Component).IsAssignableFrom(t) || typeof(MonoBehaviour).IsAssignableFrom(t)) return null;
+		GameObject o = Obj(name);
+		if (t == typeof(Transform)) return o.transform;
+		if (typeof(GUIElement).IsAssignableFrom(t))
+		{
+			o.transform.position = new Vector3(0.05f + 0.1f * (slot % 10), 0.05f + 0.1f * (slot / 10 % 10), 0f);
+			o.transform.localScale = new Vector3(0.08f, 0.08f, 1f);
+			slot++;
+		}
+		return typeof(GameObject).GetMethod("AddComponent").MakeGenericMethod(t).Invoke(o, null);
+	}
+
+	protected static Camera Cam(string name, float x)
+	{
+		Camera c = Obj(name).AddComponent<Camera>();
+		c.transform.position = new Vector3(x, 0f, 0f);
+		return c;
+	}
+
+	// A collider box 5 units in front of a camera at (x, 0, 0), under the screen's centre.
+	protected static GameObject Box(string name, float x = 0f)
+	{
+		GameObject o = Obj(name);
+		o.transform.position = new Vector3(x, 0f, 5f);
+		o.AddComponent<Collider>();
+		return o;
 	}
 
 	protected static GameObject Obj(string name, string tag = "Untagged")

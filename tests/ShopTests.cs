@@ -1,0 +1,152 @@
+using UnityEngine;
+using Xunit;
+
+public class ShopTests : Scene
+{
+	static void Click(Vector3 at)
+	{
+		Host.Click(at);
+		Host.Frame();
+		Host.Release();
+	}
+
+	// B1
+	[Fact]
+	public void CharacterSelectClickThroughItsCameraSelectsThatFighter()
+	{
+		testedesativeboleans t = Fill(Asleep<testedesativeboleans>("select"));
+		Camera[] cams = { t.cam1, t.cam2, t.cam3, t.cam4, t.cam5, t.cam6, t.cam7, t.cam8 };
+		for (int i = 0; i < 8; i++)
+		{
+			cams[i].transform.position = new Vector3(100f * i, 0f, 0f);
+			cams[i].active = i == 3;
+		}
+		Box("SelectObj3", 300f);
+		Box("SelectObj5", 500f);
+		Wake(t);
+		Host.Frame();
+		Assert.Equal(t.selectedimg, t.SelectNJ.renderer.material.mainTexture);
+		Click(Centre);
+		Assert.True(t.soundSelect.isPlaying);
+		Host.Frame(2);
+		Assert.Equal(3, PlayerPrefs.GetInt("NumPlayerSelecionado"));
+		Assert.Equal(t.selectedimg, t.SelectN.renderer.material.mainTexture);
+		foreach (GameObject b in new[] { t.SelectNJ, t.SelectM, t.SelectS, t.SelectK, t.SelectT, t.SelectMina, t.SelectIta })
+			Assert.Equal(t.selectimg, b.renderer.material.mainTexture);
+	}
+
+	// B2
+	[Fact]
+	public void CarouselMovesWithWrapSwitchesCameraSavesSlideAndShowsPrice()
+	{
+		Scrollview s = Fill(Asleep<Scrollview>("carousel"));
+		PlayerPrefs.SetInt("unlockPlayer2", 1);
+		Wake(s);
+		Host.Frame();
+		Assert.True(s.cam6.active);
+		Assert.Equal("200", s.MoedasParaAbrirPlayer1.text);
+		Click(On(s.BotaoRight));
+		Host.Frame();
+		Assert.True(s.cam5.active && !s.cam6.active);
+		Assert.Equal(1, PlayerPrefs.GetInt("NumerodaPosDoSlideDePlayers"));
+		Assert.Equal("400", s.MoedasParaAbrirPlayer2.text);
+		Click(On(s.BotaoLeft));
+		Click(On(s.BotaoLeft));
+		Host.Frame(2);
+		Assert.True(s.cam8.active);
+		Assert.Equal(7, PlayerPrefs.GetInt("NumerodaPosDoSlideDePlayers"));
+		Click(On(s.BotaoRight));
+		Host.Frame(2);
+		Assert.True(s.cam6.active);
+		Assert.Equal(0, PlayerPrefs.GetInt("NumerodaPosDoSlideDePlayers"));
+		Click(On(s.sasuke));
+		Host.Frame();
+		Assert.True(s.cam3.active);
+		Assert.Equal(2, PlayerPrefs.GetInt("NumerodaPosDoSlideDePlayers"));
+		Assert.Equal(" ", s.MoedasParaAbrirPlayer3.text);
+	}
+
+	// B3
+	[Fact]
+	public void BuyingAHeroTakesCoinsOrSoulAndTooLittleBuysNothing()
+	{
+		PlayerPrefs.SetInt("Dinheiro", 250);
+		PlayerPrefs.SetInt("DinheiroSoul", 40);
+		CompraPlayers c = Wake(Fill(Asleep<CompraPlayers>("shop")));
+		GameObject box = Box("unlockObj0");
+		Host.Frame();
+		Assert.False(c.Select0.active);
+		Click(Centre);
+		Host.Frame();
+		Assert.Equal(1, PlayerPrefs.GetInt("unlockPlayer0"));
+		Assert.Equal(50, PlayerPrefs.GetInt("Dinheiro"));
+		Assert.True(c.Select0.active && !c.unlock0.active);
+
+		PlayerPrefs.SetInt("NumerodaPosDoSlideDePlayers", 1);
+		box.name = "unlockObj1";
+		Host.Frame();
+		Click(Centre);
+		Host.Frame();
+		Assert.Equal(0, PlayerPrefs.GetInt("unlockPlayer1"));
+		Assert.Equal(50, PlayerPrefs.GetInt("Dinheiro"));
+
+		PlayerPrefs.SetInt("NumerodaPosDoSlideDePlayers", 6);
+		box.name = "unlockObj6";
+		Host.Frame();
+		Click(Centre);
+		Host.Frame();
+		Assert.Equal(1, PlayerPrefs.GetInt("unlockPlayer6"));
+		Assert.Equal(10, PlayerPrefs.GetInt("DinheiroSoul"));
+		Assert.Equal(50, PlayerPrefs.GetInt("Dinheiro"));
+		Assert.Equal(1, c.Player3);
+	}
+
+	// B4
+	[Fact]
+	public void DefaultHeroIsSavedOnlyWhenNoneIsUnlocked()
+	{
+		Obj("shop").AddComponent<ComecarNarutoselecionadoShop>();
+		Assert.Equal(4, PlayerPrefs.GetInt("NumPlayerSelecionado"));
+		PlayerPrefs.SetInt("NumPlayerSelecionado", 1);
+		PlayerPrefs.SetInt("unlockPlayer5", 1);
+		Obj("shop").AddComponent<ComecarNarutoselecionadoShop>();
+		Assert.Equal(1, PlayerPrefs.GetInt("NumPlayerSelecionado"));
+	}
+
+	// B5
+	[Fact]
+	public void UnlockPanelsBuyAnAffordableHeroAndLeaveADearOneLocked()
+	{
+		PlayerPrefs.SetInt("Dinheiro", 150);
+		PlayerPrefs.SetInt("DinheiroSilver", 30);
+		PlayerUnlock u = Asleep<PlayerUnlock>("unlock");
+		PlayerUnlock1 u1 = u.gameObject.AddComponent<PlayerUnlock1>();
+		u.SoundUnlock = u1.SoundUnlock = u.gameObject.AddComponent<AudioSource>();
+		for (int i = 1; i <= 10; i++)
+		{
+			u.Players[i] = Gui<GUIText>("P" + i, 0.08f * i, 0.2f);
+			u1.Players[i] = Gui<GUIText>("Q" + i, 0.08f * i, 0.6f);
+			u.PlayerPrice[i] = u1.PlayerPrice[i] = 100 * i;
+		}
+		Wake(u);
+		Host.Frame();
+		Click(On(u.Players[1]));
+		Host.Frame();
+		Assert.Equal(1, PlayerPrefs.GetInt("unlockPlayer0"));
+		Assert.Equal(50, PlayerPrefs.GetInt("Dinheiro"));
+		Assert.False(u.Players[1].active);
+		Click(On(u.Players[2]));
+		Assert.Equal(0, PlayerPrefs.GetInt("unlockPlayer1"));
+		Assert.Equal(50, PlayerPrefs.GetInt("Dinheiro"));
+
+		// PlayerUnlock1 keeps its own keys and pays slot 4 in silver
+		u1.PlayerPrice[4] = 20;
+		Click(On(u1.Players[4]));
+		Click(On(u1.Players[2]));
+		Host.Frame();
+		Assert.Equal(1, PlayerPrefs.GetInt("PlayerLocked4"));
+		Assert.Equal(10, PlayerPrefs.GetInt("DinheiroSilver"));
+		Assert.False(u1.Players[4].active);
+		Assert.Equal(0, PlayerPrefs.GetInt("PlayerLocked2"));
+	}
+}
