@@ -397,7 +397,6 @@ public class NejMovement : MonoBehaviour {
 				
 			      if (playerPlane.Raycast(ray, out hitdist)) {
             		destinationPosition = ray.GetPoint(hitdist);
-					hitdist = 0.0F;
         			targetPoint =  ray.GetPoint(hitdist);
         			targetRotation = Quaternion.LookRotation (targetPoint - transform.position);
          			myTransform.rotation = targetRotation;
@@ -417,7 +416,6 @@ public class NejMovement : MonoBehaviour {
 			      // The ray was built from Input.mousePosition, not from this touch's position.
 			      if (playerPlane.Raycast(ray, out hitdist)) {
             		destinationPosition = ray.GetPoint(hitdist);
-					hitdist = 0.0F;
         			targetPoint =  ray.GetPoint(hitdist);
         			targetRotation = Quaternion.LookRotation (targetPoint - transform.position);
          			myTransform.rotation = targetRotation;

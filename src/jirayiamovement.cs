@@ -167,7 +167,7 @@ public class jirayiamovement : MonoBehaviour
             Destroy(gameObject, 0.5f);
         }
 		if (tocandoemGUIs == true) {
-			tGUI = -Time.deltaTime;
+			tGUI -= Time.deltaTime;
 			if (tGUI < 0)
 				tGUI = 0;
 			if (tGUI == 0)

@@ -42,7 +42,14 @@ public abstract class Scene
 			asset.name = name;
 			return asset;
 		}
-		if (t == typeof(GameObject)) return Obj(name).AddComponent<SkinnedMeshRenderer>().gameObject;
+		if (t == typeof(GameObject))
+		{
+			GameObject g = Obj(name);
+			g.AddComponent<SkinnedMeshRenderer>();
+			g.AddComponent<Rigidbody>();
+			g.AddComponent<Animation>();
+			return g;
+		}
 		if (!typeof(Component).IsAssignableFrom(t) || typeof(MonoBehaviour).IsAssignableFrom(t)) return null;
 		GameObject o = Obj(name);
 		if (t == typeof(Transform)) return o.transform;
@@ -93,12 +100,51 @@ public abstract class Scene
 		return c;
 	}
 
-	// A screen element centred at (x, y) in viewport units, 0.1 wide and high.
+	// The stage's objects that heroes and their specials look up by tag and name: a camera looking
+	// down on the ground from 50 units up, the money and cooldown texts, the special button, the
+	// heart bar and Derrota with its game-over script.
+	protected static void Stage()
+	{
+		GameObject cam = Obj("Main Camera", "MainCamera");
+		cam.AddComponent<Camera>();
+		cam.transform.position = new Vector3(0f, 50f, 0f);
+		cam.transform.rotation = Quaternion.Euler(90f, 0f, 0f);
+		Gui<GUIText>("Displaydinheiro", 0.9f, 0.9f, "Displaydinheiro");
+		Gui<GUIText>("timermagia", 0.9f, 0.2f, "timermagia");
+		Gui<GUITexture>("BotaoEspecial", 0.9f, 0.1f, "BotaoEspecial");
+		Obj("vidabara", "vidabara");
+		GameOverNaruto derrota = Asleep<GameOverNaruto>("Derrota");
+		derrota.youFailed = Obj("youFailed");
+		Wake(derrota);
+	}
+
+	// A hero as the stage spawns it, tagged Player, with its animation and collider; still asleep.
+	protected static T Hero<T>() where T : MonoBehaviour
+	{
+		Stage();
+		T hero = Asleep<T>("Player", "Player");
+		hero.gameObject.AddComponent<Animation>();
+		hero.gameObject.AddComponent<Collider>();
+		return Fill(hero);
+	}
+
+	protected static GameObject Tagged(string name, string tag)
+	{
+		GameObject o = Obj(name, tag);
+		o.AddComponent<Collider>();
+		o.AddComponent<Rigidbody>();
+		return o;
+	}
+
+	// The screen point over a spot on the ground.
+	protected static Vector3 Over(float x, float z) { return Camera.main.WorldToScreenPoint(new Vector3(x, 0f, z)); }
+
+	// A screen element centred at (x, y) in viewport units, 0.05 wide and high.
 	protected static T Gui<T>(string name, float x, float y, string tag = "Untagged") where T : GUIElement
 	{
 		GameObject o = Obj(name, tag);
 		o.transform.position = new Vector3(x, y, 0f);
-		o.transform.localScale = new Vector3(0.1f, 0.1f, 1f);
+		o.transform.localScale = new Vector3(0.05f, 0.05f, 1f);
 		return o.AddComponent<T>();
 	}
 

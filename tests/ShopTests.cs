@@ -149,4 +149,42 @@ public class ShopTests : Scene
 		Assert.False(u1.Players[4].active);
 		Assert.Equal(0, PlayerPrefs.GetInt("PlayerLocked2"));
 	}
+
+	// B6
+	[Fact]
+	public void OutfitShopsBuyWithSilverAndSaveTheSelectedOutfit()
+	{
+		Fill(Obj("naruto").AddComponent<ia>());
+		BuyAndSelect(3, "roupaunlocknaruto2Obj3", "SelectroupanarutoKcm", 60);
+		Assert.Equal(2, PlayerPrefs.GetInt("NarutoRoupa2"));
+		Assert.Equal(2, PlayerPrefs.GetInt("NarutoRoupa"));
+
+		Host.Reset();
+		Fill(Obj("madara").AddComponent<hy>());
+		BuyAndSelect(1, "roupaunlockmadara1Obj2", "Selectroupamadara1", 20);
+		Assert.Equal(1, PlayerPrefs.GetInt("madaraRoupa1"));
+		Assert.Equal(1, PlayerPrefs.GetInt("MadaraRoupa"));
+
+		Host.Reset();
+		Fill(Obj("kakashi").AddComponent<hz>());
+		BuyAndSelect(4, "roupaunlockkakashi1Obj2", "Selectroupakakashi1", 40);
+		Assert.Equal(1, PlayerPrefs.GetInt("kakashiRoupa1"));
+		Assert.Equal(1, PlayerPrefs.GetInt("KakashiRoupa"));
+	}
+
+	static void BuyAndSelect(int slide, string unlock, string select, int price)
+	{
+		PlayerPrefs.SetInt("NumerodaPosDoSlideDePlayers", slide);
+		PlayerPrefs.SetInt("DinheiroSilver", price - 1);
+		GameObject box = Box(unlock);
+		Host.Frame();
+		Click(Centre);
+		Assert.Equal(price - 1, PlayerPrefs.GetInt("DinheiroSilver"));
+		PlayerPrefs.SetInt("DinheiroSilver", price + 5);
+		Click(Centre);
+		Assert.Equal(5, PlayerPrefs.GetInt("DinheiroSilver"));
+		box.name = select;
+		Click(Centre);
+		Host.Frame();
+	}
 }
