@@ -281,7 +281,7 @@ public class NejMovement : MonoBehaviour {
 					Debug.Log("AAAAAAAAAAAADDDDD");	
 				}
 				
-				if(dismantlingTimer>3){
+				else if(dismantlingTimer>3){
 					StartCoroutine(dismantlingJutsu());
 				}
 			}

@@ -10,7 +10,6 @@ public class HeroTests : Scene
 	// kept in 0..3 and saved, pickups, freezing, the GUI lock, and defeat at 0 life.
 	static void Plays(MonoBehaviour hero, int soul = 1, int silver = 1, int coins = 2, bool special = true, bool savesLife = true, bool hearts = true)
 	{
-		Set(hero, "vida", 3);
 		Wake(hero);
 		Host.Run(3.1f); // the stage starts with GUI touches locked for 3 s
 		GameObject h = hero.gameObject;
@@ -148,4 +147,146 @@ public class HeroTests : Scene
 	// D11
 	[Fact]
 	public void OlderControllerPlays() { Plays(Hero<move>(), soul: 0, silver: 0, coins: 6, savesLife: false, hearts: false); }
+
+	static void Press(GUIElement button, float seconds)
+	{
+		Tap(button);
+		Host.Run(seconds);
+		Host.Release();
+		Host.Frame();
+	}
+
+	static GUITexture Special() { return GameObject.FindGameObjectWithTag("BotaoEspecial").guiTexture; }
+
+	[Fact]
+	public void NejiChargeFiresRotJutsuOrDismantlingByHowLongTheButtonIsHeld()
+	{
+		NejMovement neji = Hero<NejMovement>();
+		Wake(neji);
+		Host.Frame();
+		Press(Special(), 2f);
+		Assert.Equal(10f, neji.attackTimer, 1);
+		Host.Run(1.05f);
+		GameObject air = GameObject.Find("AirpalmJutsuColisor(Clone)");
+		Assert.True(air.rigidbody.velocity.magnitude > 50f);
+		Assert.Null(GameObject.Find("dismantlingJutsuColisor(Clone)"));
+
+		Host.Reset();
+		neji = Hero<NejMovement>();
+		Wake(neji);
+		Host.Frame();
+		Press(Special(), 3.5f);
+		Assert.Equal(5f, neji.attackTimer, 1);
+		Host.Run(1.05f);
+		Assert.NotNull(GameObject.Find("dismantlingJutsuColisor(Clone)"));
+		Assert.Null(GameObject.Find("AirpalmJutsuColisor(Clone)"));
+	}
+
+	[Fact]
+	public void MadaraSusanooLastsFifteenSecondsAndShieldsHim()
+	{
+		madaraMovement madara = SecondButton(Hero<madaraMovement>(), "SharinganBotaoEspecial");
+		Wake(madara);
+		Host.Frame();
+		Tap(Special());
+		Host.Frame();
+		Assert.True(madara.susanomodo);
+		madara.SendMessage("MenosVida");
+		Assert.Equal(3, madara.vida);
+		Tap(madara.BotaoEspecial2);
+		Host.Run(1.6f);
+		Assert.Equal(4, Host.Count("slash2(Clone)"));
+		Host.Run(13.8f);
+		Assert.True(madara.susanomodo);
+		Host.Run(0.2f);
+		Assert.False(madara.susanomodo);
+		Host.Run(5f);
+		Tap(madara.BotaoEspecial2);
+		Host.Run(1.6f);
+		Assert.Equal(1, Host.Count("katon(Clone)"));
+	}
+
+	[Fact]
+	public void SasukeSusanooLastsSevenSecondsAndStrikesOnContact()
+	{
+		sasukemovement sasuke = Hero<sasukemovement>();
+		Wake(sasuke);
+		Host.Frame();
+		Tap(Special());
+		Host.Frame();
+		Assert.True(sasuke.susanomodo && sasuke.susanoo.active);
+		sasuke.SendMessage("MenosVida");
+		Assert.Equal(3, sasuke.vida);
+		Host.Collide(sasuke.gameObject, Tagged("enemy", "Enemy"));
+		Host.Run(0.75f);
+		Assert.Equal(1, Host.Count("impacteffectColisor(Clone)"));
+		Host.Run(6.1f);
+		Assert.True(sasuke.susanomodo);
+		Host.Run(0.2f);
+		Assert.False(sasuke.susanomodo || sasuke.susanoo.active);
+		sasuke.SendMessage("MenosVida");
+		Assert.Equal(2, sasuke.vida);
+	}
+
+	[Fact]
+	public void MinatoAwakeningTeleportsToEachPressedSpot()
+	{
+		MinatMovement minato = Hero<MinatMovement>();
+		Wake(minato);
+		Host.Run(3.1f);
+		Tap(Special());
+		Host.Frame();
+		Assert.True(minato.awakening);
+		Host.Run(0.6f);
+		Host.mousePosition = Over(0f, 100f);
+		Host.buttonsDown.Add("Fire3");
+		Host.Frame();
+		Assert.Equal(1, Host.Count("hiraishieffect(Clone)"));
+		Host.Frame(2);
+		Assert.False(minato.minat2.active);
+		Host.Run(0.2f);
+		Assert.InRange(minato.transform.position.z, 97f, 100f);
+		Assert.True(minato.minat1.active);
+		Host.Run(10f);
+		Assert.False(minato.awakening);
+	}
+
+	[Fact]
+	public void ItachiAwakeningSummonsTheCrowsAndDropsHisColliderForSixteenSeconds()
+	{
+		itachiMovement itachi = Hero<itachiMovement>();
+		BlackFlames flames = itachi.gameObject.AddComponent<BlackFlames>();
+		flames.enabled = false;
+		Wake(itachi);
+		Host.Frame();
+		Tap(Special());
+		Host.Frame(2);
+		Assert.True(itachi.corvoawakening);
+		Assert.False(itachi.collider.enabled);
+		Assert.Equal(5, flames.blackflamescontador);
+		Host.Run(1f);
+		Assert.Equal(50f, GameObject.Find("Genjutsu(Clone)").transform.position.y);
+		Assert.NotNull(GameObject.Find("corvoswaken(Clone)"));
+		Host.Run(15f);
+		Assert.False(itachi.corvoawakening);
+		Assert.True(itachi.collider.enabled);
+	}
+
+	[Fact]
+	public void PainSecondButtonRaisesTheForestOrInBuddhaModeThrowsTheHand()
+	{
+		PainMoveset pain = SecondButton(Hero<PainMoveset>(), "SharinganBotaoEspecial");
+		Wake(pain);
+		Host.Frame();
+		Tap(pain.BotaoEspecial2);
+		Host.Frame();
+		Assert.Equal(5f, pain.attackTimer2, 1);
+		Host.Run(1.65f);
+		Assert.Equal(pain.transform.position, GameObject.Find("EmergeForest(Clone)").transform.position);
+		Host.Run(4f);
+		pain.Budamodo = true;
+		Tap(pain.BotaoEspecial2);
+		Host.Run(1.05f);
+		Assert.True(GameObject.Find("Bashotenin(Clone)").rigidbody.velocity.magnitude > 100f);
+	}
 }

@@ -118,13 +118,15 @@ public abstract class Scene
 		Wake(derrota);
 	}
 
-	// A hero as the stage spawns it, tagged Player, with its animation and collider; still asleep.
+	// A hero as the stage spawns it, tagged Player, with its animation, collider and full life
+	// (vida 3, as the inspector sets it); still asleep.
 	protected static T Hero<T>() where T : MonoBehaviour
 	{
 		Stage();
 		T hero = Asleep<T>("Player", "Player");
 		hero.gameObject.AddComponent<Animation>();
 		hero.gameObject.AddComponent<Collider>();
+		typeof(T).GetField("vida").SetValue(hero, 3);
 		return Fill(hero);
 	}
 
