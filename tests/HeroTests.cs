@@ -289,4 +289,98 @@ public class HeroTests : Scene
 		Host.Run(1.05f);
 		Assert.True(GameObject.Find("Bashotenin(Clone)").rigidbody.velocity.magnitude > 100f);
 	}
+
+	[Fact]
+	public void AttackCollidersDestroyTheEnemyTheyTouchAndSpareTheRest()
+	{
+		System.Type[] kinds = { typeof(nejAtkCollider), typeof(windcollisor), typeof(mizudeppou), typeof(dismantlingCollider), typeof(Goukami), typeof(lightBlade), typeof(KakashiLightCollider), typeof(KakachiGanchocollider), typeof(madarasusanoocolisor), typeof(Susanoo), typeof(rasengan), typeof(suiton), typeof(suitonjutsu), typeof(corvocolider), typeof(corvoslash) };
+		foreach (System.Type kind in kinds)
+		{
+			GameObject attack = Tagged(kind.Name, "Untagged");
+			Fill(Add(attack, kind));
+			GameObject enemy = Tagged("enemy", "Enemy"), rock = Tagged("rock", "Untagged");
+			Host.Frame();
+			Host.Collide(attack, rock);
+			Host.Frame();
+			Assert.True(attack && rock);
+			Host.Collide(attack, enemy);
+			Host.Frame();
+			Assert.False(enemy);
+			Assert.True(rock);
+			if (kind == typeof(nejAtkCollider) || kind == typeof(windcollisor) || kind == typeof(mizudeppou))
+				Assert.False(attack); // one enemy each
+			else if (kind == typeof(dismantlingCollider) || kind == typeof(Goukami) || kind == typeof(lightBlade))
+				Assert.True(attack.rigidbody.velocity.z > 50f); // pushed on through the enemies
+		}
+		Host.Run(0.5f);
+		Assert.Equal(2, Host.Count("fumaca(Clone)")); // Kakashi's two blades leave smoke and go
+		Assert.Null(GameObject.Find("KakashiLightCollider"));
+		Assert.Null(GameObject.Find("KakachiGanchocollider"));
+		Assert.True(GameObject.Find("suitonjutsu").transform.localScale.x > 10f); // grows 30 a second
+	}
+
+	[Fact]
+	public void SummonsAndProjectilesRunTheirCourse()
+	{
+		zigzagthunderbest zig = Obj("zig").AddComponent<zigzagthunderbest>();
+		zig.cooldown = 1f;
+		corvooo crow = Obj("crow").AddComponent<corvooo>();
+		beastanim beast = Obj("beast").AddComponent<beastanim>();
+		beast.gameObject.AddComponent<Animation>();
+		SixPath six = Fill(Asleep<SixPath>("six"));
+		PathsAtk paths = Fill(Asleep<PathsAtk>("paths"));
+		for (int i = 0; i < 4; i++)
+		{
+			six.paths[i] = paths.paths[i] = Tagged("path" + i, "Untagged");
+			six.target[i] = paths.target[i] = Obj("target" + i);
+		}
+		Wake(six);
+		Wake(paths);
+		Host.Frame();
+		Assert.Equal(4, Host.Count("effect(Clone)"));
+		for (int i = 0; i < 4; i++) Assert.True(GameObject.Find("path" + i + "(Clone)").rigidbody.velocity.z > 100f);
+		Host.Run(0.35f);
+		Assert.True(zig.right && !zig.left);
+		Host.Run(0.25f);
+		Assert.True(zig.left && !zig.right);
+		Assert.True(beast.animation.IsPlaying("ArmatureAction"));
+		Assert.Equal(7f, beast.animation["ArmatureAction"].speed);
+		Assert.Equal(8, Host.Count("path0(Clone)") + Host.Count("path1(Clone)") + Host.Count("path2(Clone)") + Host.Count("path3(Clone)"));
+		Assert.False(six.effect1.active);
+		Host.Run(1f);
+		Assert.InRange(crow.transform.localScale.x, 1.55f, 1.65f);
+		Assert.True(six.effect1.active);
+		Assert.True(six.pathss[0] && !six.pathss[1] && !six.pathss[3]);
+		Assert.True(six.pathss[0].rigidbody.velocity.z > 50f);
+
+		Pathatk path = Fill(Tagged("Pathatk", "Untagged").AddComponent<Pathatk>());
+		path.rigidbody.velocity = Vector3.forward;
+		Host.Collide(path.gameObject, Tagged("enemy", "Enemy"));
+		Assert.Equal(Vector3.zero, path.rigidbody.velocity);
+		Assert.NotNull(GameObject.Find("pathsAttack(Clone)"));
+		Host.Run(0.12f);
+		Assert.NotNull(GameObject.Find("Attack(Clone)"));
+		Assert.False(path);
+	}
+
+	[Fact]
+	public void NejiAwakenRushesAndSendsItsShotFromTheTarget()
+	{
+		NejMovement neji = Hero<NejMovement>();
+		NejAwaken awaken = SecondButton(Fill(neji.gameObject.AddComponent<NejAwaken>()));
+		GameObject target = Obj("Target(Clone)");
+		target.transform.position = new Vector3(3f, 1f, 4f);
+		Wake(neji);
+		Host.Frame();
+		Tap(awaken.BotaoEspecial2);
+		Host.Frame();
+		Assert.Equal(5f, GameObject.Find("target1(Clone)").transform.position.y);
+		Assert.True(neji.tocandoemGUIs);
+		Host.Frame();
+		Assert.Equal(0.7f, neji.moveSpeed, 2);
+		Host.Run(0.6f);
+		Assert.Equal(target.transform.position, GameObject.Find("rasenshuriken(Clone)").transform.position);
+		Assert.False(awaken.anim);
+		Assert.True(awaken.attackTimer2 > 4f);
+	}
 }

@@ -59,7 +59,12 @@ public abstract class Scene
 			o.transform.localScale = new Vector3(0.08f, 0.08f, 1f);
 			slot++;
 		}
-		return typeof(GameObject).GetMethod("AddComponent").MakeGenericMethod(t).Invoke(o, null);
+		return Add(o, t);
+	}
+
+	protected static Component Add(GameObject o, Type t)
+	{
+		return (Component)typeof(GameObject).GetMethod("AddComponent").MakeGenericMethod(t).Invoke(o, null);
 	}
 
 	protected static Camera Cam(string name, float x)
