@@ -15,6 +15,7 @@ namespace UnityEngine
 		{
 			hitInfo = new RaycastHit();
 			Vector3 c = transform.position, h = transform.localScale * 0.5f;
+			if (Touches(ray.origin, 0f)) return false; // a ray that starts inside a collider does not hit it
 			float tmin = 0f, tmax = maxDistance;
 			float[] o = { ray.origin.x, ray.origin.y, ray.origin.z }, d = { ray.direction.x, ray.direction.y, ray.direction.z };
 			float[] lo = { c.x - Math.Abs(h.x), c.y - Math.Abs(h.y), c.z - Math.Abs(h.z) };

@@ -1,0 +1,93 @@
+using System;
+using UnityEngine;
+using Xunit;
+
+public class SpecialTests : Scene
+{
+	// A special on its hero as the stage makes them: the hero's number saved, the outfit's second
+	// button and timer made, the hero's own special cancelled as the outfit does, and the marker.
+	static MonoBehaviour Rig(Type special, Type hero, int number)
+	{
+		PlayerPrefs.SetInt("NumPlayerSelecionado", number);
+		MonoBehaviour h = (MonoBehaviour)Fill(Add(HeroObject(hero), hero));
+		h.gameObject.AddComponent<Rigidbody>();
+		hero.GetField("vida").SetValue(h, 3);
+		System.Reflection.FieldInfo cancel = hero.GetField("Cancelado");
+		if (cancel != null) cancel.SetValue(h, true);
+		if (hero == typeof(itachiMovement) && special != typeof(BlackFlames)) h.gameObject.AddComponent<BlackFlames>().enabled = false;
+		Gui<GUITexture>("SegundoBotaoEspecial(Clone)", 0.9f, 0.3f);
+		Gui<GUIText>("TimermagiaMadara(Clone)", 0.9f, 0.4f);
+		Obj("Target(Clone)").transform.position = new Vector3(5f, 0f, 5f);
+		Obj("ORG-hand_R");
+		MonoBehaviour s = (MonoBehaviour)Add(h.gameObject, special);
+		System.Reflection.FieldInfo timer = special.GetField("timermagiagb");
+		if (timer != null)
+		{
+			GameObject t = Host.Prefab("timermagia");
+			t.tag = "timermagia";
+			t.AddComponent<GUIText>();
+			timer.SetValue(s, t);
+		}
+		Fill(s);
+		Wake(h);
+		Host.Frame();
+		return s;
+	}
+
+	static GameObject HeroObject(Type hero)
+	{
+		Stage();
+		GameObject o = Obj("Player", "Player");
+		o.SetActive(false);
+		o.AddComponent<Animation>();
+		o.AddComponent<Collider>();
+		return o;
+	}
+
+	static float Timer(MonoBehaviour s, bool second) { return (float)s.GetType().GetField(second ? "attackTimer2" : "attackTimer").GetValue(s); }
+
+	// E1 to E11
+	[Theory]
+	[InlineData(typeof(Amaterasu), typeof(sasukemovement), 3, 5, false, "rasenshuriken(Clone)", true)]
+	[InlineData(typeof(Chidori), typeof(kakashimove), 5, 8, true, "rasenshuriken(Clone)", true)]
+	[InlineData(typeof(BlackFlames), typeof(itachiMovement), 8, 6, true, "rasenshuriken1(Clone)", true)]
+	[InlineData(typeof(dr), typeof(MinatMovement), 7, 8, true, "rasenshuriken1(Clone)", true)]
+	[InlineData(typeof(Kamui), typeof(kakashimove), 5, 3, true, "rasenshuriken(Clone)", false)]
+	[InlineData(typeof(PakkunSummoning), typeof(movementnaruto), 4, 3, false, "rasenshuriken1(Clone)", true)]
+	[InlineData(typeof(SuitonSui), typeof(tobiramamove), 6, 5, true, "rasenshuriken(Clone)", true)]
+	[InlineData(typeof(susanoochild), typeof(movementnaruto), 4, 5, true, "rasenshuriken(Clone)", false)]
+	[InlineData(typeof(katonIta), typeof(itachiMovement), 8, 4, true, "rasenshuriken(Clone)", true)]
+	[InlineData(typeof(RasenShuriken), typeof(movementnaruto), 4, 0, false, "rasenshuriken(Clone)", true)]
+	[InlineData(typeof(miniRasenShuriken), typeof(movementnaruto), 4, 0, true, "rasenshuriken(Clone)", true)]
+	[InlineData(typeof(RasenRengan), typeof(movementnaruto), 4, 0, true, "rasenshuriken(Clone)", true)]
+	[InlineData(typeof(shadowcloneattack), typeof(movementnaruto), 4, 0, true, "rasenshuriken(Clone)", true)]
+	public void SpecialFiresFromItsButtonForTheHeroesItServes(Type special, Type hero, int served, int other, bool second, string shot, bool pushed)
+	{
+		if (other != 0)
+		{
+			MonoBehaviour idle = Rig(special, hero, other);
+			Tap(second ? GameObject.Find("SegundoBotaoEspecial(Clone)").guiTexture : GameObject.FindGameObjectWithTag("BotaoEspecial").guiTexture);
+			Host.Run(2.5f);
+			Assert.Equal(0, Host.Count(shot));
+			Assert.Equal(0f, Timer(idle, second));
+			Host.Reset();
+			PlayerPrefs.DeleteAll();
+		}
+		MonoBehaviour s = Rig(special, hero, served);
+		Tap(second ? GameObject.Find("SegundoBotaoEspecial(Clone)").guiTexture : GameObject.FindGameObjectWithTag("BotaoEspecial").guiTexture);
+		Host.Frame();
+		Assert.InRange(Timer(s, second), 4.9f, 5f);
+		Assert.NotNull(GameObject.Find("target1(Clone)"));
+		bool seen = false, moved = false;
+		for (int i = 0; i < 125; i++)
+		{
+			Host.Frame();
+			GameObject shotObject = GameObject.Find(shot);
+			seen |= shotObject != null;
+			moved |= (shotObject != null && shotObject.rigidbody.velocity.magnitude > 10f) || s.rigidbody.velocity.magnitude > 10f;
+		}
+		Assert.True(seen);
+		Assert.Equal(pushed, moved);
+		Assert.InRange(Timer(s, second), 2.3f, 2.6f);
+	}
+}
