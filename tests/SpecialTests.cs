@@ -90,4 +90,70 @@ public class SpecialTests : Scene
 		Assert.Equal(pushed, moved);
 		Assert.InRange(Timer(s, second), 2.3f, 2.6f);
 	}
+
+	[Fact]
+	public void SpecialCollidersAndThrownStarsDestroyTheEnemyTheyTouch()
+	{
+		Obj("ORG-hand_R").transform.position = new Vector3(7f, 0f, 9f);
+		Type[] kinds = { typeof(amaterasucollider), typeof(miniamaterasu), typeof(ShurikenPlayer), typeof(Kunay), typeof(FuumaShirikenplayer), typeof(blackflamecollider), typeof(LightTransmisionCollider), typeof(PakkunCollider), typeof(SuitonSuiCollider), typeof(chidoriCollider), typeof(KamuiCollider) };
+		foreach (Type kind in kinds)
+		{
+			GameObject attack = Tagged(kind.Name, "Untagged");
+			Fill(Add(attack, kind));
+			GameObject enemy = Tagged("enemy", "Enemy"), rock = Tagged("rock", "Untagged");
+			enemy.transform.position = new Vector3(0f, 0f, 30f);
+			Host.Frame();
+			Host.Collide(attack, rock);
+			Host.Collide(attack, enemy);
+			Host.Frame();
+			Assert.False(enemy);
+			Assert.True(rock);
+			if (kind == typeof(amaterasucollider) || kind == typeof(miniamaterasu) || kind == typeof(ShurikenPlayer) || kind == typeof(Kunay) || kind == typeof(FuumaShirikenplayer))
+				Assert.False(attack); // spent on one enemy
+			else if (kind != typeof(chidoriCollider) && kind != typeof(KamuiCollider))
+				Assert.True(attack.rigidbody.velocity.magnitude > 0f); // pushed on
+		}
+		Assert.Equal(3, Host.Count("miniamaterasus(Clone)"));
+		Assert.Equal(new Vector3(0f, 0f, 30f), GameObject.Find("miniamaterasus(Clone)").transform.position);
+		Vector3 chidori = GameObject.Find("chidoriCollider").transform.position;
+		Assert.True(chidori.x == 7f && chidori.z == 9f); // rides on the hand
+		Assert.InRange(GameObject.Find("SuitonSuiCollider").transform.position.z, 5f, 20f); // flows ahead for its first second
+
+		GameObject.Find("LightTransmisionCollider").name = "kakashiLightTransmision1";
+		Obj("kakashiLightTransmision2");
+		Host.Run(1.5f);
+		Assert.Equal(2, Host.Count("fumaca(Clone)"));
+		Assert.Null(GameObject.Find("kakashiLightTransmision1"));
+	}
+
+	[Fact]
+	public void WaterRayDestroysTheEnemyAheadOnceItOpens()
+	{
+		SuitonSuiRaycollider ray = Fill(Tagged("ray", "Untagged").AddComponent<SuitonSuiRaycollider>());
+		GameObject enemy = Tagged("enemy", "Enemy");
+		enemy.transform.position = new Vector3(0f, 0f, 50f);
+		Host.Run(0.4f);
+		Assert.True(enemy);
+		Host.Run(0.2f);
+		Assert.False(enemy);
+		Assert.Equal(new Vector3(0f, 0f, 50f), GameObject.Find("fumaca(Clone)").transform.position);
+	}
+
+	[Fact]
+	public void PakkunBouncesOffTheWallsAndAnimates()
+	{
+		PakkunCollider pakkun = Tagged("pakkun", "Untagged").AddComponent<PakkunCollider>();
+		pakkun.gameObject.AddComponent<Animation>();
+		pakkun.gameObject.AddComponent<Pakkunanimation>();
+		pakkun.rigidbody.mass = 10f;
+		pakkun.rigidbody.velocity = new Vector3(0f, 0f, 40f);
+		Host.Frame();
+		Host.Collide(pakkun.gameObject, Tagged("wall", "GroundedUp"));
+		Assert.True(pakkun.rigidbody.velocity.z < 0f);
+		Host.Frame();
+		Assert.True(pakkun.transform.forward.z < -0.9f); // faces where it runs
+		Host.Collide(pakkun.gameObject, Tagged("wall", "GroundedDown"));
+		Assert.True(pakkun.rigidbody.velocity.z > 0f);
+		Assert.True(pakkun.animation.IsPlaying("ArmatureAction_001"));
+	}
 }
