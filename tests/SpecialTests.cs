@@ -156,4 +156,72 @@ public class SpecialTests : Scene
 		Assert.True(pakkun.rigidbody.velocity.z > 0f);
 		Assert.True(pakkun.animation.IsPlaying("ArmatureAction_001"));
 	}
+
+	// The kunai button and its counter, as prefabs found by their "(Clone)" names.
+	static T Kunai<T>(Type hero, int number) where T : MonoBehaviour
+	{
+		PlayerPrefs.SetInt("NumPlayerSelecionado", number);
+		MonoBehaviour h = (MonoBehaviour)Fill(Add(HeroObject(hero), hero));
+		if (hero.GetField("vida") != null) hero.GetField("vida").SetValue(h, 3);
+		Gui<GUITexture>("SegundoBotaoEspecial(Clone)", 0.9f, 0.3f);
+		Gui<GUIText>("TimermagiaMadara(Clone)", 0.9f, 0.4f);
+		T kunai = h.gameObject.AddComponent<T>();
+		GameObject button = Host.Prefab("ShurikenBotao"), counter = Host.Prefab("TimerShuriken");
+		button.transform.localScale = new Vector3(0.05f, 0.05f, 1f);
+		button.AddComponent<GUITexture>();
+		counter.AddComponent<GUIText>();
+		typeof(T).GetField("BotaoEspecial2gb").SetValue(kunai, button);
+		System.Reflection.FieldInfo c = typeof(T).GetField("TimerShurikengb");
+		if (c != null) c.SetValue(kunai, counter);
+		Fill(kunai);
+		Wake(h);
+		Host.Frame();
+		return kunai;
+	}
+
+	static void Throw(GUIElement button)
+	{
+		Tap(button);
+		Host.Frame();
+	}
+
+	// E12
+	[Theory]
+	[InlineData(typeof(JogarShurikenNew), typeof(movementnaruto), 4)]
+	[InlineData(typeof(JogarShurikenmadara), typeof(HashiramaMoviment), 9)]
+	public void KunaiButtonThrowsOneKunaiPerTapWhileTheCountLasts(Type script, Type hero, int number)
+	{
+		MonoBehaviour kunai = (MonoBehaviour)typeof(SpecialTests).GetMethod("Kunai", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).MakeGenericMethod(script).Invoke(null, new object[] { hero, number });
+		GUITexture button = GameObject.Find("ShurikenBotao(Clone)").guiTexture;
+		GUIText counter = GameObject.Find("TimerShuriken(Clone)").guiText;
+		Assert.Equal("5", counter.text);
+		Throw(button);
+		Host.Frame();
+		Assert.Equal("4", counter.text);
+		Assert.True((bool)hero.GetField("tocandoemGUIs").GetValue(kunai.GetComponent(hero)));
+		Assert.Equal(0, Host.Count("shuriken(Clone)"));
+		Host.Run(1f);
+		GameObject thrown = GameObject.Find("shuriken(Clone)");
+		Assert.Equal(5f, thrown.transform.position.y);
+		Assert.True(thrown.rigidbody.velocity.magnitude > 100f);
+		for (int i = 0; i < 5; i++) Throw(button);
+		Host.Run(1.2f);
+		Assert.Equal("0", counter.text);
+		Assert.Equal(5, Host.Count("shuriken(Clone)"));
+	}
+
+	[Theory]
+	[InlineData(typeof(JogarShurikenjiraya), typeof(jirayiamovement))]
+	[InlineData(typeof(JogarShurikenkakashi), typeof(kakashimove))]
+	[InlineData(typeof(JogarShurikennaruto), typeof(movementnaruto))]
+	[InlineData(typeof(JogarShurikensasuke), typeof(sasukemovement))]
+	[InlineData(typeof(JogarShurikentobirama), typeof(tobiramamove))]
+	public void HeroKunaiButtonThrowsWithoutACount(Type script, Type hero)
+	{
+		typeof(SpecialTests).GetMethod("Kunai", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).MakeGenericMethod(script).Invoke(null, new object[] { hero, 0 });
+		GUITexture button = GameObject.Find("ShurikenBotao(Clone)").guiTexture;
+		for (int i = 0; i < 7; i++) Throw(button);
+		Host.Run(1.1f);
+		Assert.Equal(7, Host.Count("shuriken(Clone)"));
+	}
 }
