@@ -90,26 +90,13 @@ public class HeroTests : Scene
 		Plays(Hero<movementnaruto>());
 	}
 
-	// The second special button and its timer, as prefabs that a script instantiates and finds by
-	// their "(Clone)" names.
-	static T SecondButton<T>(T script, string button = "SegundoBotaoEspecial") where T : MonoBehaviour
-	{
-		GameObject b = Host.Prefab(button), t = Host.Prefab("TimermagiaMadara");
-		b.transform.localScale = t.transform.localScale = new Vector3(0.05f, 0.05f, 1f);
-		b.AddComponent<GUITexture>();
-		t.AddComponent<GUIText>();
-		Set(script, "BotaoEspecial2gb", b);
-		Set(script, "timermagiaMadaragb", t);
-		return script;
-	}
-
 	// D1
 	[Fact]
 	public void NejiPlays() { Plays(Hero<NejMovement>(), special: false); }
 
 	// D2
 	[Fact]
-	public void MadaraPlays() { Plays(SecondButton(Hero<madaraMovement>(), "SharinganBotaoEspecial")); }
+	public void MadaraPlays() { Plays(Kit(Hero<madaraMovement>(), "SharinganBotaoEspecial")); }
 
 	// D3
 	[Fact]
@@ -138,11 +125,11 @@ public class HeroTests : Scene
 
 	// D9
 	[Fact]
-	public void JiraiyaPlays() { Plays(SecondButton(Hero<jirayiamovement>()), soul: 0, coins: 4); }
+	public void JiraiyaPlays() { Plays(Hero<jirayiamovement>(), soul: 0, coins: 4); }
 
 	// D10
 	[Fact]
-	public void PainPlays() { Plays(SecondButton(Hero<PainMoveset>(), "SharinganBotaoEspecial")); }
+	public void PainPlays() { Plays(Kit(Hero<PainMoveset>(), "SharinganBotaoEspecial")); }
 
 	// D11
 	[Fact]
@@ -185,7 +172,7 @@ public class HeroTests : Scene
 	[Fact]
 	public void MadaraSusanooLastsFifteenSecondsAndShieldsHim()
 	{
-		madaraMovement madara = SecondButton(Hero<madaraMovement>(), "SharinganBotaoEspecial");
+		madaraMovement madara = Kit(Hero<madaraMovement>(), "SharinganBotaoEspecial");
 		Wake(madara);
 		Host.Frame();
 		Tap(Special());
@@ -275,7 +262,7 @@ public class HeroTests : Scene
 	[Fact]
 	public void PainSecondButtonRaisesTheForestOrInBuddhaModeThrowsTheHand()
 	{
-		PainMoveset pain = SecondButton(Hero<PainMoveset>(), "SharinganBotaoEspecial");
+		PainMoveset pain = Kit(Hero<PainMoveset>(), "SharinganBotaoEspecial");
 		Wake(pain);
 		Host.Frame();
 		Tap(pain.BotaoEspecial2);
@@ -367,7 +354,7 @@ public class HeroTests : Scene
 	public void NejiAwakenRushesAndSendsItsShotFromTheTarget()
 	{
 		NejMovement neji = Hero<NejMovement>();
-		NejAwaken awaken = SecondButton(Fill(neji.gameObject.AddComponent<NejAwaken>()));
+		NejAwaken awaken = Kit(neji.gameObject.AddComponent<NejAwaken>());
 		GameObject target = Obj("Target(Clone)");
 		target.transform.position = new Vector3(3f, 1f, 4f);
 		Wake(neji);

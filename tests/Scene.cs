@@ -123,16 +123,41 @@ public abstract class Scene
 		Wake(derrota);
 	}
 
-	// A hero as the stage spawns it, tagged Player, with its animation, collider and full life
-	// (vida 3, as the inspector sets it); still asleep.
-	protected static T Hero<T>() where T : MonoBehaviour
+	// A hero as the stage spawns it, tagged Player, with its animation, collider, rigidbody and full
+	// life (vida 3, as the inspector sets it); still asleep.
+	protected static T Hero<T>() where T : MonoBehaviour { return (T)Hero(typeof(T)); }
+
+	protected static MonoBehaviour Hero(Type type)
 	{
 		Stage();
-		T hero = Asleep<T>("Player", "Player");
-		hero.gameObject.AddComponent<Animation>();
-		hero.gameObject.AddComponent<Collider>();
-		typeof(T).GetField("vida").SetValue(hero, 3);
-		return Fill(hero);
+		GameObject o = Obj("Player", "Player");
+		o.SetActive(false);
+		o.AddComponent<Animation>();
+		o.AddComponent<Collider>();
+		o.AddComponent<Rigidbody>();
+		MonoBehaviour hero = (MonoBehaviour)Add(o, type);
+		if (type.GetField("vida") != null) type.GetField("vida").SetValue(hero, 3);
+		return Kit(hero);
+	}
+
+	// Fills a hero's or a special's fields, its prefabs first: the second special button and its
+	// timer, found later by their "(Clone)" names, and the cooldown text tagged timermagia.
+	protected static T Kit<T>(T script, string button = "SegundoBotaoEspecial") where T : Component
+	{
+		Prefab<GUITexture>(script, "BotaoEspecial2gb", button);
+		Prefab<GUIText>(script, "timermagiaMadaragb", "TimermagiaMadara");
+		Prefab<GUIText>(script, "timermagiagb", "timermagia").tag = "timermagia";
+		return Fill(script);
+	}
+
+	protected static GameObject Prefab<T>(Component script, string field, string name) where T : Component
+	{
+		GameObject p = Host.Prefab(name);
+		p.transform.localScale = new Vector3(0.05f, 0.05f, 1f);
+		p.AddComponent<T>();
+		FieldInfo f = script.GetType().GetField(field);
+		if (f != null) f.SetValue(script, p);
+		return p;
 	}
 
 	protected static GameObject Tagged(string name, string tag)

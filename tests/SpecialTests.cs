@@ -9,9 +9,7 @@ public class SpecialTests : Scene
 	static MonoBehaviour Rig(Type special, Type hero, int number)
 	{
 		PlayerPrefs.SetInt("NumPlayerSelecionado", number);
-		MonoBehaviour h = (MonoBehaviour)Fill(Add(HeroObject(hero), hero));
-		h.gameObject.AddComponent<Rigidbody>();
-		hero.GetField("vida").SetValue(h, 3);
+		MonoBehaviour h = Hero(hero);
 		System.Reflection.FieldInfo cancel = hero.GetField("Cancelado");
 		if (cancel != null) cancel.SetValue(h, true);
 		if (hero == typeof(itachiMovement) && special != typeof(BlackFlames)) h.gameObject.AddComponent<BlackFlames>().enabled = false;
@@ -19,29 +17,10 @@ public class SpecialTests : Scene
 		Gui<GUIText>("TimermagiaMadara(Clone)", 0.9f, 0.4f);
 		Obj("Target(Clone)").transform.position = new Vector3(5f, 0f, 5f);
 		Obj("ORG-hand_R");
-		MonoBehaviour s = (MonoBehaviour)Add(h.gameObject, special);
-		System.Reflection.FieldInfo timer = special.GetField("timermagiagb");
-		if (timer != null)
-		{
-			GameObject t = Host.Prefab("timermagia");
-			t.tag = "timermagia";
-			t.AddComponent<GUIText>();
-			timer.SetValue(s, t);
-		}
-		Fill(s);
+		MonoBehaviour s = (MonoBehaviour)Kit(Add(h.gameObject, special));
 		Wake(h);
 		Host.Frame();
 		return s;
-	}
-
-	static GameObject HeroObject(Type hero)
-	{
-		Stage();
-		GameObject o = Obj("Player", "Player");
-		o.SetActive(false);
-		o.AddComponent<Animation>();
-		o.AddComponent<Collider>();
-		return o;
 	}
 
 	static float Timer(MonoBehaviour s, bool second) { return (float)s.GetType().GetField(second ? "attackTimer2" : "attackTimer").GetValue(s); }
@@ -161,19 +140,11 @@ public class SpecialTests : Scene
 	static T Kunai<T>(Type hero, int number) where T : MonoBehaviour
 	{
 		PlayerPrefs.SetInt("NumPlayerSelecionado", number);
-		MonoBehaviour h = (MonoBehaviour)Fill(Add(HeroObject(hero), hero));
-		if (hero.GetField("vida") != null) hero.GetField("vida").SetValue(h, 3);
+		MonoBehaviour h = Hero(hero);
 		Gui<GUITexture>("SegundoBotaoEspecial(Clone)", 0.9f, 0.3f);
 		Gui<GUIText>("TimermagiaMadara(Clone)", 0.9f, 0.4f);
-		T kunai = h.gameObject.AddComponent<T>();
-		GameObject button = Host.Prefab("ShurikenBotao"), counter = Host.Prefab("TimerShuriken");
-		button.transform.localScale = new Vector3(0.05f, 0.05f, 1f);
-		button.AddComponent<GUITexture>();
-		counter.AddComponent<GUIText>();
-		typeof(T).GetField("BotaoEspecial2gb").SetValue(kunai, button);
-		System.Reflection.FieldInfo c = typeof(T).GetField("TimerShurikengb");
-		if (c != null) c.SetValue(kunai, counter);
-		Fill(kunai);
+		T kunai = Kit(h.gameObject.AddComponent<T>(), "ShurikenBotao");
+		Prefab<GUIText>(kunai, "TimerShurikengb", "TimerShuriken");
 		Wake(h);
 		Host.Frame();
 		return kunai;
