@@ -1,3 +1,5 @@
+using System;
+using System.Reflection;
 using UnityEngine;
 using Xunit;
 
@@ -186,5 +188,65 @@ public class ShopTests : Scene
 		box.name = select;
 		Click(Centre);
 		Host.Frame();
+	}
+
+	// B7: the saved outfit puts its meshes and materials on the model, turns on its specials and
+	// makes the second special button.
+	[Theory]
+	[InlineData(typeof(ChangeMeshNarutoBasic), typeof(movementnaruto), "", 0, new[] { typeof(shadowcloneattack) })]
+	[InlineData(typeof(ChangeMeshNarutoSage), typeof(movementnaruto), "NarutoRoupa", 1, new[] { typeof(RasenRengan) })]
+	[InlineData(typeof(ChangeMeshNarutoKcm), typeof(movementnaruto), "NarutoRoupa", 2, new[] { typeof(RasenShuriken), typeof(miniRasenShuriken) })]
+	[InlineData(typeof(ChangeMeshNarutoKcm2), typeof(movementnaruto), "NarutoRoupa", 3, new[] { typeof(miniRasenShuriken) })]
+	[InlineData(typeof(ChangeMeshSasukeBasic), typeof(sasukemovement), "", 0, new[] { typeof(Chidori) })]
+	[InlineData(typeof(ChangeMeshSasukeAkatsuki), typeof(sasukemovement), "SasukeRoupa", 1, new[] { typeof(Chidori), typeof(Amaterasu) })]
+	[InlineData(typeof(ChangeMeshSasulkeEMS), typeof(sasukemovement), "SasukeRoupa", 2, new[] { typeof(susanoochild), typeof(Amaterasu) })]
+	[InlineData(typeof(ChangeMeshKakashiBasic), typeof(kakashimove), "", 0, new[] { typeof(Chidori), typeof(PakkunSummoning) })]
+	[InlineData(typeof(ChangeMeshKakashiAnbu), typeof(kakashimove), "KakashiRoupa", 1, new[] { typeof(Kamui) })]
+	[InlineData(typeof(ChangeMeshTobiramaBasic), typeof(tobiramamove), "", 0, new[] { typeof(SuitonSui) })]
+	[InlineData(typeof(ChangeMeshMadaraNew), typeof(madaraMovement), "MadaraRoupa", 1, new Type[0])]
+	[InlineData(typeof(ChangeNeJ), typeof(NejMovement), "", 0, new Type[0])]
+	[InlineData(typeof(changemina), typeof(MinatMovement), "", 0, new Type[0])]
+	public void SavedOutfitDressesTheHeroAndTurnsOnItsSpecials(Type outfit, Type hero, string key, int value, Type[] specials)
+	{
+		for (int saved = 0; saved <= 1; saved++)
+		{
+			Host.Reset();
+			PlayerPrefs.DeleteAll();
+			if (saved == 1 && key != "") PlayerPrefs.SetInt(key, value);
+			MonoBehaviour h = Hero(hero);
+			if (hero == typeof(madaraMovement)) Kit(h, "SharinganBotaoEspecial");
+			Obj("Target(Clone)");
+			Obj("ORG-hand_R");
+			foreach (Type special in specials) ((MonoBehaviour)Kit(Add(h.gameObject, special))).enabled = false;
+			if (outfit == typeof(ChangeMeshKakashiAnbu)) Kit(h.gameObject.AddComponent<LightTransmission>()).enabled = false;
+			MonoBehaviour look = (MonoBehaviour)Kit(Add(h.gameObject, outfit));
+			FieldInfo n = outfit.GetField("n");
+			Mesh[] meshes = { new Mesh(), new Mesh(), new Mesh(), new Mesh(), new Mesh(), new Mesh() };
+			if (n != null) n.SetValue(look, meshes);
+			Wake(h);
+			Host.Frame(2);
+			foreach (Type special in specials) Assert.True(((MonoBehaviour)h.GetComponent(special)).enabled);
+			if (outfit.GetField("BotaoEspecial2gb") != null) Assert.NotNull(GameObject.Find("SegundoBotaoEspecial(Clone)").guiTexture);
+			if (n == null) continue;
+			bool dressed = false;
+			foreach (FieldInfo f in outfit.GetFields())
+				if (f.Name.EndsWith("Change") && f.GetValue(look) != null)
+				{
+					SkinnedMeshRenderer r = ((GameObject)f.GetValue(look)).GetComponent<SkinnedMeshRenderer>();
+					dressed |= r.sharedMesh == meshes[0] && r.material == outfit.GetField("material").GetValue(look);
+				}
+			Assert.Equal(saved == 1, dressed);
+		}
+	}
+
+	[Fact]
+	public void ShopFlagShowsTheOutfitWhateverIsSaved()
+	{
+		ChangeMeshMadaraNew look = Fill(Obj("preview").AddComponent<ChangeMeshMadaraNew>());
+		look.n = new[] { new Mesh(), new Mesh(), new Mesh() };
+		look.shop = true;
+		Host.Frame();
+		Assert.Equal(look.n[0], look.corpoChange.GetComponent<SkinnedMeshRenderer>().sharedMesh);
+		Assert.Equal(look.material2, look.rostoChange.renderer.material);
 	}
 }

@@ -195,4 +195,56 @@ public class SpecialTests : Scene
 		Host.Run(1.1f);
 		Assert.Equal(7, Host.Count("shuriken(Clone)"));
 	}
+
+	// E6, with the Anbu outfit that switches it on while Kamui holds
+	[Fact]
+	public void LightTransmissionFiresWhileKamuiHolds()
+	{
+		PlayerPrefs.SetInt("NumPlayerSelecionado", 5);
+		kakashimove kakashi = Hero<kakashimove>();
+		Obj("Target(Clone)").transform.position = new Vector3(5f, 0f, 5f);
+		ChangeMeshKakashiAnbu anbu = Kit(kakashi.gameObject.AddComponent<ChangeMeshKakashiAnbu>());
+		anbu.n = new[] { new Mesh(), new Mesh(), new Mesh() };
+		Kamui kamui = Kit(kakashi.gameObject.AddComponent<Kamui>());
+		kamui.enabled = false;
+		LightTransmission light = kakashi.gameObject.AddComponent<LightTransmission>();
+		light.rasenshuriken = Tagged("light", "Untagged");
+		Kit(light);
+		Wake(kakashi);
+		Host.Frame(2);
+		Assert.True(kamui.enabled);
+		Assert.False(light.enabled || kakashi.Cancelado);
+		Tap(GameObject.Find("SegundoBotaoEspecial(Clone)").guiTexture);
+		Host.Run(1.1f);
+		Assert.True(kamui.anim1 && light.enabled && kakashi.Cancelado);
+		Assert.NotNull(GameObject.Find("rasenshuriken(Clone)"));
+		Tap(GameObject.FindGameObjectWithTag("BotaoEspecial").guiTexture);
+		Host.Frame();
+		Assert.InRange(light.attackTimer, 4.9f, 5f);
+		Assert.Equal(0f, kakashi.attackTimer);
+		Host.Run(1.05f);
+		Assert.True(GameObject.Find("light(Clone)").rigidbody.velocity.magnitude > 100f);
+		Assert.NotNull(GameObject.Find("fumaca(Clone)"));
+		Host.Run(10f);
+		Assert.False(kamui.anim1 || light.enabled || kakashi.Cancelado);
+	}
+
+	// B7's Itachi look: his awakening swaps the fire special for the black flames
+	[Fact]
+	public void ItachiAwakeningSwapsKatonForBlackFlames()
+	{
+		PlayerPrefs.SetInt("NumPlayerSelecionado", 8);
+		itachiMovement itachi = Hero<itachiMovement>();
+		katonIta katon = Kit(itachi.gameObject.AddComponent<katonIta>());
+		BlackFlames flames = Kit(itachi.gameObject.AddComponent<BlackFlames>());
+		itachi.gameObject.AddComponent<changeskilita>();
+		Wake(itachi);
+		Host.Frame(2);
+		Assert.True(katon.enabled);
+		Assert.False(flames.enabled);
+		Tap(GameObject.FindGameObjectWithTag("BotaoEspecial").guiTexture);
+		Host.Frame(2);
+		Assert.True(flames.enabled);
+		Assert.False(katon.enabled);
+	}
 }
