@@ -249,4 +249,42 @@ public class ShopTests : Scene
 		Assert.Equal(look.n[0], look.corpoChange.GetComponent<SkinnedMeshRenderer>().sharedMesh);
 		Assert.Equal(look.material2, look.rostoChange.renderer.material);
 	}
+
+	// B8
+	[Fact]
+	public void DraggingTurnsThePreviewModelsAndAClickTogglesTheSelection()
+	{
+		Cam("Main Camera", 0f).tag = "MainCamera";
+		GameObject model = Box("model");
+		model.tag = "Player";
+		AnimationSelectPlayer1 preview = model.AddComponent<AnimationSelectPlayer1>();
+		preview.rotTime = 5f;
+		GUITexture area = Gui<GUITexture>("rotatearea", 0.5f, 0.5f);
+		RotetSelectedMadara madara = Obj("madara").AddComponent<RotetSelectedMadara>();
+		rotateselectedjiraya jiraya = Obj("jiraya").AddComponent<rotateselectedjiraya>();
+		madara.gameObject.AddComponent<Animation>();
+		jiraya.gameObject.AddComponent<Animation>();
+		Host.Frame();
+		Host.Click(Centre);
+		Host.Frame();
+		Host.mousePosition = new Vector3(90f, 300f, 0f);
+		Host.Frame();
+		Assert.Equal(270f, model.transform.localEulerAngles.y, 1);
+		Assert.Equal(90f, madara.transform.localEulerAngles.y, 1);
+		Assert.Equal(90f, jiraya.transform.localEulerAngles.y, 1);
+		Assert.True(madara.animation.IsPlaying("rigAction") && jiraya.animation.IsPlaying("rigAction_015"));
+		Host.Release();
+		Host.mousePosition = new Vector3(200f, 300f, 0f);
+		Host.Run(2f);
+		Assert.Equal(90f, jiraya.transform.localEulerAngles.y, 1);
+		Assert.True(Quaternion.Dot(model.transform.rotation, Quaternion.identity) > 0.999f); // eased back
+
+		selection pick = Fill(Obj("pick").AddComponent<selection>());
+		Click(On(pick.selectGUI));
+		Assert.True(pick.select);
+		Assert.Equal(pick.selectedimg, pick.selectGUI.texture);
+		Click(On(pick.selectGUI));
+		Assert.False(pick.select);
+		Assert.Equal(pick.selectimg, pick.selectGUI.texture);
+	}
 }
