@@ -78,8 +78,7 @@ public class SurvivalSpawnPoint : MonoBehaviour
 			yieldTimeMin = 5;
 			yieldTimeMax = 7;
 		}
-		// The first wave has no flag clearing here; Spawnbool only turns false inside Spawn after
-		// the first enemy appears, so every frame until then starts another Spawn coroutine.
+		// Spawn clears Spawnbool as the first wave begins, so only one first wave runs.
 		if (inimigosmortos == 0)
 		{
 			if (Spawnbool == flag)
@@ -132,6 +131,7 @@ public class SurvivalSpawnPoint : MonoBehaviour
 		// kills runs only the second wave.
 		if (inimigosmortos == 0 && Spawnbool == flag)
 		{
+			Spawnbool = false;
 			for (int i = 0; i < amountEnemies; i++)
 			{
 				// The wait comes before each spawn, so the first enemy appears after a delay of
@@ -142,7 +142,6 @@ public class SurvivalSpawnPoint : MonoBehaviour
 				GameObject prefab = enemyPrefabs[UnityEngine.Random.Range(0, enemyPrefabs.Length)];
 				Transform point = spawnPoints[UnityEngine.Random.Range(0, spawnPoints.Length)];
 				Instantiate(prefab, point.position, Mira.rotation);
-				Spawnbool = false;
 			}
 		}
 		if (inimigosmortos == 50 && Spawnbool2 == flag)
