@@ -103,4 +103,124 @@ public class StageTests : Scene
 		Assert.Equal(20, Host.Count("enemyPrefabs(Clone)"));
 		Assert.Equal(20, PlayerPrefs.GetInt("QuantEnemies"));
 	}
+
+	// C4
+	[Fact]
+	public void MissionIsWonWhenNoEnemyIsLeftAndTheKillsAreCounted()
+	{
+		PlayerPrefs.SetInt("NumeroDaFase", 3);
+		PlayerPrefs.SetInt("QuantEnemies", 2);
+		Contarinimigos count = Fill(Asleep<Contarinimigos>("voceganhou"));
+		Wake(count);
+		Assert.False(count.voceSobreviveu.active);
+		GameObject left = Obj("ninja", "Enemy");
+		count.SendMessage("QuantEnemies");
+		count.SendMessage("QuantEnemies");
+		Host.Run(2f);
+		Assert.Equal(2, count.enemiesmortos);
+		Assert.False(count.voceSobreviveu.active);
+		Object.Destroy(left);
+		Host.Frame(2);
+		Assert.True(count.voceSobreviveu.active);
+		Assert.Null(Application.loadedLevelName);
+		Host.Run(1.6f);
+		Assert.Equal("LoadingMenu", Application.loadedLevelName);
+	}
+
+	[Fact]
+	public void MissionIsNotWonBeforeEnoughKills()
+	{
+		PlayerPrefs.SetInt("QuantEnemies", 3);
+		Contarinimigos count = Wake(Fill(Asleep<Contarinimigos>("voceganhou")));
+		count.SendMessage("QuantEnemies");
+		Host.Run(2f);
+		Assert.False(count.voceSobreviveu.active);
+		Assert.Null(Application.loadedLevelName);
+	}
+
+	// C5
+	[Fact]
+	public void SurvivalCounterShowsTheKillsAndKeepsTheHighScore()
+	{
+		PlayerPrefs.SetInt("High", 3);
+		SurvivalContarinimigos count = Wake(Fill(Asleep<SurvivalContarinimigos>("voceganhou")));
+		Assert.Equal("3", count.Highinimigosmortoscontador.text);
+		for (int i = 0; i < 3; i++) count.SendMessage("QuantEnemies");
+		Host.Frame();
+		Assert.Equal("3", count.inimigosmortoscontador.text);
+		Assert.Equal(3, PlayerPrefs.GetInt("High"));
+		count.SendMessage("QuantEnemies");
+		Host.Frame();
+		Assert.Equal("4", count.inimigosmortoscontador.text);
+		Assert.Equal(4, PlayerPrefs.GetInt("High"));
+		Assert.Equal(4, PlayerPrefs.GetInt("inimigosmortos"));
+	}
+
+	// C6
+	[Fact]
+	public void ResultsCountTheKillsUpSaveTheHighScoreAndShowTheCoins()
+	{
+		PlayerPrefs.SetInt("inimigosmortos", 30);
+		PlayerPrefs.SetInt("High", 10);
+		PlayerPrefs.SetInt("Dinheiro", 77);
+		Gui<GUIText>("coins", 0.9f, 0.9f, "Displaydinheiro");
+		ResultInimigosCoin result = Wake(Fill(Asleep<ResultInimigosCoin>("result")));
+		Obj("hero").AddComponent<Animation>().gameObject.AddComponent<Resultscreenanmimation>();
+		Obj("madara").AddComponent<Animation>().gameObject.AddComponent<resultscreenanimationMadara>();
+		Assert.Equal("10", result.Highinimigosmortoscontador.text);
+		Host.Run(0.5f);
+		Assert.InRange(int.Parse(result.inimigosmortoscontador.text), 13, 17);
+		Host.Run(0.6f);
+		Assert.Equal("30", result.inimigosmortoscontador.text);
+		Assert.Equal(30, PlayerPrefs.GetInt("High"));
+		Assert.Equal("77", GameObject.Find("coins").guiText.text);
+		Assert.True(GameObject.Find("hero").animation.IsPlaying("rigAction"));
+		Assert.True(GameObject.Find("madara").animation.IsPlaying("ParadoMadara"));
+	}
+
+	// C7
+	[Fact]
+	public void HeartBarMakesItsHeartsAndShowsTheLife()
+	{
+		vida1 bar = Asleep<vida1>("bar");
+		bar.Quantcoracao = 5;
+		bar.textura = new Texture { name = "empty" };
+		bar.textura1 = new Texture { name = "full" };
+		GameObject heart = Host.Prefab("coracao");
+		bar.coracaoprefab = heart.AddComponent<GUITexture>();
+		vidat buttons = bar.gameObject.AddComponent<vidat>();
+		buttons.vidac = bar;
+		PlayerPrefs.SetInt("VIDA", 2);
+		Wake(bar);
+		Host.Frame();
+		string[] shown = new string[5];
+		for (int i = 0; i < 5; i++) shown[i] = GameObject.Find("coracaoClone" + i).guiTexture.texture.name;
+		Assert.Equal(new[] { "full", "full", "empty", "empty", "empty" }, shown);
+		Assert.Equal(0.15f, GameObject.Find("coracaoClone4").transform.position.x, 3);
+		PlayerPrefs.SetInt("VIDA", 0);
+		Host.Frame();
+		Assert.Equal("empty", GameObject.Find("coracaoClone0").guiTexture.texture.name);
+		Host.Click(new Vector3(Screen.width / 1.5f + 50f, Screen.height - (Screen.height / 4f + Screen.width / 10 + 12f), 0f));
+		Host.Frame();
+		Assert.NotNull(GameObject.Find("coracaoClone5"));
+	}
+
+	// C8
+	[Fact]
+	public void ShakeJittersTheCameraThenItComesToRest()
+	{
+		GameObject cam = Obj("Main Camera", "MainCamera");
+		cam.AddComponent<Camera>();
+		cam.AddComponent<shake>();
+		cam.transform.position = new Vector3(0f, 50f, 0f);
+		Host.Frame();
+		Camera.main.SendMessage("Shake");
+		Host.Frame();
+		Assert.NotEqual(new Vector3(0f, 50f, 0f), cam.transform.position);
+		Host.Frame(70);
+		Vector3 rest = cam.transform.position;
+		Host.Frame(5);
+		Assert.Equal(rest, cam.transform.position);
+		Assert.True(Vector3.Distance(rest, new Vector3(0f, 50f, 0f)) < 0.01f);
+	}
 }
