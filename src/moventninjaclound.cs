@@ -170,15 +170,13 @@ public class moventninjaclound : UnityEngine.MonoBehaviour
         this.StartCoroutine(this.andardirecaoatena());
         this.Ignore();
         UnityEngine.Debug.Log("PaSoU");
-        // The area roles are the other way round from the kunai ninja. The cast triggers on
-        // AreaNinjasMoverProPlayer and is blocked while LGpos runs.
-        if ((((UnityEngine.Object)hit).name == "AreaNinjasJutsus"))
+        if ((((UnityEngine.Object)hit).name == "AreaNinjasMoverProPlayer"))
         {
             UnityEngine.Debug.Log("Eu To na Area");
             this.StartCoroutine(this.LGpos());
         }
 
-        if ((((UnityEngine.Object)hit).name == "AreaNinjasMoverProPlayer" && !this.podeatacar))
+        if ((((UnityEngine.Object)hit).name == "AreaNinjasJutsus" && !this.podeatacar))
         {
             UnityEngine.Debug.Log("Eu To na Area Menor");
             this.StartCoroutine(this.kunay());

@@ -106,10 +106,11 @@ namespace UnityEngine
 		public WrapMode wrapMode;
 	}
 
+	// Clips play per layer: playing one stops the others on its layer, as Unity's Play does.
 	public class Animation : Behaviour
 	{
 		internal readonly Dictionary<string, AnimationState> states = new Dictionary<string, AnimationState>();
-		internal string playing;
+		internal readonly HashSet<string> playing = new HashSet<string>();
 
 		public AnimationState this[string name]
 		{
@@ -120,11 +121,16 @@ namespace UnityEngine
 				return s;
 			}
 		}
-		public bool Play(string animation) { playing = this[animation].name; return true; }
+		public bool Play(string animation)
+		{
+			int layer = this[animation].layer;
+			playing.RemoveWhere(n => this[n].layer == layer);
+			playing.Add(animation);
+			return true;
+		}
 		public void CrossFade(string animation) { Play(animation); }
-		public void Stop(string name) { if (playing == name) playing = null; }
-		public void Stop() { playing = null; }
-		public bool IsPlaying(string name) { return playing == name; }
+		public void Stop(string name) { playing.Remove(name); }
+		public bool IsPlaying(string name) { return playing.Contains(name); }
 	}
 
 	public class AudioSource : Behaviour
