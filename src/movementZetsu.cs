@@ -132,7 +132,7 @@ public class movementZetsu : MonoBehaviour {
 			
 		}
 		
-		if(moveSpeed > 1) 
+		if(moveSpeed <= 1) 
 			
 		{
 			
@@ -149,7 +149,7 @@ public class movementZetsu : MonoBehaviour {
 		// at the end.
 		destinationDistance = Vector3.Distance(destinationPosition, myTransform.position); 
 		
-		if(destinationDistance < 20)
+		if(destinationDistance>= 20)
 			
 		{ 
 			
