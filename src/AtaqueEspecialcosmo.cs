@@ -40,7 +40,7 @@ public class AtaqueEspecialcosmo : MonoBehaviour {
 		Physics.IgnoreLayerCollision(11, 8, true);
 		Physics.IgnoreLayerCollision(11, 11, true);
 		Physics.IgnoreLayerCollision(11, 16, true);
-		loc = Player.transform.position;
+		loc = Player1.transform.position;
 	}
 
     public virtual void OnCollisionEnter(Collision collision) {

@@ -36,7 +36,7 @@ public class AtaquesEspeciais : MonoBehaviour {
 		Physics.IgnoreLayerCollision(11, 8, true);
 		Physics.IgnoreLayerCollision(11, 11, true);
 		Physics.IgnoreLayerCollision(11, 16, true);
-		loc = Player.transform.position;
+		loc = Player1.transform.position;
 	}
 
     public virtual void OnCollisionEnter(Collision collision) {
