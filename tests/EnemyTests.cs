@@ -179,7 +179,8 @@ public class EnemyTests : Scene
 			hero.vida = 3;
 			GameObject attack = Tagged(kind.Name, "Untagged");
 			attack.AddComponent<Animation>();
-			Fill(Add(attack, kind));
+			Component c = Fill(Add(attack, kind));
+			if (kind.GetField("Player").FieldType == typeof(Transform)) kind.GetField("Player").SetValue(c, null); // a prefab holds no hero
 			Host.Frame();
 			Host.Collide(attack, Tagged("rock", "Untagged"));
 			Host.Frame();
