@@ -19,9 +19,7 @@ public class loopdetela : MonoBehaviour {
         wrap = new Vector2(vMin.x - num5, vMin.z - num6);
 
         var vMax = Camera.main.ScreenToWorldPoint(new Vector3(Screen.width, Screen.height, Camera.main.transform.position.y));
-        // The right bound is the screen edge moved 599 units to the left. num5 widens only the
-        // left bound.
-        wrapMax = new Vector2(vMax.x + -599, vMax.z + num6);
+        wrapMax = new Vector2(vMax.x + num5, vMax.z + num6);
 		
 	
 			

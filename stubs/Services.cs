@@ -161,12 +161,15 @@ namespace UnityEngine
 			Vector3 m = Input.mousePosition;
 			return Input.GetMouseButtonDown(0) && position.Contains(new Vector2(m.x, Screen.height - m.y));
 		}
-		public static void DrawTexture(Rect position, Texture image, ScaleMode scaleMode, bool alphaBlend, float imageAspect) { }
+		public static void DrawTexture(Rect position, Texture image, ScaleMode scaleMode, bool alphaBlend, float imageAspect)
+		{
+			Host.drawn.Add(new KeyValuePair<Rect, Texture>(position, image));
+		}
 	}
 
 	public static class GUILayout
 	{
-		public static void Box(string text, params GUILayoutOption[] options) { }
+		public static void Box(string text, params GUILayoutOption[] options) { Host.boxes.Add(text); }
 	}
 
 	public static class GUIUtility
