@@ -64,14 +64,12 @@ namespace UnityEngine
 	{
 		public Texture mainTexture;
 		public Vector2 mainTextureScale = new Vector2(1, 1);
-		public Color color = Color.white;
 	}
 
 	public class Renderer : Component
 	{
 		public bool enabled = true;
 		public Material material = new Material();
-		public Material[] materials = new Material[0];
 
 		// Seen by an enabled camera: in front of it and inside its view.
 		public bool isVisible
