@@ -312,6 +312,9 @@ public class HeroTests : Scene
 		zigzagthunderbest zig = Obj("zig").AddComponent<zigzagthunderbest>();
 		zig.cooldown = 1f;
 		corvooo crow = Obj("crow").AddComponent<corvooo>();
+		chakrahandeffect hand = Obj("hand").AddComponent<chakrahandeffect>();
+		hand.target = Obj("hero");
+		hand.transform.position = new Vector3(4f, 0f, 0f);
 		beastanim beast = Obj("beast").AddComponent<beastanim>();
 		beast.gameObject.AddComponent<Animation>();
 		SixPath six = Fill(Asleep<SixPath>("six"));
@@ -336,6 +339,8 @@ public class HeroTests : Scene
 		Assert.False(six.effect1.active);
 		Host.Run(1f);
 		Assert.InRange(crow.transform.localScale.x, 1.55f, 1.65f);
+		Assert.Equal(4f, hand.transform.position.magnitude, 3); // the chakra hand circles the hero
+		Assert.True(Vector3.Distance(hand.transform.position, new Vector3(4f, 0f, 0f)) > 1f);
 		Assert.True(six.effect1.active);
 		Assert.True(six.pathss[0] && !six.pathss[1] && !six.pathss[3]);
 		Assert.True(six.pathss[0].rigidbody.velocity.z > 50f);
