@@ -111,9 +111,7 @@ namespace UnityEngine
 		public static GameObject FindGameObjectWithTag(string tag) { return Host.Live(o => o.tag == tag); }
 		public static GameObject[] FindGameObjectsWithTag(string tag)
 		{
-			List<GameObject> found = new List<GameObject>();
-			foreach (GameObject o in Host.objects.ToArray()) if (o.activeInHierarchy && o.tag == tag) found.Add(o);
-			return found.ToArray();
+			return Host.objects.FindAll(o => o.activeInHierarchy && o.tag == tag).ToArray();
 		}
 	}
 

@@ -8,19 +8,31 @@ public class SpecialTests : Scene
 	// button and timer made, the hero's own special cancelled as the outfit does, and the marker.
 	static MonoBehaviour Rig(Type special, Type hero, int number)
 	{
-		PlayerPrefs.SetInt("NumPlayerSelecionado", number);
-		MonoBehaviour h = Hero(hero);
+		MonoBehaviour h = Outfitted(hero, number);
 		System.Reflection.FieldInfo cancel = hero.GetField("Cancelado");
 		if (cancel != null) cancel.SetValue(h, true);
 		if (hero == typeof(itachiMovement) && special != typeof(BlackFlames)) h.gameObject.AddComponent<BlackFlames>().enabled = false;
-		Gui<GUITexture>("SegundoBotaoEspecial(Clone)", 0.9f, 0.3f);
-		Gui<GUIText>("TimermagiaMadara(Clone)", 0.9f, 0.4f);
 		Obj("Target(Clone)").transform.position = new Vector3(5f, 0f, 5f);
 		Obj("ORG-hand_R");
 		MonoBehaviour s = (MonoBehaviour)Kit(Add(h.gameObject, special));
 		Wake(h);
 		Host.Frame();
 		return s;
+	}
+
+	// The hero with its number saved, and the second button and timer its outfit makes.
+	static MonoBehaviour Outfitted(Type hero, int number)
+	{
+		PlayerPrefs.SetInt("NumPlayerSelecionado", number);
+		MonoBehaviour h = Hero(hero);
+		Gui<GUITexture>("SegundoBotaoEspecial(Clone)", 0.9f, 0.3f);
+		Gui<GUIText>("TimermagiaMadara(Clone)", 0.9f, 0.4f);
+		return h;
+	}
+
+	static GUITexture Button(bool second)
+	{
+		return second ? GameObject.Find("SegundoBotaoEspecial(Clone)").guiTexture : GameObject.FindGameObjectWithTag("BotaoEspecial").guiTexture;
 	}
 
 	static float Timer(MonoBehaviour s, bool second) { return (float)s.GetType().GetField(second ? "attackTimer2" : "attackTimer").GetValue(s); }
@@ -45,7 +57,7 @@ public class SpecialTests : Scene
 		if (other != 0)
 		{
 			MonoBehaviour idle = Rig(special, hero, other);
-			Tap(second ? GameObject.Find("SegundoBotaoEspecial(Clone)").guiTexture : GameObject.FindGameObjectWithTag("BotaoEspecial").guiTexture);
+			Tap(Button(second));
 			Host.Run(2.5f);
 			Assert.Equal(0, Host.Count(shot));
 			Assert.Equal(0f, Timer(idle, second));
@@ -53,7 +65,7 @@ public class SpecialTests : Scene
 			PlayerPrefs.DeleteAll();
 		}
 		MonoBehaviour s = Rig(special, hero, served);
-		Tap(second ? GameObject.Find("SegundoBotaoEspecial(Clone)").guiTexture : GameObject.FindGameObjectWithTag("BotaoEspecial").guiTexture);
+		Tap(Button(second));
 		Host.Frame();
 		Assert.InRange(Timer(s, second), 4.9f, 5f);
 		Assert.NotNull(GameObject.Find("target1(Clone)"));
@@ -137,13 +149,10 @@ public class SpecialTests : Scene
 	}
 
 	// The kunai button and its counter, as prefabs found by their "(Clone)" names.
-	static T Kunai<T>(Type hero, int number) where T : MonoBehaviour
+	static Component Kunai(Type script, Type hero, int number)
 	{
-		PlayerPrefs.SetInt("NumPlayerSelecionado", number);
-		MonoBehaviour h = Hero(hero);
-		Gui<GUITexture>("SegundoBotaoEspecial(Clone)", 0.9f, 0.3f);
-		Gui<GUIText>("TimermagiaMadara(Clone)", 0.9f, 0.4f);
-		T kunai = Kit(h.gameObject.AddComponent<T>(), "ShurikenBotao");
+		MonoBehaviour h = Outfitted(hero, number);
+		Component kunai = Kit(Add(h.gameObject, script), "ShurikenBotao");
 		Prefab<GUIText>(kunai, "TimerShurikengb", "TimerShuriken");
 		Wake(h);
 		Host.Frame();
@@ -162,7 +171,7 @@ public class SpecialTests : Scene
 	[InlineData(typeof(JogarShurikenmadara), typeof(HashiramaMoviment), 9)]
 	public void KunaiButtonThrowsOneKunaiPerTapWhileTheCountLasts(Type script, Type hero, int number)
 	{
-		MonoBehaviour kunai = (MonoBehaviour)typeof(SpecialTests).GetMethod("Kunai", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).MakeGenericMethod(script).Invoke(null, new object[] { hero, number });
+		Component kunai = Kunai(script, hero, number);
 		GUITexture button = GameObject.Find("ShurikenBotao(Clone)").guiTexture;
 		GUIText counter = GameObject.Find("TimerShuriken(Clone)").guiText;
 		Assert.Equal("5", counter.text);
@@ -189,7 +198,7 @@ public class SpecialTests : Scene
 	[InlineData(typeof(JogarShurikentobirama), typeof(tobiramamove))]
 	public void HeroKunaiButtonThrowsWithoutACount(Type script, Type hero)
 	{
-		typeof(SpecialTests).GetMethod("Kunai", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).MakeGenericMethod(script).Invoke(null, new object[] { hero, 0 });
+		Kunai(script, hero, 0);
 		GUITexture button = GameObject.Find("ShurikenBotao(Clone)").guiTexture;
 		for (int i = 0; i < 7; i++) Throw(button);
 		Host.Run(1.1f);
