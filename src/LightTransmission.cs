@@ -33,8 +33,9 @@ public GameObject timermagiagb;
 
  public void Start () 
  {
- 		// The timer object is spawned once at a fixed position.
+ 		// The timer object is spawned once at a fixed position, then its text is kept from here on.
  		Instantiate (timermagiagb , new Vector3 (0.9191992f,0.5113024f,0.9975295f), transform.rotation);
+		timermagia = GameObject.FindGameObjectWithTag("timermagia").guiText;
 
 	playerselecionado = PlayerPrefs.GetInt("NumPlayerSelecionado");
 
@@ -43,10 +44,8 @@ public GameObject timermagiagb;
 }
  
  public void Update () {
-// Button and timer text are looked up by tag every frame rather than kept from Start.
+// The button is looked up by tag every frame; the timer text, hidden while idle, is kept from Start.
 BotaoEspecial = GameObject.FindGameObjectWithTag("BotaoEspecial").guiTexture;
-
-timermagia = GameObject.FindGameObjectWithTag("timermagia").guiText;
 
 if(attackTimer == 0)
 {

@@ -238,6 +238,24 @@ public class SpecialTests : Scene
 		Assert.False(kamui.anim1 || light.enabled || kakashi.Cancelado);
 	}
 
+	// E6 on Naruto, with no outfit keeping its timer text on
+	[Fact]
+	public void LightTransmissionFiresForNaruto()
+	{
+		LightTransmission light = (LightTransmission)Rig(typeof(LightTransmission), typeof(movementnaruto), 4);
+		Host.Frame(3);
+		Tap(Button(false));
+		Host.Frame(2);
+		Assert.InRange(light.attackTimer, 4.9f, 5f);
+		Assert.True(light.timermagia.active);
+		Assert.Equal("5", light.timermagia.text);
+		Host.Run(1.1f);
+		Tap(Button(false));
+		Host.Run(1.1f);
+		Assert.Equal(1, Host.Count("rasenshuriken(Clone)"));
+		Assert.Equal(1, Host.Count("target1(Clone)"));
+	}
+
 	// B7's Itachi look: his awakening swaps the fire special for the black flames
 	[Fact]
 	public void ItachiAwakeningSwapsKatonForBlackFlames()
