@@ -328,6 +328,13 @@ public class movementnaruto : UnityEngine.MonoBehaviour
 		}
 	}
 	
+	public virtual void  OnTriggerStay ( UnityEngine.Collider  addf  ){
+		if(addf.gameObject.tag == "Barreira" && vida < 3)
+		{
+			Recuperacao();
+		}
+	}
+	
 	/// <summary>
 	/// Unity runs this as a coroutine, so each contact gets its own copy and the waits below pause
 	/// only that copy. Contacts that overlap can interleave their flag changes.

@@ -90,6 +90,25 @@ public class HeroTests : Scene
 		Plays(Hero<movementnaruto>());
 	}
 
+	// D4: a healing barrier gives Naruto back one life, once
+	[Fact]
+	public void NarutoHealsInABarrier()
+	{
+		movementnaruto naruto = Wake(Hero<movementnaruto>());
+		naruto.vida = 2;
+		Host.Frame();
+		Host.Trigger(naruto.gameObject, Tagged("wall", "GroundedUp"), "OnTriggerStay");
+		Assert.Equal(2, naruto.vida);
+		GameObject barrier = Tagged("barrier", "Barreira");
+		for (int i = 0; i < 3; i++)
+		{
+			Host.Trigger(naruto.gameObject, barrier, "OnTriggerStay");
+			Host.Frame();
+		}
+		Assert.Equal(3, naruto.vida);
+		Assert.Equal(1, Host.Count("recuperaeffect(Clone)"));
+	}
+
 	// D1
 	[Fact]
 	public void NejiPlays() { Plays(Hero<NejMovement>(), special: false); }
