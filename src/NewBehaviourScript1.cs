@@ -26,9 +26,10 @@ public class NewBehaviourScript1 : MonoBehaviour {
 	// Update is called once per frame
 	public virtual void Update () {
 
-		ina = t1;
+		// One more icon while there are fewer markers than enemies.
+		ina = pointers.Length;
 		t1 = 0;
-		for(t1 = 0;t1 < pointers.Length;t1++)
+		for(t1 = 0;t1 < inimigos.Length;t1++)
 		if (ina == t1) {
 			checar = true;
 		}
@@ -40,35 +41,37 @@ public class NewBehaviourScript1 : MonoBehaviour {
 		    pointers = GameObject.FindGameObjectsWithTag(TargetTags[t]);
 
 		}
-		int a;
-		for(a = 0;a < inimigos.Length;a++){
-		    inimigos = GameObject.FindGameObjectsWithTag(TargetTagsa[a]);
-			inimigos[a].name = "cube" + ina + "n";
-			pointers[t].name = "a" + inimigos.Length + "n";
+		for(t = 0;t < TargetTagsa.Length;t++){
+		    inimigos = GameObject.FindGameObjectsWithTag(TargetTagsa[t]);
 		}
+		int a;
+		for(a = 0;a < inimigos.Length && a < pointers.Length;a++){
+			inimigos[a].name = "cube" + ina + "n";
+			pointers[a].name = "a" + inimigos.Length + "n";
 
 
-		Vector3 loc = Camera.main.WorldToViewportPoint(pointers[t].transform.position);
+		Vector3 loc = Camera.main.WorldToViewportPoint(inimigos[a].transform.position);
 
 		
 		// Viewport coordinates run 0 to 1 across the screen; beyond the small margin the target is
 		// off-screen.
 		if (loc.x <= -0.01f || loc.x >= 1.01f || loc.y <= -0.01f || loc.y >= 1.01f) {
-			inimigos[a].renderer.enabled = true;
+			pointers[a].renderer.enabled = true;
 		   
 			// Keeps the marker just inside the edge, e.g. x 1.4 becomes 0.99; z is kept so the
 			// depth is unchanged.
 			loc.x = Mathf.Clamp(loc.x, 0.01f, 0.99f);
 			loc.y = Mathf.Clamp(loc.y, 0.01f, 0.99f);
-			pointers[t].transform.position=Camera.main.ViewportToWorldPoint(loc);
+			pointers[a].transform.position=Camera.main.ViewportToWorldPoint(loc);
 
 			
 			// the position is normalized 0.0(bottom)->1.0(top) on both x and y
 		}
 		else{
-		   inimigos[a].renderer.enabled = false;
+		   pointers[a].renderer.enabled = false;
 			
 			// everything is fine, the icon is on the screen
+		}
 		}
 	}
 	public virtual void icons(){

@@ -57,6 +57,31 @@ public class HelperTests : Scene
 		Assert.False(pointer.renderer.enabled);
 	}
 
+	[Fact]
+	public void EachEnemyGetsOneMarkerAtTheEdgeWhileItIsOffScreen()
+	{
+		LookingDown();
+		GameObject icon = Host.Prefab("icon");
+		icon.tag = "Marker";
+		icon.AddComponent<Renderer>();
+		NewBehaviourScript1 markers = Obj("markers").AddComponent<NewBehaviourScript1>();
+		markers.prefabicons = icon.transform;
+		markers.TargetTags = new[] { "Marker" };
+		markers.TargetTagsa = new[] { "Enemy" };
+		markers.inimigos = markers.pointers = new GameObject[0];
+		GameObject far = Obj("far", "Enemy"), near = Obj("near", "Enemy");
+		far.transform.position = new Vector3(500f, 0f, 0f);
+		near.transform.position = new Vector3(5f, 0f, 0f);
+		Host.Frame(10);
+		GameObject[] shown = GameObject.FindGameObjectsWithTag("Marker");
+		Assert.Equal(2, shown.Length);
+		Vector3 at = Camera.main.WorldToViewportPoint(shown[0].transform.position);
+		Assert.Equal(0.99f, at.x, 3);
+		Assert.Equal(0.5f, at.y, 3);
+		Assert.True(shown[0].renderer.enabled);
+		Assert.False(shown[1].renderer.enabled);
+	}
+
 	// G2
 	[Fact]
 	public void TiltMovesTheObjectAndAShakeSpinsIt()
