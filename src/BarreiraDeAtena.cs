@@ -35,8 +35,8 @@ public class BarreiraDeAtena : UnityEngine.MonoBehaviour
         // horizontal tiling then grows 2, 3, 5.
         if (this.Barreira == 8)
         {
+            this.myMaterial.mainTextureScale = new UnityEngine.Vector2((float)2, (float)2);
             this.renderer.material = myMaterial;
-            this.renderer.material.mainTextureScale = new UnityEngine.Vector2((float)2, (float)2);
         }
         
         if (this.Barreira == 4)
@@ -45,8 +45,9 @@ public class BarreiraDeAtena : UnityEngine.MonoBehaviour
         if (this.Barreira == 1)
             this.renderer.material.mainTextureScale = new UnityEngine.Vector2((float)5, (float)2);
         
-        // Destroy happens at the end of this frame, so the break effect spawns once.
-        if (this.Barreira == 0)
+        // Destroy happens at the end of this frame, so the break effect spawns once; hits landing
+        // together may take the strength below zero.
+        if (this.Barreira <= 0)
         {
             UnityEngine.Object.Instantiate(this.Barreirabreak, this.transform.position, this.transform.rotation);
             UnityEngine.Object.Destroy(this.gameObject);

@@ -232,12 +232,10 @@ public class movementninjafolha : MonoBehaviour {
 	}
 	public virtual void MenosVida()
 	{
-		var EspCoinPrefab = EspCoinPrefabs[ Random.Range( 0, EspCoinPrefabs.Length)];				
-		var CoinInstance = Instantiate(EspCoinPrefab, new Vector3(transform.position.x, 7, transform.position.z), Quaternion.Euler(0,0,0));
 		Instantiate(explosaoninja, new Vector3(transform.position.x, 5, transform.position.z), transform.rotation);
-		// enemiesmortos is reloaded from PlayerPrefs each Update, so this adds to the total stored
-		// by every enemy.
-		enemiesmortos +=1;
+		// enemiesmortos is reloaded from PlayerPrefs here, so this adds to the total stored by every
+		// enemy, even for two kills in one physics step.
+		enemiesmortos = PlayerPrefs.GetInt("inimigosmortos") + 1;
 		PlayerPrefs.SetInt("inimigosmortos",enemiesmortos);
 	}
 }

@@ -260,10 +260,8 @@ public class movementninjaKabuto : MonoBehaviour {
 	}
 	public virtual void MenosVida()
 	{
-		var EspCoinPrefab = EspCoinPrefabs[ Random.Range( 0, EspCoinPrefabs.Length)];				
-		var CoinInstance = Instantiate(EspCoinPrefab, new Vector3(transform.position.x, 7, transform.position.z), Quaternion.Euler(0,0,0));
 		Instantiate(explosaoninja, new Vector3(transform.position.x, 5, transform.position.z), transform.rotation);
-		enemiesmortos +=1;
+		enemiesmortos = PlayerPrefs.GetInt("inimigosmortos") + 1;
 		PlayerPrefs.SetInt("inimigosmortos",enemiesmortos);
 	}
 	public virtual void segundoAtaque ()

@@ -70,8 +70,8 @@ public class NinjaInvokeMovement : MonoBehaviour
     private void Update()
     {
         bool t = true;
-        // The counter is re-read from PlayerPrefs every frame, so MenosVida increments the value
-        // another enemy may have saved most recently.
+        // The counter is re-read from PlayerPrefs every frame; MenosVida increments the value
+        // another enemy saved most recently.
         enemiesmortos = PlayerPrefs.GetInt("inimigosmortos");
 
         if (kunfuma == t)
@@ -95,8 +95,8 @@ public class NinjaInvokeMovement : MonoBehaviour
             animation.Play("Rasengan");
             animation ["Rasengan"].speed = 3;
         }
-        // Any path that sets inimigovida to zero destroys the enemy here on the next frame;
-        // MenosVida has already dropped one coin, so this drops a second.
+        // Any path that sets inimigovida to zero drops the coin and destroys the enemy here on the
+        // next frame.
         if (inimigovida == 0)
         {
             // Random.Range with int arguments excludes the upper bound, so every prefab index is
@@ -291,13 +291,11 @@ public class NinjaInvokeMovement : MonoBehaviour
 
     public void MenosVida()
     {
-        var coinPrefabS = EspCoinPrefabs[Random.Range(0, EspCoinPrefabs.Length)];
-        Instantiate(coinPrefabS, new Vector3(transform.position.x, 7, transform.position.z), Quaternion.Euler(0, 0, 0));
 
         Instantiate(explosaoninja, new Vector3(transform.position.x, 5, transform.position.z), transform.rotation);
-        // Increments the value Update loaded this frame and saves it straight back, so the saved
-        // kill count goes up by one per defeat.
-        enemiesmortos += 1;
+        // Increments the saved value and saves it straight back, so the saved kill count goes up
+        // by one per defeat, even for two defeats in one physics step.
+        enemiesmortos = PlayerPrefs.GetInt("inimigosmortos") + 1;
         
         PlayerPrefs.SetInt("inimigosmortos", enemiesmortos);
     }

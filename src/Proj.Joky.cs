@@ -59,7 +59,7 @@ public class Jokymovement : MonoBehaviour
     public virtual void Update()
     {
         bool True = true;
-        // Reread every frame so MenosVida increments the latest saved total; a missing key reads
+        // Reread every frame, as MenosVida rereads the latest saved total; a missing key reads
         // as 0.
         enemiesmortos = PlayerPrefs.GetInt("inimigosmortos");
         transform.rotation = Quaternion.LookRotation(rigidbody.velocity.normalized);
@@ -258,10 +258,8 @@ public class Jokymovement : MonoBehaviour
 
     public virtual void MenosVida()
     {
-        GameObject EspCoin = EspCoinPrefabs[UnityEngine.Random.Range(0, EspCoinPrefabs.Length)];
-        UnityEngine.Object.Instantiate(EspCoin, new Vector3(transform.position.x, 7, transform.position.z), Quaternion.Euler(0, 0, 0));
         UnityEngine.Object.Instantiate(explosaoninja, new Vector3(transform.position.x, 5, transform.position.z), transform.rotation);
-        enemiesmortos++;
+        enemiesmortos = PlayerPrefs.GetInt("inimigosmortos") + 1;
         PlayerPrefs.SetInt("inimigosmortos", enemiesmortos);
     }
 

@@ -325,12 +325,8 @@ public class MuMovement : MonoBehaviour
 
     public virtual void MenosVida()
     {
-        // Random.Range with ints excludes the max, so any index of EspCoinPrefabs can be picked;
-        // an empty array throws.
-        GameObject EspCoin = EspCoinPrefabs[UnityEngine.Random.Range(0, EspCoinPrefabs.Length)];
-        UnityEngine.Object.Instantiate(EspCoin, new Vector3(transform.position.x, 7, transform.position.z), Quaternion.Euler(0, 0, 0));
         UnityEngine.Object.Instantiate(explosaoninja, new Vector3(transform.position.x, 5, transform.position.z), transform.rotation);
-        enemiesmortos++;
+        enemiesmortos = PlayerPrefs.GetInt("inimigosmortos") + 1;
         PlayerPrefs.SetInt("inimigosmortos", enemiesmortos);
     }
 

@@ -89,7 +89,8 @@ public class enemy : MonoBehaviour
 				animation.Play("rigAction_006");
 			}
 		}
-		if (!(moveSpeed <= 1))
+		// The walk does not replace the attack played just above.
+		if (!(moveSpeed <= 1) && !(ataque && destinationDistance < 50f))
 		{
 			animation.Play("rigAction_007");
 			animation["rigAction_007"].speed = 3f;

@@ -82,7 +82,7 @@ public class movementZetsu : MonoBehaviour {
 	
 	void Update () {
 		
-		// Re-read every frame, so MenosVida increments the latest saved total.
+		// Re-read every frame, as MenosVida increments the latest saved total.
 		enemiesmortos = PlayerPrefs.GetInt ("inimigosmortos");
 		
 		transform.rotation = Quaternion.LookRotation(rigidbody.velocity.normalized); 
@@ -347,16 +347,12 @@ public class movementZetsu : MonoBehaviour {
 	public void MenosVida( )
 	{
 		
-		var espscoins = EspCoinPrefabs[Random.Range(0, EspCoinPrefabs.Length)];
-		
-		
-		Instantiate(espscoins, new Vector3(transform.position.x, 7, transform.position.z), Quaternion.Euler(0, 0 , 0));
 		
 		
 		Instantiate(explosaoninja, new Vector3(transform.position.x, 5, transform.position.z), transform.rotation);
 		
 		
-		enemiesmortos ++;
+		enemiesmortos = PlayerPrefs.GetInt("inimigosmortos") + 1;
 		
 		// Stores the running kill total, e.g. 4 saved becomes 5.
 		PlayerPrefs.SetInt("inimigosmortos", enemiesmortos);

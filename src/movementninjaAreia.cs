@@ -299,10 +299,8 @@ public class movementninjaAreia : UnityEngine.MonoBehaviour
 
     public virtual void MenosVida()
     {
-        UnityEngine.GameObject enemy1 = this.EspCoinPrefabs[UnityEngine.Random.Range(0, this.EspCoinPrefabs.Length)];
-        UnityEngine.Object.Instantiate(enemy1, new UnityEngine.Vector3(this.transform.position.x, 7, this.transform.position.z), UnityEngine.Quaternion.Euler(0, 0, 0));
         UnityEngine.Object.Instantiate(this.explosaoninja, new UnityEngine.Vector3(this.transform.position.x, 5, this.transform.position.z), this.transform.rotation);
-        this.enemiesmortos++;
+        this.enemiesmortos = UnityEngine.PlayerPrefs.GetInt("inimigosmortos") + 1;
         // Written back at once so that every enemy's next Update reads the new shared total.
         UnityEngine.PlayerPrefs.SetInt("inimigosmortos", this.enemiesmortos);
     }

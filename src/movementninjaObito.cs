@@ -94,7 +94,7 @@ public class movementninjaObito : MonoBehaviour
         bool flag = true;
         mokutonobj.active = false;
         targetk = GameObject.Find("targetKamui");
-        // The kill count is re-read from PlayerPrefs every frame, so MenosVida always increments
+        // The kill count is re-read from PlayerPrefs every frame, as MenosVida always increments
         // the latest stored value.
         enemiesmortos = PlayerPrefs.GetInt("inimigosmortos");
         // The facing follows the rigidbody's velocity, so whatever velocity the physics or the
@@ -290,10 +290,8 @@ public class movementninjaObito : MonoBehaviour
 
     public virtual void MenosVida()
     {
-        GameObject original = EspCoinPrefabs[UnityEngine.Random.Range(0, EspCoinPrefabs.Length)];
-        Instantiate(original, new Vector3(transform.position.x, 7f, transform.position.z), Quaternion.Euler(0f, 0f, 0f));
         Instantiate(explosaoninja, new Vector3(transform.position.x, 5f, transform.position.z), transform.rotation);
-        enemiesmortos++;
+        enemiesmortos = PlayerPrefs.GetInt("inimigosmortos") + 1;
         // The kill count persists across sessions under this key.
         PlayerPrefs.SetInt("inimigosmortos", enemiesmortos);
     }

@@ -58,7 +58,7 @@ public class movementninjamist : MonoBehaviour
 
 	public void Update ()
 	{
-		// Reloaded every frame so MenosVida increments the shared saved count, not a stale
+		// Reloaded every frame; MenosVida increments the shared saved count, not a stale
 		// per-enemy one.
 		enemiesmortos = PlayerPrefs.GetInt ("inimigosmortos");
 
@@ -169,8 +169,8 @@ public class movementninjamist : MonoBehaviour
 
 		if (collision.gameObject.tag == "PlayersAtaqueColisor") 
 		{
-			// Loot is dropped here, and the object is destroyed on the next Update when it sees
-			// inimigovida at 0.
+			// The explosion is dropped here; the next Update, seeing inimigovida at 0, drops the coin
+			// and destroys the object.
 			inimigovida = 0;
 			MenosVida();
 		}
@@ -280,11 +280,8 @@ public class movementninjamist : MonoBehaviour
 
 	public void MenosVida ()
 	{
-		GameObject EspCoinVanilo;
-		EspCoinVanilo = EspCoinPrefabs [Random.Range (0, EspCoinPrefabs.Length)];
-		Instantiate(EspCoinVanilo, new Vector3 (transform.position.x, 7, transform.position.z), Quaternion.Euler(0,0,0));
 		Instantiate(explosaoninja, new Vector3 (transform.position.x, 5, transform.position.z), transform.rotation);
-		enemiesmortos++;
+		enemiesmortos = PlayerPrefs.GetInt("inimigosmortos") + 1;
 		PlayerPrefs.SetInt ("inimigosmortos", enemiesmortos);
 	}
 }

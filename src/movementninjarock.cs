@@ -61,8 +61,7 @@ public class movementninjarock : UnityEngine.MonoBehaviour
 	public virtual void Update()
 	{
 		bool yes = true;
-		// The stored kill count is read again every frame, so a kill recorded by any other ninja
-		// is picked up before this one increments it.
+		// The stored kill count is read again every frame; MenosVida reads it afresh as well.
 		enemiesmortos = UnityEngine.PlayerPrefs.GetInt("inimigosmortos");
 		if (kunfuma == yes)
 		{
@@ -166,8 +165,7 @@ public class movementninjarock : UnityEngine.MonoBehaviour
 	{
 		if (collision.gameObject.tag == "PlayersAtaqueColisor")
 		{
-			// An attack hit spawns coin and explosion here, and Update drops another coin when it
-			// sees life 0, so a kill yields two coins.
+			// An attack hit spawns the explosion here, and Update drops the coin when it sees life 0.
 			inimigovida = 0;
 			MenosVida();
 		}
@@ -270,15 +268,13 @@ public class movementninjarock : UnityEngine.MonoBehaviour
 	}
 	
 	/// <summary>
-	/// Spawns coin at height 7 and explosion at height 5, then saves the incremented kill count for
-	/// every ninja to read.
+	/// Spawns the explosion at height 5, then saves the stored kill count plus one for every ninja
+	/// to read.
 	/// </summary>
 	public virtual void MenosVida()
 	{
-		UnityEngine.GameObject coinPrefab = EspCoinPrefabs[UnityEngine.Random.Range(0, UnityScript.Lang.Extensions.get_length(EspCoinPrefabs))];
-		UnityEngine.Object.Instantiate(coinPrefab, new UnityEngine.Vector3(((UnityEngine.Component)this).transform.position.x, 7, ((UnityEngine.Component)this).transform.position.z), UnityEngine.Quaternion.Euler((float)0, (float)0, (float)0));
 		UnityEngine.Object.Instantiate(explosaoninja, new UnityEngine.Vector3(((UnityEngine.Component)this).transform.position.x, 5, ((UnityEngine.Component)this).transform.position.z), ((UnityEngine.Component)this).transform.rotation);
-		enemiesmortos++;
+		enemiesmortos = UnityEngine.PlayerPrefs.GetInt("inimigosmortos") + 1;
 		UnityEngine.PlayerPrefs.SetInt("inimigosmortos", enemiesmortos);
 	}
 }

@@ -59,9 +59,29 @@ public class EnemyTests : Scene
 		Host.Collide(ninja.gameObject, Tagged("rasengan", "PlayersAtaqueColisor"));
 		Assert.Equal(5, PlayerPrefs.GetInt("inimigosmortos"));
 		Assert.NotNull(GameObject.Find("explosaoninja(Clone)"));
-		Assert.NotNull(GameObject.Find("coin(Clone)"));
 		Host.Frame();
 		Assert.False(ninja);
+		Assert.Equal(1, Host.Count("coin(Clone)"));
+	}
+
+	// Two enemies struck in one physics step, after both read the saved count, both count.
+	[Theory]
+	[InlineData(typeof(movementninjafolha))]
+	[InlineData(typeof(movementninjaAreia))]
+	[InlineData(typeof(movementZetsu))]
+	[InlineData(typeof(movementninjaObito))]
+	[InlineData(typeof(movementninjarock))]
+	[InlineData(typeof(movementninjamist))]
+	[InlineData(typeof(moventninjaclound))]
+	[InlineData(typeof(NinjaInvokeMovement))]
+	public void TwoKillsInOneStepBothCount(Type kind)
+	{
+		PlayerPrefs.SetInt("inimigosmortos", 4);
+		MonoBehaviour a = Ninja(kind), b = Ninja(kind);
+		Host.Run(1.05f);
+		Host.Collide(a.gameObject, Tagged("blade", "PlayersAtaqueColisor"));
+		Host.Collide(b.gameObject, Tagged("blade", "PlayersAtaqueColisor"));
+		Assert.Equal(6, PlayerPrefs.GetInt("inimigosmortos"));
 	}
 
 	// F1, each enemy's own attack from its zone (attacks that roll a die are tried until they come)
@@ -95,6 +115,7 @@ public class EnemyTests : Scene
 		Assert.Equal(1, PlayerPrefs.GetInt("inimigosmortos"));
 		Host.Frame();
 		Assert.False(ninja);
+		Assert.Equal(1, Host.Count("coin(Clone)"));
 	}
 
 	[Fact]
@@ -116,6 +137,9 @@ public class EnemyTests : Scene
 		Host.Run(5.1f);
 		Assert.False(joky.atacando);
 		Assert.Equal(new Vector3(0f, 0f, 50f), joky.destinationPosition);
+		Host.Collide(joky.gameObject, Tagged("blade", "PlayersAtaqueColisor"));
+		Host.Frame();
+		Assert.Equal(1, Host.Count("coin(Clone)"));
 	}
 
 	// F2
@@ -142,7 +166,7 @@ public class EnemyTests : Scene
 	{
 		PlayerPrefs.SetInt("QuantEnemies", 1);
 		Contarinimigos count = Wake(Fill(Asleep<Contarinimigos>("voceganhou")));
-		Tagged("Atena", "Atena").transform.position = new Vector3(30f, 0f, 0f);
+		Tagged("Atena", "Atena").transform.position = new Vector3(15f, 0f, 0f);
 		GameObject hero = Tagged("hero", "Player");
 		GameObject o = Tagged("enemy", "Enemy");
 		o.SetActive(false);
@@ -151,9 +175,12 @@ public class EnemyTests : Scene
 		e.myTransform = o.transform;
 		e.inimigovida = 1;
 		e.EspCoinPrefabs = new[] { Host.Prefab("coin") };
+		e.moveSpeed = 5f;
 		Wake(e);
 		Host.Frame();
 		Assert.True(o.transform.forward.x > 0.99f);
+		Host.Frame(2); // close to Atena: it attacks, and the walk does not replace the attack
+		Assert.True(e.animation.IsPlaying("rigAction_006") && !e.animation.IsPlaying("rigAction_007"));
 		Assert.False(e.collider.enabled);
 		Host.Run(3.05f);
 		Assert.True(e.collider.enabled);
@@ -249,6 +276,7 @@ public class EnemyTests : Scene
 		for (int i = 0; i < 7; i++) Host.Collide(barrier.gameObject, Tagged("enemy", "Enemy"));
 		Host.Frame();
 		Assert.Equal(5f, barrier.renderer.material.mainTextureScale.x);
+		Host.Collide(barrier.gameObject, Tagged("enemy", "Enemy")); // two hits land in one step
 		Host.Collide(barrier.gameObject, Tagged("enemy", "Enemy"));
 		Host.Frame();
 		Assert.False(barrier);
