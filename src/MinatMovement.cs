@@ -298,9 +298,9 @@ public class MinatMovement : UnityEngine.MonoBehaviour
             this.moveSpeed = 0f;
         }
         // Order matters: congelado is checked last, so freezing wins over slowing.
-        if (this.MenosVelocidade == flag)
+        if (this.MenosVelocidade == flag && this.moveSpeed > 0f)
         {
-            this.moveSpeed = 75f;
+            this.moveSpeed = 37.5f;
         }
         if (this.congelado == flag)
         {
@@ -374,9 +374,9 @@ public class MinatMovement : UnityEngine.MonoBehaviour
             }
         }
         // Runs in every mode. During awakening the collider comes back 30 units before arrival,
-        // about 0.06 s at 500 units per second. It also re-enables a collider turned off by
-        // MenosVida while the hero is near its destination.
-        if (this.destinationDistance < 30f)
+        // about 0.06 s at 500 units per second. A collider turned off by MenosVida stays off
+        // for its knockback.
+        if (this.destinationDistance < 30f && this.hitado == false)
         {
             this.meucolisor.collider.enabled = true;
         }
@@ -664,7 +664,7 @@ public class MinatMovement : UnityEngine.MonoBehaviour
 
     public virtual IEnumerator Lentidao()
     {
-        // MenosVelocidade forces moveSpeed to 75 every frame for 5 s.
+        // MenosVelocidade slows a run to 37.5 every frame for 5 s.
         this.MenosVelocidade = true;
         yield return new UnityEngine.WaitForSeconds(5f);
         this.MenosVelocidade = false;
@@ -765,7 +765,7 @@ public class MinatMovement : UnityEngine.MonoBehaviour
 
     public virtual void wSound()
     {
-        if (this.moveSpeed == 75f)
+        if (this.moveSpeed == 75f && !this.Walksound.isPlaying)
         {
             this.Walksound.Play();
         }

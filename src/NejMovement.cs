@@ -260,7 +260,7 @@ public class NejMovement : MonoBehaviour {
 			tocandoemGUIs=true;
 			tGUI = 0.5f;
 			 if(attackTimer == 0){
-				soundEspecial.Play();
+				if(!soundEspecial.isPlaying) soundEspecial.Play();
 				// The charge builds only while the button is held and the cooldown is 0.
 				dismantlingTimer += Time.deltaTime;
 			 }
@@ -285,7 +285,6 @@ public class NejMovement : MonoBehaviour {
 					StartCoroutine(dismantlingJutsu());
 				}
 			}
-			dismantlingTimer=dismantlingcooldown;
 			}
 			
 			if(Cancelado !=true && Input.GetMouseButtonUp(0) && BotaoEspecial.HitTest(Input.mousePosition)){
@@ -296,6 +295,8 @@ public class NejMovement : MonoBehaviour {
 			StartCoroutine(palmsAtk());
 			} 
 			}
+			// The charge starts again from 0 once both release checks have read it.
+			dismantlingTimer=0;
 		}
 		
 		
@@ -338,8 +339,8 @@ public class NejMovement : MonoBehaviour {
 				
 			}
 			
-			if(MenosVelocidade == y){
-			moveSpeed=75;
+			if(MenosVelocidade == y && moveSpeed > 0){
+			moveSpeed=37.5f;
 				
 			}
 			
@@ -691,7 +692,7 @@ meucolisor.collider.enabled=false;
 	}
 	
 	public void wSound () {
-    	if (moveSpeed == 75){
+    	if (moveSpeed == 75 && !Walksound.isPlaying){
        		Walksound.Play();
 		}
 }
@@ -712,7 +713,7 @@ meucolisor.collider.enabled=false;
 		StartCoroutine(Ativaralvo());
 		attackTimer=cooldown;
 		// Resets the charge so the release that triggered this cannot fire it again.
-		dismantlingTimer=dismantlingcooldown;
+		dismantlingTimer=0;
 		
 		dismantlingAnim=true;
 		
@@ -728,7 +729,7 @@ meucolisor.collider.enabled=false;
 		StartCoroutine(Ativaralvo());
 		// A fixed 10 s cooldown instead of the cooldown field.
 		attackTimer=10;
-		dismantlingTimer=dismantlingcooldown;
+		dismantlingTimer=0;
 		
 		airpalmAnim=true;
 		

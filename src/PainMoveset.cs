@@ -430,9 +430,9 @@ void Awake(){
         Quaternion targetRotation = Quaternion.LookRotation(targetPoint - transform.position);
 		
 		
-		// Order matters: slow sets speed to 75, then freeze sets it to 0, so freeze wins.
-		if(  MenosVelocidade == rr)
-		moveSpeed = 75;
+		// Order matters: slow halves a run to 37.5, then freeze sets it to 0, so freeze wins.
+		if(  MenosVelocidade == rr && moveSpeed > 0)
+		moveSpeed = 37.5f;
 			
 		if(  congelado == rr)
 		moveSpeed = 0;
@@ -736,7 +736,7 @@ void OnTriggerStay(Collider addf){
 	// Jutsus Slow
 	IEnumerator  Lentidao(){
 	
-	// For 5 s, Update forces speed to 75 every frame.
+	// For 5 s, Update slows a run to 37.5 every frame.
 	MenosVelocidade = true;
 	yield return new WaitForSeconds(5);
 	
@@ -943,7 +943,7 @@ attackTimer = cooldown;
 	
 	void wSound()
 	{
-		if(moveSpeed ==75)
+		if(moveSpeed ==75 && !Walksound.isPlaying)
 			Walksound.Play();
 		
 	}

@@ -243,14 +243,14 @@ using System.Collections;
 			animation.Play("itachiattackstop");
 			animation["itachiattackstop"].speed = 1;
 			
-			// The later assignments override this one, so slow sets 75 and freeze sets 0 even
+			// The later assignments override this one, so slow sets 37.5 and freeze sets 0 even
 			// during an attack.
 			moveSpeed =150;
 			
 
 		}
 		
-		if(MenosVelocidade== true){moveSpeed =75;}
+		if(MenosVelocidade== true && moveSpeed > 0){moveSpeed =37.5f;}
 		if(congelado ==true){moveSpeed=0;}
 			
 		if (moveSpeed ==0) 
@@ -650,7 +650,7 @@ using System.Collections;
 	/// <summary>
 	/// The step sound plays only at speed 75, so JF's 300 runs silently.
 	/// </summary>
-	public void wSound(){if (moveSpeed == 75)Walksound.Play();}
+	public void wSound(){if (moveSpeed == 75 && !Walksound.isPlaying)Walksound.Play();}
 	
 	IEnumerator JF()
 	{

@@ -282,9 +282,9 @@ public class jirayiamovement : MonoBehaviour
 
 	
 
-		if (MenosVelocidade == r) {
+		if (MenosVelocidade == r && moveSpeed > 0) {
 
-			moveSpeed = 75;
+			moveSpeed = 37.5f;
 
 		}
 
@@ -651,7 +651,7 @@ yield return new WaitForSeconds(0.5f);
 	/// </summary>
 	public void wSound()
 	{
-		if (moveSpeed == 75)
+		if (moveSpeed == 75 && !Walksound.isPlaying)
 			Walksound.Play ();
 		
 	}

@@ -288,8 +288,8 @@ public class kakashimove : MonoBehaviour {
 			animation["LightBlade"].speed = 2;
 		}
 		
-		if (MenosVelocidade == v5)
-			moveSpeed = 75;
+		if (MenosVelocidade == v5 && moveSpeed > 0)
+			moveSpeed = 37.5f;
 		
 
 		if (congelado == v5) 	
@@ -637,7 +637,7 @@ public class kakashimove : MonoBehaviour {
 	}
 	
 	public virtual void wSound(){
-		if (moveSpeed == 75){
+		if (moveSpeed == 75 && !Walksound.isPlaying){
 			Walksound.Play();
 		}
 	}

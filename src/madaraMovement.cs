@@ -253,7 +253,7 @@ public class madaraMovement : MonoBehaviour
 		Quaternion targetRotation = Quaternion.LookRotation(targetPoint - transform.position);
 		
 		// Freeze is applied after slow, so freeze wins when both are set.
-		if(MenosVelocidade == true)moveSpeed = 75;
+		if(MenosVelocidade == true && moveSpeed > 0)moveSpeed = 37.5f;
 		if(congelado == true)moveSpeed = 0;
 		if(moveSpeed == 0)
 		{
@@ -651,9 +651,9 @@ public class madaraMovement : MonoBehaviour
 	void wSound()
 	{
 		
-		// Callers set moveSpeed to 75 just before calling this, so the walk sound plays on each
-		// new move order.
-		if(moveSpeed == 75)
+		// Callers set moveSpeed to 75 just before calling this, so the walk sound starts on a
+		// move order, unless it is already playing.
+		if(moveSpeed == 75 && !Walksound.isPlaying)
 			Walksound.Play();
 		
 	}

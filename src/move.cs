@@ -139,7 +139,7 @@ public class move : MonoBehaviour {
 		if (ataque == true){
 			animation.Play("rigAction_000");
 			}
-		if (MenosVelocidade == true){
+		if (MenosVelocidade == true && moveSpeed > 0){
 			moveSpeed = 75;
 		}
 		if (congelado == true){
@@ -353,7 +353,7 @@ public class move : MonoBehaviour {
 	
 	IEnumerator Lentidao (){
 		
-		// Slowdown lasts 5 seconds; while it is on, Update sets speed to 75 every frame.
+		// Slowdown lasts 5 seconds; while it is on, Update slows a run to 75 every frame.
 		MenosVelocidade = true;
 		yield return new WaitForSeconds(5);
 		MenosVelocidade = false;

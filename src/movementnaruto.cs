@@ -232,7 +232,7 @@ public class movementnaruto : UnityEngine.MonoBehaviour
 		}
 		
 		//velocidades
-		if(MenosVelocidade) moveSpeed = 75;
+		if(MenosVelocidade && moveSpeed > 0) moveSpeed = 37.5f;
 		
 		// This runs every frame, so the character stays still until Liberado clears congelado.
 		if(congelado) moveSpeed = 0;

@@ -395,9 +395,9 @@ public class sasukemovement : MonoBehaviour {
 		}
 		
 		
-		if(MenosVelocidade == BothaoEspecialdown)
+		if(MenosVelocidade == BothaoEspecialdown && moveSpeed > 0)
 		{
-			moveSpeed = 75;
+			moveSpeed = 37.5f;
 		}
 		
 		if(congelado == BothaoEspecialdown)
@@ -997,7 +997,7 @@ public class sasukemovement : MonoBehaviour {
 	}
 	public void wSound()
 	{
-		if(moveSpeed == 75)
+		if(moveSpeed == 75 && !Walksound.isPlaying)
 			Walksound.Play();
 	}
 	

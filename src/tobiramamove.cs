@@ -267,8 +267,8 @@ public class tobiramamove : MonoBehaviour {
 			animation.Play("SuitonAtaqueTobirama");
 			animation["SuitonAtaqueTobirama"].speed = 3;
 		}
-		if(MenosVelocidade == acesso)
-		moveSpeed = 75;
+		if(MenosVelocidade == acesso && moveSpeed > 0)
+		moveSpeed = 37.5f;
 		
 		// Checked after the slow effect, so freezing wins when both are set.
 		if(congelado == acesso)
@@ -631,7 +631,7 @@ public class tobiramamove : MonoBehaviour {
 	
 	public void wSound()
 	{
-		if(moveSpeed == 75)
+		if(moveSpeed == 75 && !Walksound.isPlaying)
 		{
 		Walksound.Play();	
 		}

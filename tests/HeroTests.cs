@@ -154,6 +154,51 @@ public class HeroTests : Scene
 	[Fact]
 	public void OlderControllerPlays() { Plays(Hero<move>(), soul: 0, silver: 0, coins: 6, savesLife: false, hearts: false); }
 
+	// Slowed (Lentidao), a hero runs at half speed and, standing, stays still.
+	[Theory]
+	[InlineData(typeof(NejMovement), 37.5f)]
+	[InlineData(typeof(madaraMovement), 37.5f)]
+	[InlineData(typeof(sasukemovement), 37.5f)]
+	[InlineData(typeof(movementnaruto), 37.5f)]
+	[InlineData(typeof(kakashimove), 37.5f)]
+	[InlineData(typeof(tobiramamove), 37.5f)]
+	[InlineData(typeof(MinatMovement), 37.5f)]
+	[InlineData(typeof(itachiMovement), 37.5f)]
+	[InlineData(typeof(jirayiamovement), 37.5f)]
+	[InlineData(typeof(PainMoveset), 37.5f)]
+	[InlineData(typeof(move), 75f)]
+	public void SlowedHeroRunsAtHalfSpeed(System.Type kind, float slow)
+	{
+		MonoBehaviour hero = Hero(kind);
+		if (kind == typeof(madaraMovement) || kind == typeof(PainMoveset)) Kit(hero, "SharinganBotaoEspecial");
+		if (kind == typeof(itachiMovement)) hero.gameObject.AddComponent<BlackFlames>().enabled = false;
+		Wake(hero);
+		Host.Run(3.1f);
+		hero.SendMessage("Lentidao");
+		Host.Frame();
+		Assert.Equal(0f, (float)Get(hero, "moveSpeed"));
+		Host.mousePosition = Over(100f, 0f);
+		Host.buttonsHeld.Add("Fire3");
+		Host.Frame();
+		Host.buttonsHeld.Clear();
+		Host.Run(1f);
+		Assert.Equal(slow, (float)Get(hero, "moveSpeed"));
+		Assert.InRange(hero.transform.position.x, slow * 0.9f, slow * 1.05f);
+	}
+
+	// D7: a hit near the destination keeps Minato's collider off for the knockback
+	[Fact]
+	public void MinatoKeepsHisColliderOffThroughTheKnockback()
+	{
+		MinatMovement minato = Wake(Hero<MinatMovement>());
+		Host.Frame();
+		minato.SendMessage("MenosVida");
+		Host.Run(0.5f);
+		Assert.False(minato.collider.enabled);
+		Host.Run(0.25f);
+		Assert.True(minato.collider.enabled);
+	}
+
 	static void Press(GUIElement button, float seconds)
 	{
 		Tap(button);
@@ -176,6 +221,16 @@ public class HeroTests : Scene
 		GameObject air = GameObject.Find("AirpalmJutsuColisor(Clone)");
 		Assert.True(air.rigidbody.velocity.magnitude > 50f);
 		Assert.Null(GameObject.Find("dismantlingJutsuColisor(Clone)"));
+		Assert.False(neji.rasenganeffect1.active);
+		Host.Run(9f);
+		Press(Special(), 2f); // the charge starts again from 0
+		Host.Run(1.05f);
+		Assert.Null(GameObject.Find("dismantlingJutsuColisor(Clone)"));
+		Assert.Equal(2, Host.Count("AirpalmJutsuColisor(Clone)"));
+		Host.Run(9f);
+		Press(Special(), 0.3f); // a short press strikes with the palms
+		Host.Run(0.75f);
+		Assert.NotNull(GameObject.Find("rasenganColisor(Clone)"));
 
 		Host.Reset();
 		neji = Hero<NejMovement>();
