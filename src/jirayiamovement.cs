@@ -224,6 +224,7 @@ public class jirayiamovement : MonoBehaviour
 		if(Input.GetMouseButtonDown(0) && BotaoEspecial.HitTest(Input.mousePosition)) {
 
 			tocandoemGUIs = true;
+			tGUI = 0.5f;
 
             if (attackTimer == 0)
             {
@@ -235,6 +236,7 @@ public class jirayiamovement : MonoBehaviour
         if (Input.GetMouseButtonDown(0) && BotaoEspecial2.HitTest(Input.mousePosition))
         {
             tocandoemGUIs = true;
+            tGUI = 0.5f;
 
             if (attackTimer2 == 0)
             StartCoroutine(gamaken());
@@ -563,6 +565,7 @@ public class jirayiamovement : MonoBehaviour
 		Debug.Log("Funfouuuuuuuuuuuuuuuuuuuu");
 		moveSpeed = 0;
 		tocandoemGUIs = true;
+		tGUI = 0.5f;
 	}
 	 
 	/// <summary>

@@ -77,8 +77,7 @@ public class move : MonoBehaviour {
 			Derrota.SendMessage("Perdeu",SendMessageOptions.DontRequireReceiver);
 			Destroy(gameObject,0.5f);
 		}
-		// tGUI counts down once and is never reset here, so after the first 3 seconds of GUI
-		// touches, tocandoemGUIs clears on the next frame.
+		// tGUI counts down from 3 at the first GUI touch, and from 0.5 at each later one.
 		if (tocandoemGUIs == true){
 			tGUI = tGUI - Time.deltaTime;
 				if (tGUI < 0){
@@ -115,6 +114,7 @@ public class move : MonoBehaviour {
 			if(BotaoEspecial.HitTest(Input.mousePosition))
 			{
 				tocandoemGUIs = true;
+				tGUI = 0.5f;
 			 // Both coroutines start only when the cooldown is over; MeteorosAtivar sets
 			 // attackTimer right away, so a second click in the same second is blocked.
 			 if (attackTimer == 0){
@@ -388,6 +388,7 @@ public class move : MonoBehaviour {
 		Debug.Log("Funfouuuuuuuuuuuuuuuuuuuu");
 		moveSpeed = 0;
 		tocandoemGUIs = true;
+		tGUI = 0.5f;
 	}
     void  MenosVida (){
 		this.vida--;
