@@ -23,9 +23,10 @@ public class NewBehaviourScript : MonoBehaviour {
 			list += "------------------ \n" + TargetTags[a] +  "\n ------------------ \n";
 			foreach(GameObject obj in objs){
 				float distance = Vector3.Distance(transform.position, obj.transform.position);
-				// Objects at or beyond range are neither drawn nor listed.
+				// Objects at or beyond range are neither drawn nor listed; one with no renderer is
+				// listed only.
 				if(!(distance >= range)){
-					if (obj.renderer.isVisible) {
+					if (obj.renderer != null && obj.renderer.isVisible) {
 		                // Icons shrink with distance: multiplier 100 at distance 20 gives a 5
 		                // pixel icon.
 		                float iconScale = multiplier / distance;

@@ -26,6 +26,7 @@ public class HelperTests : Scene
 		near.transform.position = new Vector3(10f, 0f, 0f);
 		far.transform.position = new Vector3(0f, 0f, 500f);
 		foreach (GameObject o in new[] { near, far, other }) o.AddComponent<Renderer>();
+		Obj("bare", "Enemy").transform.position = new Vector3(0f, 0f, 20f); // no renderer: listed, not drawn
 		Host.Frame();
 		Assert.Single(Host.drawn);
 		Rect mark = Host.drawn[0].Key;
@@ -34,6 +35,7 @@ public class HelperTests : Scene
 		Assert.Equal(Screen.height - screen.y, mark.y + mark.height / 2f, 2);
 		Assert.Equal(100f / Vector3.Distance(cam.transform.position, near.transform.position), mark.width, 3);
 		Assert.Contains("near", Host.boxes[0]);
+		Assert.Contains("bare", Host.boxes[0]);
 		Assert.DoesNotContain("far", Host.boxes[0]);
 		Assert.DoesNotContain("coin", Host.boxes[0]);
 	}
