@@ -25,6 +25,8 @@ public class SpawnMasterNaruto : MonoBehaviour
 
 	public bool Spawnbool;
 
+	public bool spawnando;
+
 	public SpawnMasterNaruto()
 	{
 		amountEnemies = 20;
@@ -60,9 +62,10 @@ public class SpawnMasterNaruto : MonoBehaviour
 		}
 		if (Spawnbool == flag)
 		{
-			// A wave starts only when Spawnbool is already set and no enemies are present.
-			// Clearing Spawnbool here keeps the next frame from starting a second wave.
-			if (i == 0)
+			// A wave starts only when Spawnbool is already set, no enemies are present and the
+			// last wave has finished spawning. Clearing Spawnbool here keeps the next frame from
+			// starting a second wave.
+			if (i == 0 && !spawnando)
 			{
 				StartCoroutine(Spawn());
 				Spawnbool = false;
@@ -74,6 +77,7 @@ public class SpawnMasterNaruto : MonoBehaviour
 	public virtual IEnumerator Spawn()
 	{
 		Spawnbool = false;
+		spawnando = true;
 		for (int i = 0; i < amountEnemies; i++)
 		{
 			// Each spawn waits a random time between yieldTimeMin and yieldTimeMax. The
@@ -83,6 +87,7 @@ public class SpawnMasterNaruto : MonoBehaviour
 			Transform spawnPoint = spawnPoints[UnityEngine.Random.Range(0, spawnPoints.Length)];
 			UnityEngine.Object.Instantiate(enemyPrefab, spawnPoint.position, Mira.rotation);
 		}
+		spawnando = false;
 	}
 
 	public virtual void Main()

@@ -99,8 +99,10 @@ public class StageTests : Scene
 		Host.Run(1f);
 		Assert.Equal(0, Host.Count("enemyPrefabs(Clone)"));
 		Object.Destroy(last);
+		Host.Run(0.15f);
+		Object.Destroy(GameObject.Find("enemyPrefabs(Clone)")); // the wave's first enemy falls at once
 		Host.Run(3f);
-		Assert.Equal(20, Host.Count("enemyPrefabs(Clone)"));
+		Assert.Equal(19, Host.Count("enemyPrefabs(Clone)"));
 		Assert.Equal(20, PlayerPrefs.GetInt("QuantEnemies"));
 	}
 
