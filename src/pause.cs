@@ -34,14 +34,14 @@ public class pause : MonoBehaviour
 	}
 	
 	void Update () {
-		// Looked up every frame because the player can be destroyed; after that, SendMessage below
-		// would be called on null.
+		// Looked up every frame because the player can be destroyed; after that, the buttons work
+		// without telling it.
 		Player = GameObject.FindGameObjectWithTag("Player");
 		
 		if (Input.GetMouseButtonDown(0) && BotaoPause.HitTest(Input.mousePosition) && !paused)
 			{
 			// Tells the hero a GUI was touched, so this click does not move the hero.
-			Player.SendMessage("TocandoGUIs",SendMessageOptions.DontRequireReceiver);
+			if (Player != null) Player.SendMessage("TocandoGUIs",SendMessageOptions.DontRequireReceiver);
 			
 			    paused = true;
 			    soundPause.Play();
@@ -52,7 +52,7 @@ public class pause : MonoBehaviour
 
 	        else if (Input.GetMouseButtonDown(0) && BotaoPause.HitTest(Input.mousePosition) && paused == true)
 			{
-				Player.SendMessage("TocandoGUIs",SendMessageOptions.DontRequireReceiver);
+				if (Player != null) Player.SendMessage("TocandoGUIs",SendMessageOptions.DontRequireReceiver);
 				paused = false;
 			    listener.enabled = true;
 			   soundPause.Play();
@@ -64,7 +64,7 @@ public class pause : MonoBehaviour
 		}
 			if (Input.GetMouseButtonDown(0) && Resume.HitTest(Input.mousePosition) && paused == true)
 		     {
-				Player.SendMessage("TocandoGUIs",SendMessageOptions.DontRequireReceiver);
+				if (Player != null) Player.SendMessage("TocandoGUIs",SendMessageOptions.DontRequireReceiver);
 				 paused = false;
 			     listener.enabled = true;
 			     soundResume.Play();
@@ -94,6 +94,8 @@ public class pause : MonoBehaviour
 	
 	IEnumerator StopAudio (){
 	yield return new WaitForSeconds(0.1f);
+	// A second press within the 0.1 s has unpaused already.
+	if (!paused) yield break;
 	    listener.enabled = false;
 	    Time.timeScale = 0;
 	Pausedtext.active = true;

@@ -253,6 +253,11 @@ public class LoadingAndPauseTests : Scene
 		Assert.Equal(1, PlayerPrefs.GetInt("NumeroDoLoad"));
 		Assert.Equal("NarutoLoading", Application.loadedLevelName);
 		Assert.Equal(1f, Time.timeScale);
+		Object.Destroy(player); // the hero has fallen: the pause still works
+		Host.Frame();
+		Tap(p.BotaoPause);
+		Host.Run(0.12f);
+		Assert.Equal(0f, Time.timeScale);
 	}
 
 	// A9
