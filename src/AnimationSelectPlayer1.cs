@@ -34,6 +34,7 @@ public class AnimationSelectPlayer1 : MonoBehaviour {
                 originalMouseX = Input.mousePosition.x;
                 connectedToMouse = true;
                 objconected = hit.transform;
+                rot = objconected.localEulerAngles.y;
             }
         }
         if (Input.GetMouseButtonUp(0))
@@ -43,9 +44,9 @@ public class AnimationSelectPlayer1 : MonoBehaviour {
         }
         if (connectedToMouse == isTrue)
         {
-            // The absolute mouse x in pixels becomes the yaw in degrees, so moving 90 pixels right
-            // turns the model 90 degrees the other way; originalMouseX is not used here.
-            objconected.transform.localEulerAngles = -new Vector3(0,Input.mousePosition.x,0);
+            // The mouse's pixels since the press turn the model from its grabbed yaw, so moving 90
+            // pixels right turns it 90 degrees the other way.
+            objconected.transform.localEulerAngles = new Vector3(0,rot,0) - new Vector3(0,Input.mousePosition.x - originalMouseX,0);
            
         }
         if (!connectedToMouse)

@@ -12,7 +12,7 @@ public class ComecarNarutoselecionadoShop : MonoBehaviour
     {
         // Unset keys read 0, so a fresh save selects player 4. unlockPlayer3 is not part of the
         // test.
-        if (PlayerPrefs.GetInt("unlockPlayer0") == 0 && PlayerPrefs.GetInt("unlockPlayer1") == 0 && PlayerPrefs.GetInt("unlockPlayer2") == 0 && PlayerPrefs.GetInt("unlockPlayer4") == 0 && PlayerPrefs.GetInt("unlockPlayer5") == 0 && PlayerPrefs.GetInt("unlockPlayer6") == 0)
+        if (PlayerPrefs.GetInt("unlockPlayer0") == 0 && PlayerPrefs.GetInt("unlockPlayer1") == 0 && PlayerPrefs.GetInt("unlockPlayer2") == 0 && PlayerPrefs.GetInt("unlockPlayer4") == 0 && PlayerPrefs.GetInt("unlockPlayer5") == 0 && PlayerPrefs.GetInt("unlockPlayer6") == 0 && PlayerPrefs.GetInt("unlockPlayer7") == 0)
         PlayerPrefs.SetInt("NumPlayerSelecionado", 4);
     }
     

@@ -37,6 +37,8 @@ public class RotetSelectedMadara : MonoBehaviour
 			
 			originalMouseX = Input.mousePosition.x;
 			
+			rot = transform.localEulerAngles.y;
+			
 			connectedToMouse = true;
 			
 		}
@@ -49,8 +51,8 @@ public class RotetSelectedMadara : MonoBehaviour
 			
 		{
 			
-			// Yaw is the raw pointer x in pixels, so x=180 faces 180 degrees.
-			transform.localEulerAngles = new Vector3 (  0, Input.mousePosition.x, 0 );
+			// Yaw turns from the grab by the pointer's pixels since the press, one degree a pixel.
+			transform.localEulerAngles = new Vector3 (  0, rot + Input.mousePosition.x - originalMouseX, 0 );
 			
 			
 		}

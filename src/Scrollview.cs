@@ -230,8 +230,6 @@ public class Scrollview : MonoBehaviour
 		{
 			MoedasParaAbrirPlayer8.text = " ".ToString();
 		}
-		// Publishes the carousel position for other scenes or scripts, truncated to an int.
-		PlayerPrefs.SetInt("NumerodaPosDoSlideDePlayers", (int)numberslide);
 		// cor is assigned only after this block, so on the very first frame these portraits take
 		// the field's serialized value. From then on they take the dim colour set just below.
 		naruto.guiTexture.color = cor;
@@ -263,6 +261,8 @@ public class Scrollview : MonoBehaviour
 		{
 			numberslide = 7f;
 		}
+		// Publishes the wrapped carousel position for other scenes or scripts, truncated to an int.
+		PlayerPrefs.SetInt("NumerodaPosDoSlideDePlayers", (int)numberslide);
 		// The slot order is 0 Neji, 1 Madara, 2 Sasuke, 3 Naruto, 4 Kakashi, 5 Tobirama, 6 Minato,
 		// 7 Itachi. The portrait clicks below must use the same numbers.
 		if (numberslide == 0f)

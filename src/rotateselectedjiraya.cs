@@ -23,6 +23,7 @@ public class rotateselectedjiraya : UnityEngine.MonoBehaviour
 		if (UnityEngine.Input.GetMouseButtonDown(0) && ((UnityEngine.GUIElement)rotatearea).HitTest(UnityEngine.Input.mousePosition))
 		{
 			originalMouseX = UnityEngine.Input.mousePosition.x;
+			rot = ((UnityEngine.Component)this).transform.localEulerAngles.y;
 			connectedToMouse = true;
 		}
 		if (UnityEngine.Input.GetMouseButtonUp(0))
@@ -31,7 +32,7 @@ public class rotateselectedjiraya : UnityEngine.MonoBehaviour
 		}
 		if (connectedToMouse == yes)
 		{
-			((UnityEngine.Component)this).transform.localEulerAngles = new UnityEngine.Vector3(0, UnityEngine.Input.mousePosition.x, (float)0);
+			((UnityEngine.Component)this).transform.localEulerAngles = new UnityEngine.Vector3(0, rot + UnityEngine.Input.mousePosition.x - originalMouseX, (float)0);
 		}
 	}
 }

@@ -113,6 +113,10 @@ public class ShopTests : Scene
 		PlayerPrefs.SetInt("unlockPlayer5", 1);
 		Obj("shop").AddComponent<ComecarNarutoselecionadoShop>();
 		Assert.Equal(1, PlayerPrefs.GetInt("NumPlayerSelecionado"));
+		PlayerPrefs.SetInt("unlockPlayer5", 0);
+		PlayerPrefs.SetInt("unlockPlayer7", 1); // only the last slot bought
+		Obj("shop").AddComponent<ComecarNarutoselecionadoShop>();
+		Assert.Equal(1, PlayerPrefs.GetInt("NumPlayerSelecionado"));
 	}
 
 	// B5
@@ -267,17 +271,27 @@ public class ShopTests : Scene
 		Host.Frame();
 		Host.Click(Centre);
 		Host.Frame();
-		Host.mousePosition = new Vector3(90f, 300f, 0f);
+		Assert.Equal(0f, model.transform.localEulerAngles.y, 1); // the grab itself turns nothing
+		Assert.Equal(0f, jiraya.transform.localEulerAngles.y, 1);
+		Host.mousePosition = new Vector3(310f, 300f, 0f); // 90 pixels left of the press
 		Host.Frame();
-		Assert.Equal(270f, model.transform.localEulerAngles.y, 1);
-		Assert.Equal(90f, madara.transform.localEulerAngles.y, 1);
-		Assert.Equal(90f, jiraya.transform.localEulerAngles.y, 1);
+		Assert.Equal(90f, model.transform.localEulerAngles.y, 1);
+		Assert.Equal(270f, madara.transform.localEulerAngles.y, 1);
+		Assert.Equal(270f, jiraya.transform.localEulerAngles.y, 1);
 		Assert.True(madara.animation.IsPlaying("rigAction") && jiraya.animation.IsPlaying("rigAction_015"));
 		Host.Release();
 		Host.mousePosition = new Vector3(200f, 300f, 0f);
 		Host.Run(2f);
-		Assert.Equal(90f, jiraya.transform.localEulerAngles.y, 1);
+		Assert.Equal(270f, jiraya.transform.localEulerAngles.y, 1);
 		Assert.True(Quaternion.Dot(model.transform.rotation, Quaternion.identity) > 0.999f); // eased back
+		Host.Click(Centre); // a second drag turns on from where the first left it
+		Host.Frame();
+		Host.mousePosition = new Vector3(430f, 300f, 0f);
+		Host.Frame();
+		Host.Release();
+		Host.Frame();
+		Assert.Equal(300f, madara.transform.localEulerAngles.y, 1);
+		Assert.Equal(300f, jiraya.transform.localEulerAngles.y, 1);
 
 		selection pick = Fill(Obj("pick").AddComponent<selection>());
 		Click(On(pick.selectGUI));
