@@ -405,7 +405,7 @@ public class ia : UnityEngine.MonoBehaviour
 			{
 				this.Select2.active = false;
 				this.unlock2.active = true;
-				this.MoedasParaAbrirroupanaruto2.active = true;
+				this.MoedasParaAbrirroupanaruto1.active = true;
 			}
 		}
 		
@@ -420,7 +420,7 @@ public class ia : UnityEngine.MonoBehaviour
 			{
 				this.Select3.active = false;
 				this.unlock3.active = true;
-				this.MoedasParaAbrirroupanaruto3.active = true;
+				this.MoedasParaAbrirroupanaruto1.active = true;
 			}
 		}
 		

@@ -160,6 +160,17 @@ public class ShopTests : Scene
 	[Fact]
 	public void OutfitShopsBuyWithSilverAndSaveTheSelectedOutfit()
 	{
+		// with Sage owned, the Kcm tab still shows its price on the shop's one price label
+		ia shop = Fill(Obj("naruto").AddComponent<ia>());
+		PlayerPrefs.SetInt("NumerodaPosDoSlideDePlayers", 3);
+		PlayerPrefs.SetInt("NarutoRoupa1", 1);
+		Box("roupacustom2naruto1");
+		Click(Centre);
+		Host.Frame();
+		Assert.True(shop.MoedasParaAbrirroupanaruto1.active);
+		Assert.Equal("60", shop.MoedasParaAbrirroupanaruto1.text);
+
+		Host.Reset();
 		Fill(Obj("naruto").AddComponent<ia>());
 		BuyAndSelect(3, "roupaunlocknaruto2Obj3", "SelectroupanarutoKcm", 60);
 		Assert.Equal(2, PlayerPrefs.GetInt("NarutoRoupa2"));
