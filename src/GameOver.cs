@@ -22,13 +22,12 @@ public class GameOver : MonoBehaviour {
 				/// and Survival to MenuDeEscolha, after 1.5 seconds.
 				/// </summary>
 				IEnumerator Perdeu () {
-					bool par = true;
 					voceperdeu.active = true;
 					yield return new WaitForSeconds(1.5f);
 					Time.timeScale = 0.5f;
-					if (mission == par)		
+					if (mission)		
 					Application.LoadLevel("LoadingMenu");
-					if (Survival == par)
+					if (Survival)
 					Application.LoadLevel("MenuDeEscolha");
 							}
 }

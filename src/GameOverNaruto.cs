@@ -28,15 +28,14 @@ public class GameOverNaruto : MonoBehaviour
     /// </summary>
     public virtual IEnumerator Perdeu()
     {
-        var isTrue = true;
         this.youFailed.active = true;
         yield return new WaitForSeconds(3f);
         Time.timeScale = 0.5f;
-        if (Survival == isTrue)
+        if (Survival)
         {
             Time.timeScale = 1F;
         }
-        if (Survival == isTrue)
+        if (Survival)
         {
             Application.LoadLevel("NarutoLoadingAD");
         }

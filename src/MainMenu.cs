@@ -6,8 +6,8 @@ public class MainMenu : MonoBehaviour {
 	public GUIText Touchinhere;
 	
 	public virtual void Awake () {
-		// -1 is Unity's never-sleep value, so the screen stays on on this menu.
-		Screen.sleepTimeout = (-1);
+		// The screen stays on on this menu.
+		Screen.sleepTimeout = SleepTimeout.NeverSleep;
 	}
 	public virtual void Update () {
 		if (Input.GetKeyDown (KeyCode.Escape)) 
@@ -15,7 +15,7 @@ public class MainMenu : MonoBehaviour {
 			Application.Quit();
 		}
 
-		for (int i = 0, aa = (int)Input.touches.Length; i < aa; i++) {
+		for (int i = 0, count = Input.touches.Length; i < count; i++) {
 			var touch = Input.touches[i];
 				if(touch.phase == TouchPhase.Began && Touchinhere.HitTest(touch.position))
 				{

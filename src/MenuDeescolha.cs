@@ -8,8 +8,8 @@ public class MenuDeescolha : MonoBehaviour {
 	
 	
 	public virtual void Awake () {
-		// -1 keeps the screen from sleeping while a mode is chosen.
-		Screen.sleepTimeout = (-1);
+		// The screen does not sleep while a mode is chosen.
+		Screen.sleepTimeout = SleepTimeout.NeverSleep;
 	}
 	
 	public virtual void Update () {
@@ -18,7 +18,7 @@ public class MenuDeescolha : MonoBehaviour {
 			Application.Quit();
 		}
 
-		for (int i = 0, aa = (int)Input.touches.Length; i < aa; i++) {
+		for (int i = 0, count = Input.touches.Length; i < count; i++) {
 			var touch = Input.touches[i];
 				// Only touches beginning this frame count, so a held finger does not keep
 				// reloading.

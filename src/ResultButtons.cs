@@ -22,8 +22,8 @@ public class ResultButtons : MonoBehaviour
 	void Awake()
 	{
 		
-		// -1 stops the screen from dimming while this scene shows.
-		Screen.sleepTimeout = -1;
+		// The screen does not dim while this scene shows.
+		Screen.sleepTimeout = SleepTimeout.NeverSleep;
 		
 	}
 	
@@ -46,10 +46,7 @@ public class ResultButtons : MonoBehaviour
 	
 	{
 		
-		bool f = true;
-		
-	
-		if ( Input.GetMouseButtonDown ( 0 ) && Play.HitTest ( Input.mousePosition ) == true && ativado == f) 
+		if ( Input.GetMouseButtonDown ( 0 ) && Play.HitTest ( Input.mousePosition ) && ativado) 
 		{
 		
 			soundPlay.Play ();
@@ -67,7 +64,7 @@ public class ResultButtons : MonoBehaviour
 		
 	
 		
-		if (Input.GetMouseButtonDown (0) && BackToMenu.HitTest (Input.mousePosition) == true && ativado == f )
+		if (Input.GetMouseButtonDown (0) && BackToMenu.HitTest (Input.mousePosition) && ativado )
 		{
 			
 			soundPlay.Play ();

@@ -29,8 +29,7 @@ public class SelectStagae : MonoBehaviour {
 	
 	// Update is called once per frame
 	public virtual void Update () {
-		bool canplaymission = true;
-		
+
 		// Set before this frame's clicks and wrap, so a change shows on the label one frame later.
 		NumeroDaFaseText.text = NumeroDaFase.ToString();
 		
@@ -47,8 +46,8 @@ public class SelectStagae : MonoBehaviour {
 			PlayerPrefs.SetInt("NumeroDaFase", NumeroDaFase);
 		}
 
-		// canplaymission is always true here, so this only requires the play button to be enabled.
-		if(Input.GetMouseButtonDown(0) && Jogar.HitTest(Input.mousePosition) && Jogar.enabled == canplaymission)
+		// The play button works only while it is enabled.
+		if(Input.GetMouseButtonDown(0) && Jogar.HitTest(Input.mousePosition) && Jogar.enabled)
 		{
 			Application.LoadLevel("Loading");
 		}
@@ -80,45 +79,45 @@ public class SelectStagae : MonoBehaviour {
 		// Goals rise from 3 to 50 enemies and unlock costs from 5 to 350 coins across the stages.
 		if(NumeroDaFase == 1) 
 		{
-			MisaoTexto.text = "Defeat 3 enemies".ToString();
+			MisaoTexto.text = "Defeat 3 enemies";
 			// Stage 1 has no unlock cost, so the cost text is just a space.
-			MoedasParaAbrirFase.text = " ".ToString();
+			MoedasParaAbrirFase.text = " ";
 		}
 
 		if(NumeroDaFase == 2) 
 		{
-			MisaoTexto.text = "Defeat 10 enemies".ToString();
-			MoedasParaAbrirFase.text = "5".ToString();
+			MisaoTexto.text = "Defeat 10 enemies";
+			MoedasParaAbrirFase.text = "5";
 		}
 
 		if(NumeroDaFase == 3) 
 		{
-			MisaoTexto.text = "Defeat 15 enemies".ToString();
-			MoedasParaAbrirFase.text = "35".ToString();
+			MisaoTexto.text = "Defeat 15 enemies";
+			MoedasParaAbrirFase.text = "35";
 		}
 
 		if(NumeroDaFase == 4) 
 		{
-			MisaoTexto.text = "Defeat 20 enemies".ToString();
-			MoedasParaAbrirFase.text = "160".ToString();
+			MisaoTexto.text = "Defeat 20 enemies";
+			MoedasParaAbrirFase.text = "160";
 		}
 
 		if(NumeroDaFase == 5) 
 		{
-			MisaoTexto.text = "Defeat 30 enemies".ToString();
-			MoedasParaAbrirFase.text = "200".ToString();
+			MisaoTexto.text = "Defeat 30 enemies";
+			MoedasParaAbrirFase.text = "200";
 		}
 
 		if(NumeroDaFase == 6) 
 		{
-			MisaoTexto.text = "Defeat 40 enemies".ToString();
-			MoedasParaAbrirFase.text = "250".ToString();
+			MisaoTexto.text = "Defeat 40 enemies";
+			MoedasParaAbrirFase.text = "250";
 		}
 
 		if(NumeroDaFase == 7) 
 		{
-			MisaoTexto.text = "Defeat 50 enemies".ToString();
-			MoedasParaAbrirFase.text = "350".ToString();
+			MisaoTexto.text = "Defeat 50 enemies";
+			MoedasParaAbrirFase.text = "350";
 		}
 
 	}

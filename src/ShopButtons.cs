@@ -9,24 +9,20 @@ public class ShopButtons : MonoBehaviour
 
 	public GUITexture Back;
 
-	public virtual new void Start()
+	public virtual void Start()
 	{
 	}
 
-	public virtual new void Update()
+	public virtual void Update()
 	{
 		// True only on the frame the left button goes down over Back.
-		if (Input.GetMouseButtonDown(0) && ((GUIElement)Back).HitTest(Input.mousePosition))
+		if (Input.GetMouseButtonDown(0) && Back.HitTest(Input.mousePosition))
 		{
 			Application.LoadLevel("menu");
 		}
 	}
 
-	public virtual new void Main()
-	{
-	}
-
-	public ShopButtons()
+	public virtual void Main()
 	{
 	}
 }

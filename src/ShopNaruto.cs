@@ -14,15 +14,10 @@ public class ShopNaruto : MonoBehaviour
 
 	public GUITexture Shop;
 
-	public ShopNaruto()
-	{
-	}
-
 	public virtual void Awake()
 	{
-		// -1 is Unity's SleepTimeout.NeverSleep, which keeps the device screen on while this
-		// screen is open.
-		Screen.sleepTimeout = -1;
+		// Keeps the device screen on while this screen is open.
+		Screen.sleepTimeout = SleepTimeout.NeverSleep;
 	}
 
 	public virtual void Start()

@@ -10,8 +10,8 @@ public class Socialbutoes : MonoBehaviour {
 	
 	public void Awake () {
 		
-		// -1 is Unity's never-sleep value, so the screen stays on.
-		Screen.sleepTimeout = -1;
+		// The screen stays on.
+		Screen.sleepTimeout = SleepTimeout.NeverSleep;
 		
 		// Objects with these names must exist and carry a GUITexture.
 		youtubeicon = GameObject.Find("botaoyou").guiTexture;

@@ -21,8 +21,8 @@ public class loading : MonoBehaviour
 
 	public virtual void Awake()
 	{
-		// A value of -1 means the screen never dims while this object exists.
-		Screen.sleepTimeout = -1;
+		// The screen never dims while this object exists.
+		Screen.sleepTimeout = SleepTimeout.NeverSleep;
 	}
 
 	public virtual void Start()
@@ -39,28 +39,27 @@ public class loading : MonoBehaviour
 
 	public virtual System.Collections.IEnumerator Load()
 	{
-		bool flag = true;
-		if (loadingMenu == flag)
+		if (loadingMenu)
 		{
 			yield return new WaitForSeconds(1f);
 			Application.LoadLevel("Menu");
 		}
-		if (loadingFase == flag)
+		if (loadingFase)
 		{
 			yield return new WaitForSeconds(1f);
 			Application.LoadLevel("Fase");
 		}
-		if (loadingMainmenu == flag)
+		if (loadingMainmenu)
 		{
 			yield return new WaitForSeconds(1f);
 			Application.LoadLevel("MainMenu");
 		}
-		if (loadingSurvival == flag)
+		if (loadingSurvival)
 		{
 			yield return new WaitForSeconds(1f);
 			Application.LoadLevel("Survival");
 		}
-		if (loadingMenuDeEscolha == flag)
+		if (loadingMenuDeEscolha)
 		{
 			yield return new WaitForSeconds(1f);
 			Application.LoadLevel("MenuDeEscolha");

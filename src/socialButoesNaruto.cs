@@ -15,8 +15,8 @@ public class socialButoesNaruto : MonoBehaviour
 
     public virtual void Awake()
     {
-        // -1 is Unity's never-sleep value, so the screen stays on during play.
-        UnityEngine.Screen.sleepTimeout = -1;
+        // The screen stays on during play.
+        UnityEngine.Screen.sleepTimeout = UnityEngine.SleepTimeout.NeverSleep;
         // Find returns null when no object has this name, and the first use in Update would then
         // throw.
         this.youtubeicon = UnityEngine.GameObject.Find("socialY").guiTexture;
@@ -53,8 +53,8 @@ public class socialButoesNaruto : MonoBehaviour
         // Time scale 0 stops physics and deltaTime-driven cooldowns until the app resumes at scale
         // 1.
         if (this.paused)
-            UnityEngine.Time.timeScale = (float)(0);
+            UnityEngine.Time.timeScale = 0f;
         else
-            UnityEngine.Time.timeScale = (float)(1);
+            UnityEngine.Time.timeScale = 1f;
     }
 }
