@@ -73,15 +73,11 @@ public class CompraPlayers : MonoBehaviour
 
     public virtual void Update()
     {
-        var isTrue = true;
-        PlayerPrefs.GetInt("Dinheiro");
         // Money and soul are saved every frame from the in-memory value, so a purchase below is
         // persisted on the next frame. Silver is only read back, never written here.
         PlayerPrefs.SetInt("Dinheiro", this.dinheiro);
         this.dinheiro = PlayerPrefs.GetInt("Dinheiro", this.dinheiro);
-        PlayerPrefs.GetInt("DinheiroSilver");
         this.dinheiroSilver = PlayerPrefs.GetInt("DinheiroSilver");
-        PlayerPrefs.GetInt("DinheiroSoul");
         PlayerPrefs.SetInt("DinheiroSoul", this.dinheiroSoul);
         this.dinheiroSoul = PlayerPrefs.GetInt("DinheiroSoul", this.dinheiroSoul);
         this.Player3 = 1;
@@ -112,7 +108,7 @@ public class CompraPlayers : MonoBehaviour
         // A purchase needs a click on the active camera for this slot, a ray hit on its unlock
         // object, the slot still showing as locked, and enough coins. Slot 0 costs 200 coins, e.g.
         // 250 leaves 50.
-        if ((((Input.GetMouseButtonDown(0) && cam0.active == isTrue) && Physics.Raycast(rayCam0, out hit)) && hit.collider.name == "unlockObj0") && (!this.Select0.active && this.NumeroDaPlayer == 0) && this.dinheiro >= 200)
+        if (Input.GetMouseButtonDown(0) && cam0.active && Physics.Raycast(rayCam0, out hit) && hit.collider.name == "unlockObj0" && !this.Select0.active && this.NumeroDaPlayer == 0 && this.dinheiro >= 200)
         {
             Debug.Log("1222222222222223");
             this.SoundUnlock.Play();
@@ -120,14 +116,14 @@ public class CompraPlayers : MonoBehaviour
             this.dinheiro -= 200;
         }
         // Slot 1 costs 400 coins.
-        if ((((Input.GetMouseButtonDown(0) && cam1.active == isTrue) && Physics.Raycast(rayCam1, out hit)) && hit.collider.name == "unlockObj1") && (!this.Select1.active && this.NumeroDaPlayer == 1) && this.dinheiro >= 400)
+        if (Input.GetMouseButtonDown(0) && cam1.active && Physics.Raycast(rayCam1, out hit) && hit.collider.name == "unlockObj1" && !this.Select1.active && this.NumeroDaPlayer == 1 && this.dinheiro >= 400)
         {
             this.SoundUnlock.Play();
             this.Player1 = 1;
             this.dinheiro -= 400;
         }
         // Slot 2 uses nested checks but the same rules; it costs 300 coins.
-        if (Input.GetMouseButtonDown(0) && cam2.active == isTrue)
+        if (Input.GetMouseButtonDown(0) && cam2.active)
         {
             Debug.Log("1222222222222223");
             if (Physics.Raycast(rayCam2, out hit) && hit.collider.name == "unlockObj2")
@@ -142,27 +138,27 @@ public class CompraPlayers : MonoBehaviour
             }
         }
         // Slot 4 costs 100 coins.
-        if ((((Input.GetMouseButtonDown(0) && cam4.active == isTrue) && Physics.Raycast(rayCam4, out hit)) && hit.collider.name == "unlockObj4") && (!this.Select4.active && this.NumeroDaPlayer == 4) && this.dinheiro >= 100)
+        if (Input.GetMouseButtonDown(0) && cam4.active && Physics.Raycast(rayCam4, out hit) && hit.collider.name == "unlockObj4" && !this.Select4.active && this.NumeroDaPlayer == 4 && this.dinheiro >= 100)
         {
             Debug.Log("1222222222222223");
             this.SoundUnlock.Play();
             this.Player4 = 1;
             this.dinheiro -= 100;
         }
-        if ((((Input.GetMouseButtonDown(0) && cam5.active == isTrue) && Physics.Raycast(rayCam5, out hit)) && hit.collider.name == "unlockObj5") && (!this.Select5.active && this.NumeroDaPlayer == 5) && this.dinheiro >= 150)
+        if (Input.GetMouseButtonDown(0) && cam5.active && Physics.Raycast(rayCam5, out hit) && hit.collider.name == "unlockObj5" && !this.Select5.active && this.NumeroDaPlayer == 5 && this.dinheiro >= 150)
         {
             this.SoundUnlock.Play();
             this.Player5 = 1;
             this.dinheiro -= 150;
         }
         // Slots 6 and 7 are paid in soul currency (30 and 50), not coins.
-        if ((((Input.GetMouseButtonDown(0) && cam6.active == isTrue) && Physics.Raycast(rayCam6, out hit)) && hit.collider.name == "unlockObj6") && (!this.Select6.active && this.NumeroDaPlayer == 6) && this.dinheiroSoul >= 30)
+        if (Input.GetMouseButtonDown(0) && cam6.active && Physics.Raycast(rayCam6, out hit) && hit.collider.name == "unlockObj6" && !this.Select6.active && this.NumeroDaPlayer == 6 && this.dinheiroSoul >= 30)
         {
             this.SoundUnlock.Play();
             this.Player6 = 1;
             this.dinheiroSoul -= 30;
         }
-        if ((((Input.GetMouseButtonDown(0) && cam7.active == isTrue) && Physics.Raycast(rayCam7, out hit)) && hit.collider.name == "unlockObj7") && (!this.Select7.active && this.NumeroDaPlayer == 7) && this.dinheiroSoul >= 50)
+        if (Input.GetMouseButtonDown(0) && cam7.active && Physics.Raycast(rayCam7, out hit) && hit.collider.name == "unlockObj7" && !this.Select7.active && this.NumeroDaPlayer == 7 && this.dinheiroSoul >= 50)
         {
             this.SoundUnlock.Play();
             this.Player7 = 1;

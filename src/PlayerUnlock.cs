@@ -37,7 +37,6 @@ public class PlayerUnlock : MonoBehaviour {
 
 	// Update is called once per frame
 	void Update () {
-		bool isTrue = true;
 		// Unlock flags are reloaded every frame so a purchase hides its label on the next frame.
 		PlayerAberto[4] = 1;
 
@@ -67,7 +66,7 @@ public class PlayerUnlock : MonoBehaviour {
 
 	    // Each branch needs a click on that label, the label still active and enough of the
 	    // matching currency; the balance never drops below zero.
-	    if (Input.GetMouseButtonDown(0) && Players[1].HitTest(Input.mousePosition) && Players[1].active == isTrue && dinheiro >= PlayerPrice[1])
+	    if (Input.GetMouseButtonDown(0) && Players[1].HitTest(Input.mousePosition) && Players[1].active && dinheiro >= PlayerPrice[1])
 	    {
              Debug.Log ("Planeta 2 Comprado" );
              PlayerPrefs.SetInt("unlockPlayer0",1);
@@ -75,7 +74,7 @@ public class PlayerUnlock : MonoBehaviour {
 			 PlayerPrefs.SetInt("Dinheiro",dinheiro);
              SoundUnlock.Play();
 	    }
-        if (Input.GetMouseButtonDown(0) && Players[2].HitTest(Input.mousePosition) && Players[2].active == isTrue && dinheiro >= PlayerPrice[2])
+        if (Input.GetMouseButtonDown(0) && Players[2].HitTest(Input.mousePosition) && Players[2].active && dinheiro >= PlayerPrice[2])
         {
             Debug.Log("Planeta 2 Comprado");
             PlayerPrefs.SetInt("unlockPlayer1", 1);
@@ -83,7 +82,7 @@ public class PlayerUnlock : MonoBehaviour {
 			PlayerPrefs.SetInt("Dinheiro",dinheiro);
             SoundUnlock.Play();
         }
-        if (Input.GetMouseButtonDown(0) && Players[3].HitTest(Input.mousePosition) && Players[3].active == isTrue && dinheiro >= PlayerPrice[3])
+        if (Input.GetMouseButtonDown(0) && Players[3].HitTest(Input.mousePosition) && Players[3].active && dinheiro >= PlayerPrice[3])
         {
             Debug.Log("Planeta 3 Comprado");
             PlayerPrefs.SetInt("unlockPlayer2", 1);
@@ -93,7 +92,7 @@ public class PlayerUnlock : MonoBehaviour {
         }
 
 
-        if (Input.GetMouseButtonDown(0) && Players[5].HitTest(Input.mousePosition) && Players[5].active == isTrue && dinheiro >= PlayerPrice[5])
+        if (Input.GetMouseButtonDown(0) && Players[5].HitTest(Input.mousePosition) && Players[5].active && dinheiro >= PlayerPrice[5])
         {
             Debug.Log("Planeta 5 Comprado");
             PlayerPrefs.SetInt("unlockPlayer4", 1);
@@ -101,7 +100,7 @@ public class PlayerUnlock : MonoBehaviour {
 			PlayerPrefs.SetInt("Dinheiro",dinheiro);
             SoundUnlock.Play();
         }
-        if (Input.GetMouseButtonDown(0) && Players[6].HitTest(Input.mousePosition) && Players[6].active == isTrue && dinheiro >= PlayerPrice[6])
+        if (Input.GetMouseButtonDown(0) && Players[6].HitTest(Input.mousePosition) && Players[6].active && dinheiro >= PlayerPrice[6])
         {
             Debug.Log("Planeta 6 Comprado");
             PlayerPrefs.SetInt("unlockPlayer5", 1);
@@ -110,7 +109,7 @@ public class PlayerUnlock : MonoBehaviour {
             SoundUnlock.Play();
         }
         // Slots 7, 8 and 10 cost Soul currency; the others use the main Dinheiro balance.
-        if (Input.GetMouseButtonDown(0) && Players[7].HitTest(Input.mousePosition) && Players[7].active == isTrue && dinheiroSoul >= PlayerPrice[7])
+        if (Input.GetMouseButtonDown(0) && Players[7].HitTest(Input.mousePosition) && Players[7].active && dinheiroSoul >= PlayerPrice[7])
         {
             Debug.Log("Planeta 7 Comprado");
             PlayerPrefs.SetInt("unlockPlayer6", 1);
@@ -118,7 +117,7 @@ public class PlayerUnlock : MonoBehaviour {
 			PlayerPrefs.SetInt("DinheiroSoul",dinheiroSoul);
             SoundUnlock.Play();
         }
-        if (Input.GetMouseButtonDown(0) && Players[8].HitTest(Input.mousePosition) && Players[8].active == isTrue && dinheiroSoul >= PlayerPrice[8])
+        if (Input.GetMouseButtonDown(0) && Players[8].HitTest(Input.mousePosition) && Players[8].active && dinheiroSoul >= PlayerPrice[8])
         {
             Debug.Log("Planeta 8 Comprado");
             PlayerPrefs.SetInt("unlockPlayer7", 1);
@@ -126,7 +125,7 @@ public class PlayerUnlock : MonoBehaviour {
 			PlayerPrefs.SetInt("DinheiroSoul",dinheiroSoul);
             SoundUnlock.Play();
         }
-        if (Input.GetMouseButtonDown(0) && Players[9].HitTest(Input.mousePosition) && Players[9].active == isTrue && dinheiro >= PlayerPrice[9])
+        if (Input.GetMouseButtonDown(0) && Players[9].HitTest(Input.mousePosition) && Players[9].active && dinheiro >= PlayerPrice[9])
         {
             Debug.Log("Planeta 9 Comprado");
             PlayerPrefs.SetInt("unlockPlayer8", 1);
@@ -134,7 +133,7 @@ public class PlayerUnlock : MonoBehaviour {
 			PlayerPrefs.SetInt("Dinheiro",dinheiro);
             SoundUnlock.Play();
         }
-        if (Input.GetMouseButtonDown(0) && Players[10].HitTest(Input.mousePosition) && Players[10].active == isTrue && dinheiroSoul >= PlayerPrice[10])
+        if (Input.GetMouseButtonDown(0) && Players[10].HitTest(Input.mousePosition) && Players[10].active && dinheiroSoul >= PlayerPrice[10])
         {
             Debug.Log("Planeta 10 Comprado");
             PlayerPrefs.SetInt("unlockPlayer9", 1);

@@ -37,7 +37,6 @@ public class PlayerUnlock1 : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		bool isTrue = true;
 		// Rereading the flags each frame keeps the labels in step with purchases made on earlier
 		// frames.
 		PlayerAberto[2] = PlayerPrefs.GetInt("PlayerLocked2");
@@ -59,7 +58,7 @@ public class PlayerUnlock1 : MonoBehaviour {
 		if (PlayerAberto[8] == 1) Players[8].active = false;
 		if (PlayerAberto[9] == 1) Players[9].active = false;
 
-	    if (Input.GetMouseButtonDown(0) && Players[2].HitTest(Input.mousePosition) && Players[2].active == isTrue && dinheiro >= PlayerPrice[2] )
+	    if (Input.GetMouseButtonDown(0) && Players[2].HitTest(Input.mousePosition) && Players[2].active && dinheiro >= PlayerPrice[2] )
 	    {
              Debug.Log ("Planeta 2 Comprado" );
              PlayerPrefs.SetInt("PlayerLocked2",1);
@@ -67,7 +66,7 @@ public class PlayerUnlock1 : MonoBehaviour {
 			 PlayerPrefs.SetInt("Dinheiro",dinheiro);
              SoundUnlock.Play();
 	    }
-        if (Input.GetMouseButtonDown(0) && Players[3].HitTest(Input.mousePosition) && Players[3].active == isTrue && dinheiro >= PlayerPrice[3] )
+        if (Input.GetMouseButtonDown(0) && Players[3].HitTest(Input.mousePosition) && Players[3].active && dinheiro >= PlayerPrice[3] )
         {
             Debug.Log("Planeta 3 Comprado");
             PlayerPrefs.SetInt("PlayerLocked3", 1);
@@ -76,7 +75,7 @@ public class PlayerUnlock1 : MonoBehaviour {
             SoundUnlock.Play();
         }
         // Slot 4 is the only one paid with Silver; the rest spend Dinheiro.
-        if (Input.GetMouseButtonDown(0) && Players[4].HitTest(Input.mousePosition) && Players[4].active == isTrue && dinheiroSilver >= PlayerPrice[4] )
+        if (Input.GetMouseButtonDown(0) && Players[4].HitTest(Input.mousePosition) && Players[4].active && dinheiroSilver >= PlayerPrice[4] )
         {
             Debug.Log("Planeta 4 Comprado");
             PlayerPrefs.SetInt("PlayerLocked4", 1);
@@ -84,7 +83,7 @@ public class PlayerUnlock1 : MonoBehaviour {
 			PlayerPrefs.SetInt("DinheiroSilver",dinheiroSilver);
             SoundUnlock.Play();
         }
-        if (Input.GetMouseButtonDown(0) && Players[5].HitTest(Input.mousePosition) && Players[5].active == isTrue && dinheiro >= PlayerPrice[5] )
+        if (Input.GetMouseButtonDown(0) && Players[5].HitTest(Input.mousePosition) && Players[5].active && dinheiro >= PlayerPrice[5] )
         {
             Debug.Log("Planeta 5 Comprado");
             PlayerPrefs.SetInt("PlayerLocked5", 1);
@@ -92,7 +91,7 @@ public class PlayerUnlock1 : MonoBehaviour {
 			PlayerPrefs.SetInt("Dinheiro",dinheiro);
             SoundUnlock.Play();
         }
-        if (Input.GetMouseButtonDown(0) && Players[6].HitTest(Input.mousePosition) && Players[6].active == isTrue && dinheiro >= PlayerPrice[6] )
+        if (Input.GetMouseButtonDown(0) && Players[6].HitTest(Input.mousePosition) && Players[6].active && dinheiro >= PlayerPrice[6] )
         {
             Debug.Log("Planeta 6 Comprado");
             PlayerPrefs.SetInt("PlayerLocked6", 1);
@@ -100,7 +99,7 @@ public class PlayerUnlock1 : MonoBehaviour {
 			PlayerPrefs.SetInt("Dinheiro",dinheiro);
             SoundUnlock.Play();
         }
-        if (Input.GetMouseButtonDown(0) && Players[7].HitTest(Input.mousePosition) && Players[7].active == isTrue && dinheiro >= PlayerPrice[7] )
+        if (Input.GetMouseButtonDown(0) && Players[7].HitTest(Input.mousePosition) && Players[7].active && dinheiro >= PlayerPrice[7] )
         {
             Debug.Log("Planeta 7 Comprado");
             PlayerPrefs.SetInt("PlayerLocked7", 1);
@@ -108,7 +107,7 @@ public class PlayerUnlock1 : MonoBehaviour {
 			PlayerPrefs.SetInt("Dinheiro",dinheiro);
             SoundUnlock.Play();
         }
-        if (Input.GetMouseButtonDown(0) && Players[8].HitTest(Input.mousePosition) && Players[8].active == isTrue && dinheiro >= PlayerPrice[8] )
+        if (Input.GetMouseButtonDown(0) && Players[8].HitTest(Input.mousePosition) && Players[8].active && dinheiro >= PlayerPrice[8] )
         {
             Debug.Log("Planeta 8 Comprado");
             PlayerPrefs.SetInt("PlayerLocked8", 1);

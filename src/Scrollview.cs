@@ -110,9 +110,6 @@ public class Scrollview : MonoBehaviour
 
 	public int sss8;
 
-	public Scrollview()
-	{
-	}
 
 	/// <summary>
 	/// Every preview camera starts off, so none shows until the first Update turns on the camera
@@ -166,69 +163,69 @@ public class Scrollview : MonoBehaviour
 		// is not cleared when the carousel moves away, so the label keeps its last text.
 		if (numberslide == 0f && Player0 == 0 && sss1 == 0)
 		{
-			MoedasParaAbrirPlayer1.text = "200".ToString();
+			MoedasParaAbrirPlayer1.text = "200";
 		}
 		if (numberslide == 1f && Player1 == 0 && sss2 == 0)
 		{
-			MoedasParaAbrirPlayer2.text = "400".ToString();
+			MoedasParaAbrirPlayer2.text = "400";
 		}
 		if (numberslide == 2f && Player2 == 0 && sss3 == 0)
 		{
-			MoedasParaAbrirPlayer3.text = "300".ToString();
+			MoedasParaAbrirPlayer3.text = "300";
 		}
 		if (numberslide == 3f && Player3 == 0 && sss4 == 0)
 		{
-			MoedasParaAbrirPlayer4.text = " ".ToString();
+			MoedasParaAbrirPlayer4.text = " ";
 		}
 		if (numberslide == 4f && Player4 == 0 && sss5 == 0)
 		{
-			MoedasParaAbrirPlayer5.text = "100".ToString();
+			MoedasParaAbrirPlayer5.text = "100";
 		}
 		if (numberslide == 5f && Player5 == 0 && sss6 == 0)
 		{
-			MoedasParaAbrirPlayer6.text = "150".ToString();
+			MoedasParaAbrirPlayer6.text = "150";
 		}
 		if (numberslide == 6f && Player6 == 0 && sss7 == 0)
 		{
-			MoedasParaAbrirPlayer7.text = "30".ToString();
+			MoedasParaAbrirPlayer7.text = "30";
 		}
 		if (numberslide == 7f && Player7 == 0 && sss8 == 0)
 		{
-			MoedasParaAbrirPlayer8.text = "50".ToString();
+			MoedasParaAbrirPlayer8.text = "50";
 		}
 		// These checks run after the price checks, so an unlocked character always ends the frame
 		// with a blank label, whatever the slot.
 		if (Player0 > 0)
 		{
-			MoedasParaAbrirPlayer1.text = " ".ToString();
+			MoedasParaAbrirPlayer1.text = " ";
 		}
 		if (Player1 > 0)
 		{
-			MoedasParaAbrirPlayer2.text = " ".ToString();
+			MoedasParaAbrirPlayer2.text = " ";
 		}
 		if (Player2 > 0)
 		{
-			MoedasParaAbrirPlayer3.text = " ".ToString();
+			MoedasParaAbrirPlayer3.text = " ";
 		}
 		if (Player3 > 0)
 		{
-			MoedasParaAbrirPlayer4.text = " ".ToString();
+			MoedasParaAbrirPlayer4.text = " ";
 		}
 		if (Player4 > 0)
 		{
-			MoedasParaAbrirPlayer5.text = " ".ToString();
+			MoedasParaAbrirPlayer5.text = " ";
 		}
 		if (Player5 > 0)
 		{
-			MoedasParaAbrirPlayer6.text = " ".ToString();
+			MoedasParaAbrirPlayer6.text = " ";
 		}
 		if (Player6 > 0)
 		{
-			MoedasParaAbrirPlayer7.text = " ".ToString();
+			MoedasParaAbrirPlayer7.text = " ";
 		}
 		if (Player7 > 0)
 		{
-			MoedasParaAbrirPlayer8.text = " ".ToString();
+			MoedasParaAbrirPlayer8.text = " ";
 		}
 		// cor is assigned only after this block, so on the very first frame these portraits take
 		// the field's serialized value. From then on they take the dim colour set just below.

@@ -35,7 +35,6 @@ public		void Start () {
 	Player3 = PlayerPrefs.GetInt("unlockPlayer4");
 	}
 public	void Update () {
-	bool ayaa = true;	
 	// Writing sss2 and reading it straight back leaves it unchanged; the key is rewritten every
 	// frame, so it always holds the last value seen here.
 	PlayerPrefs.SetInt("SSS2", sss2);
@@ -44,12 +43,12 @@ public	void Update () {
 
 	// The price label only changes while cam4 is active; sss2 of 1 shows the price 20, and 0
 	// blanks it.
-	if (sss2 == 1 && cam4.active == ayaa) {
-		MoedasParaAbrirroupamadara1.text = 20.ToString();
-		MoedasParaAbrirroupamadara2.text = " ".ToString();
+	if (sss2 == 1 && cam4.active) {
+		MoedasParaAbrirroupamadara1.text = "20";
+		MoedasParaAbrirroupamadara2.text = " ";
 	}
-	if (sss2 == 0 && cam4.active == ayaa) {
-		MoedasParaAbrirroupamadara1.text = " ".ToString();
+	if (sss2 == 0 && cam4.active) {
+		MoedasParaAbrirroupamadara1.text = " ";
 
 	}
 
@@ -61,7 +60,6 @@ public	void Update () {
 	Select1.renderer.material.mainTexture = selectimg;
 
 
-	PlayerPrefs.GetInt("DinheiroSilver");
 	// Silver is reread every frame so a balance changed by another script on the same key is
 	// picked up before the price check.
 	dinheiroSilver = PlayerPrefs.GetInt("DinheiroSilver");
@@ -71,12 +69,11 @@ public	void Update () {
 			Ray ray = cam4.ScreenPointToRay(Input.mousePosition); 
 			// All click tests share one ray, so only the branch whose collider name matches the
 			// hit object runs.
-			if(Input.GetMouseButtonDown(0) && cam4.active == ayaa && Physics.Raycast(ray,out hit) && hit.collider.name == "roupacustom1madara1"){
+			if(Input.GetMouseButtonDown(0) && cam4.active && Physics.Raycast(ray,out hit) && hit.collider.name == "roupacustom1madara1"){
 
 					soundSelect.Play();
-					int i2 = -37;
 					Vector3 v32 = cam4.transform.position;
-					v32.y = i2;
+					v32.y = -37;
 					cam4.transform.position = v32;
 
 					// The price label is requested only while the outfit is still locked.
@@ -84,13 +81,12 @@ public	void Update () {
 						sss2 = 1;
 
 				}
-			if(Input.GetMouseButtonDown(0) && cam4.active == ayaa && Physics.Raycast(ray,out hit) && hit.collider.name == "roupacustom1madara2"){
+			if(Input.GetMouseButtonDown(0) && cam4.active && Physics.Raycast(ray,out hit) && hit.collider.name == "roupacustom1madara2"){
 
 				soundSelect.Play();
 
-				int i2 = -37;
 				Vector3 v32 = cam4.transform.position;
-				v32.y = i2;
+				v32.y = -37;
 				cam4.transform.position = v32;
 
 
@@ -98,13 +94,12 @@ public	void Update () {
 					sss2 = 1;
 
 			}
-			if(Input.GetMouseButtonDown(0) && cam4.active == ayaa && Physics.Raycast(ray,out hit) && hit.collider.name == "roupacustom1madara3"){
+			if(Input.GetMouseButtonDown(0) && cam4.active && Physics.Raycast(ray,out hit) && hit.collider.name == "roupacustom1madara3"){
 
 				soundSelect.Play();
 
-				int i2 = -37;
 				Vector3 v32 = cam4.transform.position;
-				v32.y = i2;
+				v32.y = -37;
 				cam4.transform.position = v32;
 
 
@@ -112,13 +107,12 @@ public	void Update () {
 					sss2 = 1;
 
 			}
-			if(Input.GetMouseButtonDown(0) && cam4.active == ayaa && Physics.Raycast(ray,out hit) && hit.collider.name == "roupacustom1madara4"){
+			if(Input.GetMouseButtonDown(0) && cam4.active && Physics.Raycast(ray,out hit) && hit.collider.name == "roupacustom1madara4"){
 
 				soundSelect.Play();
 
-				int i2 = -37;
 				Vector3 v32 = cam4.transform.position;
-				v32.y = i2;
+				v32.y = -37;
 				cam4.transform.position = v32;
 
 
@@ -126,13 +120,12 @@ public	void Update () {
 					sss2 = 1;
 
 			}
-			if(Input.GetMouseButtonDown(0) && cam4.active == ayaa && Physics.Raycast(ray,out hit) && hit.collider.name == "roupacustom0Basicmadara1"){
+			if(Input.GetMouseButtonDown(0) && cam4.active && Physics.Raycast(ray,out hit) && hit.collider.name == "roupacustom0Basicmadara1"){
 				soundSelect.Play();
 
 				// The basic outfit view sits at y = 13, the paid outfit view at y = -37.
-				int i2 = 13;
 				Vector3 v32 = cam4.transform.position;
-				v32.y = i2;
+				v32.y = 13;
 				cam4.transform.position = v32;
 				madararoupa0 = -1;
 				// Choosing the basic outfit clears the paid selection; it is saved by the
@@ -142,12 +135,11 @@ public	void Update () {
 				PlayerPrefs.SetInt("madaraRoupa0", madararoupa0);
 				sss2 = 0;
 			}
-			if(Input.GetMouseButtonDown(0) && cam4.active == ayaa && Physics.Raycast(ray,out hit) && hit.collider.name == "roupacustom0Basicmadara2"){
+			if(Input.GetMouseButtonDown(0) && cam4.active && Physics.Raycast(ray,out hit) && hit.collider.name == "roupacustom0Basicmadara2"){
 				soundSelect.Play();
 
-				int i2 = 13;
 				Vector3 v32 = cam4.transform.position;
-				v32.y = i2;
+				v32.y = 13;
 				cam4.transform.position = v32;
 				madararoupa0 = -1;
 				madararoupa1Selecionada = -1;
@@ -155,12 +147,11 @@ public	void Update () {
 				PlayerPrefs.SetInt("madaraRoupa0", madararoupa0);
 				sss2 = 0;
 			}
-			if(Input.GetMouseButtonDown(0) && cam4.active == ayaa && Physics.Raycast(ray,out hit) && hit.collider.name == "roupacustom0Basicmadara3"){
+			if(Input.GetMouseButtonDown(0) && cam4.active && Physics.Raycast(ray,out hit) && hit.collider.name == "roupacustom0Basicmadara3"){
 				soundSelect.Play();
 
-				int i2 = 13;
 				Vector3 v32 = cam4.transform.position;
-				v32.y = i2;
+				v32.y = 13;
 				cam4.transform.position = v32;
 				madararoupa0 = -1;
 				madararoupa1Selecionada = -1;
@@ -168,12 +159,11 @@ public	void Update () {
 				PlayerPrefs.SetInt("madaraRoupa0", madararoupa0);
 				sss2 = 0;
 			}
-			if(Input.GetMouseButtonDown(0) && cam4.active == ayaa && Physics.Raycast(ray,out hit) && hit.collider.name == "roupacustom0Basicmadara4"){
+			if(Input.GetMouseButtonDown(0) && cam4.active && Physics.Raycast(ray,out hit) && hit.collider.name == "roupacustom0Basicmadara4"){
 				soundSelect.Play();
 
-				int i2 = 13;
 				Vector3 v32 = cam4.transform.position;
-				v32.y = i2;
+				v32.y = 13;
 				cam4.transform.position = v32;
 				madararoupa0 = -1;
 				madararoupa1Selecionada = -1;
@@ -183,7 +173,7 @@ public	void Update () {
 			}
 			// Buying needs the select button hidden, slide position 1 and at least 20 silver; for
 			// example 35 becomes 15 and is saved at once.
-			if(Input.GetMouseButtonDown(0) && cam4.active == ayaa && Physics.Raycast(ray,out hit) && hit.collider.name == "roupaunlockmadara1Obj2" && Select1.active == false && NumeroDaPlayer == 1 && dinheiroSilver >= 20){
+			if(Input.GetMouseButtonDown(0) && cam4.active && Physics.Raycast(ray,out hit) && hit.collider.name == "roupaunlockmadara1Obj2" && Select1.active == false && NumeroDaPlayer == 1 && dinheiroSilver >= 20){
 			Debug.Log(1222222222222223);
 			SoundUnlock.Play();
 			madararoupa1 = 1;
@@ -191,7 +181,7 @@ public	void Update () {
 			dinheiroSilver = dinheiroSilver - 20;
 			PlayerPrefs.SetInt("DinheiroSilver", dinheiroSilver);
 				}
-			if(Input.GetMouseButtonDown(0) && cam4.active == ayaa && Physics.Raycast(ray,out hit) && hit.collider.name == "Selectroupamadara1"){
+			if(Input.GetMouseButtonDown(0) && cam4.active && Physics.Raycast(ray,out hit) && hit.collider.name == "Selectroupamadara1"){
 			// Clicking select also marks the outfit owned, without checking or charging silver.
 			madararoupa1 = 1;
 			madararoupa1Selecionada = 1;

@@ -31,19 +31,18 @@ public		void Start () {
 	Player4 = PlayerPrefs.GetInt("unlockPlayer4");
 }
 public	void Update () {
-	bool ayaa = true;	
 	// Rewrites SSS5 every frame with its own value; reading it back changes nothing.
 	PlayerPrefs.SetInt("SSS5", sss5);
 	sss5 = PlayerPrefs.GetInt("SSS5");
 
 	
 	// With cam4 active, sss5 of 1 shows the price 40 and 0 blanks it.
-	if (sss5 == 1 && cam4.active == ayaa) {
-		MoedasParaAbrirroupakakashi1.text = 40.ToString();
-		MoedasParaAbrirroupakakashi2.text = " ".ToString();
+	if (sss5 == 1 && cam4.active) {
+		MoedasParaAbrirroupakakashi1.text = "40";
+		MoedasParaAbrirroupakakashi2.text = " ";
 	}
-	if (sss5 == 0 && cam4.active == ayaa) {
-		MoedasParaAbrirroupakakashi1.text = " ".ToString();
+	if (sss5 == 0 && cam4.active) {
+		MoedasParaAbrirroupakakashi1.text = " ";
 		
 	}
 	
@@ -52,19 +51,17 @@ public	void Update () {
 	Select1.renderer.material.mainTexture = selectimg;
 	
 	
-	PlayerPrefs.GetInt("DinheiroSilver");
 	dinheiroSilver = PlayerPrefs.GetInt("DinheiroSilver");
 	NumeroDaPlayer = PlayerPrefs.GetInt("NumerodaPosDoSlideDePlayers");
 	// Player4 reads the same unlockPlayer4 key as the other panel.
 	Player4= PlayerPrefs.GetInt("unlockPlayer4");
 	RaycastHit hit = new RaycastHit(); 
 	Ray ray = cam4.ScreenPointToRay(Input.mousePosition); 
-	if(Input.GetMouseButtonDown(0) && cam4.active == ayaa && Physics.Raycast(ray,out hit) && hit.collider.name == "roupacustom1kakashi1"){
+	if(Input.GetMouseButtonDown(0) && cam4.active && Physics.Raycast(ray,out hit) && hit.collider.name == "roupacustom1kakashi1"){
 		
 		soundSelect.Play();
-		int i2 = -37;
 		Vector3 v32 = cam4.transform.position;
-		v32.y = i2;
+		v32.y = -37;
 		cam4.transform.position = v32;
 		
 
@@ -73,52 +70,48 @@ public	void Update () {
 			sss5 = 1;
 		
 	}
-	if(Input.GetMouseButtonDown(0) && cam4.active == ayaa && Physics.Raycast(ray,out hit) && hit.collider.name == "roupacustom1kakashi2"){
+	if(Input.GetMouseButtonDown(0) && cam4.active && Physics.Raycast(ray,out hit) && hit.collider.name == "roupacustom1kakashi2"){
 		
 		soundSelect.Play();
 		
-		int i2 = -37;
 		Vector3 v32 = cam4.transform.position;
-		v32.y = i2;
+		v32.y = -37;
 		cam4.transform.position = v32;
 		
 
 			sss5 = 1;
 		
 	}
-	if(Input.GetMouseButtonDown(0) && cam4.active == ayaa && Physics.Raycast(ray,out hit) && hit.collider.name == "roupacustom1kakashi3"){
+	if(Input.GetMouseButtonDown(0) && cam4.active && Physics.Raycast(ray,out hit) && hit.collider.name == "roupacustom1kakashi3"){
 		
 		soundSelect.Play();
 		
-		int i2 = -37;
 		Vector3 v32 = cam4.transform.position;
-		v32.y = i2;
+		v32.y = -37;
 		cam4.transform.position = v32;
 		
 
 			sss5 = 1;
 		
 	}
-	if(Input.GetMouseButtonDown(0) && cam4.active == ayaa && Physics.Raycast(ray,out hit) && hit.collider.name == "roupacustom1kakashi4"){
+	if(Input.GetMouseButtonDown(0) && cam4.active && Physics.Raycast(ray,out hit) && hit.collider.name == "roupacustom1kakashi4"){
 		
 		soundSelect.Play();
 		
-		int i2 = -37;
 		Vector3 v32 = cam4.transform.position;
-		v32.y = i2;
+		v32.y = -37;
 		cam4.transform.position = v32;
 		
 
 			sss5 = 1;
 		
 	}
-	if(Input.GetMouseButtonDown(0) && cam4.active == ayaa && Physics.Raycast(ray,out hit) && hit.collider.name == "roupacustom0Basickakashi1"){
+	if(Input.GetMouseButtonDown(0) && cam4.active && Physics.Raycast(ray,out hit) && hit.collider.name == "roupacustom0Basickakashi1"){
 		soundSelect.Play();
 		
 		// y = 13 is the basic outfit view; -37 is the paid outfit view.
-		int i2 = 13;
 		Vector3 v32 = cam4.transform.position;
-		v32.y = i2;
+		v32.y = 13;
 		cam4.transform.position = v32;
 		kakashiroupa0 = -1;
 		// Choosing the basic outfit clears the paid selection.
@@ -127,12 +120,11 @@ public	void Update () {
 		PlayerPrefs.SetInt("kakashiRoupa0", kakashiroupa0);
 		sss5 = 0;
 	}
-	if(Input.GetMouseButtonDown(0) && cam4.active == ayaa && Physics.Raycast(ray,out hit) && hit.collider.name == "roupacustom0Basickakashi2"){
+	if(Input.GetMouseButtonDown(0) && cam4.active && Physics.Raycast(ray,out hit) && hit.collider.name == "roupacustom0Basickakashi2"){
 		soundSelect.Play();
 		
-		int i2 = 13;
 		Vector3 v32 = cam4.transform.position;
-		v32.y = i2;
+		v32.y = 13;
 		cam4.transform.position = v32;
 		kakashiroupa0 = -1;
 		kakashiroupa1Selecionada = -1;
@@ -140,12 +132,11 @@ public	void Update () {
 		PlayerPrefs.SetInt("kakashiRoupa0", kakashiroupa0);
 		sss5 = 0;
 	}
-	if(Input.GetMouseButtonDown(0) && cam4.active == ayaa && Physics.Raycast(ray,out hit) && hit.collider.name == "roupacustom0Basickakashi3"){
+	if(Input.GetMouseButtonDown(0) && cam4.active && Physics.Raycast(ray,out hit) && hit.collider.name == "roupacustom0Basickakashi3"){
 		soundSelect.Play();
 		
-		int i2 = 13;
 		Vector3 v32 = cam4.transform.position;
-		v32.y = i2;
+		v32.y = 13;
 		cam4.transform.position = v32;
 		kakashiroupa0 = -1;
 		kakashiroupa1Selecionada = -1;
@@ -153,12 +144,11 @@ public	void Update () {
 		PlayerPrefs.SetInt("kakashiRoupa0", kakashiroupa0);
 		sss5 = 0;
 	}
-	if(Input.GetMouseButtonDown(0) && cam4.active == ayaa && Physics.Raycast(ray,out hit) && hit.collider.name == "roupacustom0Basickakashi4"){
+	if(Input.GetMouseButtonDown(0) && cam4.active && Physics.Raycast(ray,out hit) && hit.collider.name == "roupacustom0Basickakashi4"){
 		soundSelect.Play();
 		
-		int i2 = 13;
 		Vector3 v32 = cam4.transform.position;
-		v32.y = i2;
+		v32.y = 13;
 		cam4.transform.position = v32;
 		kakashiroupa0 = -1;
 		kakashiroupa1Selecionada = -1;
@@ -168,7 +158,7 @@ public	void Update () {
 	}
 	// Buying needs the select button hidden, slide position 4 and at least 40 silver; for example
 	// 50 becomes 10 and is saved.
-	if(Input.GetMouseButtonDown(0) && cam4.active == ayaa && Physics.Raycast(ray,out hit) && hit.collider.name == "roupaunlockkakashi1Obj2" && Select1.active == false && NumeroDaPlayer == 4 && dinheiroSilver >= 40){
+	if(Input.GetMouseButtonDown(0) && cam4.active && Physics.Raycast(ray,out hit) && hit.collider.name == "roupaunlockkakashi1Obj2" && Select1.active == false && NumeroDaPlayer == 4 && dinheiroSilver >= 40){
 		Debug.Log(1222222222222223);
 		SoundUnlock.Play();
 		kakashiroupa1 = 1;
@@ -176,7 +166,7 @@ public	void Update () {
 		dinheiroSilver = dinheiroSilver - 40;
 		PlayerPrefs.SetInt("DinheiroSilver", dinheiroSilver);
 	}
-	if(Input.GetMouseButtonDown(0) && cam4.active == ayaa && Physics.Raycast(ray,out hit) && hit.collider.name == "Selectroupakakashi1"){
+	if(Input.GetMouseButtonDown(0) && cam4.active && Physics.Raycast(ray,out hit) && hit.collider.name == "Selectroupakakashi1"){
 		// Select marks the outfit owned without checking or charging silver.
 		kakashiroupa1 = 1;
 		kakashiroupa1Selecionada = 1;

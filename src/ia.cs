@@ -69,34 +69,33 @@ public class ia : UnityEngine.MonoBehaviour
 	
 	public void Update()
 	{
-		var bau = true;
 		// Saves sss4 every frame and reads it back, so the value set by the previous frame's click
 		// persists into the next session.
 		UnityEngine.PlayerPrefs.SetInt("SSS4", this.sss4);
 		this.sss4 = UnityEngine.PlayerPrefs.GetInt("SSS4");
 		// sss4 picks which price the label shows (1 gives 40, 2 gives 60, 3 gives 70, 0 blank).
 		// These match the silver deducted by the unlock branches below, so change both together.
-		if (this.sss4 == 1 && this.cam4.active == bau)
+		if (this.sss4 == 1 && this.cam4.active)
 		{
-			this.MoedasParaAbrirroupanaruto1.text = 40.ToString();
-			this.MoedasParaAbrirroupanaruto2.text = " ".ToString();
+			this.MoedasParaAbrirroupanaruto1.text = "40";
+			this.MoedasParaAbrirroupanaruto2.text = " ";
 		}
 		
-		if (this.sss4 == 2 && this.cam4.active == bau)
+		if (this.sss4 == 2 && this.cam4.active)
 		{
-			this.MoedasParaAbrirroupanaruto1.text = 60.ToString();
-			this.MoedasParaAbrirroupanaruto2.text = " ".ToString();
+			this.MoedasParaAbrirroupanaruto1.text = "60";
+			this.MoedasParaAbrirroupanaruto2.text = " ";
 		}
 		
-		if (this.sss4 == 3 && this.cam4.active == bau)
+		if (this.sss4 == 3 && this.cam4.active)
 		{
-			this.MoedasParaAbrirroupanaruto1.text = 70.ToString();
-			this.MoedasParaAbrirroupanaruto2.text = " ".ToString();
+			this.MoedasParaAbrirroupanaruto1.text = "70";
+			this.MoedasParaAbrirroupanaruto2.text = " ";
 		}
 		
-		if (this.sss4 == 0 && this.cam4.active == bau)
+		if (this.sss4 == 0 && this.cam4.active)
 		{
-			this.MoedasParaAbrirroupanaruto1.text = " ".ToString();
+			this.MoedasParaAbrirroupanaruto1.text = " ";
 		}
 		
 		// The current selection is saved every frame, so any change to narutoroupa1Selecionada is
@@ -107,7 +106,6 @@ public class ia : UnityEngine.MonoBehaviour
 		this.Select1.renderer.material.mainTexture = this.selectimg;
 		this.Select2.renderer.material.mainTexture = this.selectimg;
 		this.Select3.renderer.material.mainTexture = this.selectimg;
-		UnityEngine.PlayerPrefs.GetInt("DinheiroSilver");
 		// Reloaded every frame so silver spent or earned by other scripts shows up here before the
 		// price checks run.
 		this.dinheiroSilver = UnityEngine.PlayerPrefs.GetInt("DinheiroSilver");
@@ -118,152 +116,126 @@ public class ia : UnityEngine.MonoBehaviour
 		// collider name, so at most one branch runs per click.
 		var Getobj = new UnityEngine.RaycastHit();
 		var Cast = this.cam4.ScreenPointToRay(UnityEngine.Input.mousePosition);
-		if (UnityEngine.Input.GetMouseButtonDown(0) && this.cam4.active == bau && UnityEngine.Physics.Raycast(Cast, out Getobj) && Getobj.collider.name == "roupacustom1naruto1")
+		if (UnityEngine.Input.GetMouseButtonDown(0) && this.cam4.active && UnityEngine.Physics.Raycast(Cast, out Getobj) && Getobj.collider.name == "roupacustom1naruto1")
 		{
 			this.soundSelect.Play();
 			// Tier 1 outfits move the camera to y = -37. Tier 2 uses -87, tier 3 uses -137 and the
 			// basic outfit uses 13, so each view is 50 units apart. Only y changes; x and z keep
 			// their values.
-			var PointNaruto = -37;
 			var Vec3naruto = this.cam4.transform.position;
-			var yNaruto = Vec3naruto.y = PointNaruto;
-			UnityEngine.Vector3 rhsNaruto;
-			this.cam4.transform.position = rhsNaruto = Vec3naruto;
+			Vec3naruto.y = -37;
+			this.cam4.transform.position = Vec3naruto;
 			// Tier 1 view, so the price label shows 40.
 			this.sss4 = 1;
 		}
 		
-		if (UnityEngine.Input.GetMouseButtonDown(0) && this.cam4.active == bau && UnityEngine.Physics.Raycast(Cast, out Getobj) && Getobj.collider.name == "roupacustom1naruto2")
+		if (UnityEngine.Input.GetMouseButtonDown(0) && this.cam4.active && UnityEngine.Physics.Raycast(Cast, out Getobj) && Getobj.collider.name == "roupacustom1naruto2")
 		{
 			this.soundSelect.Play();
-			var PointNaruto2 = -37;
 			var Vec3naruto2 = this.cam4.transform.position;
-			var yNaruto2 = Vec3naruto2.y = PointNaruto2;
-			UnityEngine.Vector3 rhsNaruto2;
-			this.cam4.transform.position = rhsNaruto2 = Vec3naruto2;
+			Vec3naruto2.y = -37;
+			this.cam4.transform.position = Vec3naruto2;
 			this.sss4 = 1;
 		}
 		
-		if (UnityEngine.Input.GetMouseButtonDown(0) && this.cam4.active == bau && UnityEngine.Physics.Raycast(Cast, out Getobj) && Getobj.collider.name == "roupacustom1naruto3")
+		if (UnityEngine.Input.GetMouseButtonDown(0) && this.cam4.active && UnityEngine.Physics.Raycast(Cast, out Getobj) && Getobj.collider.name == "roupacustom1naruto3")
 		{
 			this.soundSelect.Play();
-			var PointNaruto3 = -37;
 			var Vec3naruto3 = this.cam4.transform.position;
-			var yNaruto3 = Vec3naruto3.y = PointNaruto3;
-			UnityEngine.Vector3 rhsNaruto3;
-			this.cam4.transform.position = rhsNaruto3 = Vec3naruto3;
+			Vec3naruto3.y = -37;
+			this.cam4.transform.position = Vec3naruto3;
 			this.sss4 = 1;
 		}
 		
-		if (UnityEngine.Input.GetMouseButtonDown(0) && this.cam4.active == bau && UnityEngine.Physics.Raycast(Cast, out Getobj) && Getobj.collider.name == "roupacustom1naruto4")
+		if (UnityEngine.Input.GetMouseButtonDown(0) && this.cam4.active && UnityEngine.Physics.Raycast(Cast, out Getobj) && Getobj.collider.name == "roupacustom1naruto4")
 		{
 			this.soundSelect.Play();
-			var PointNaruto4 = -37;
 			var Vec3naruto4 = this.cam4.transform.position;
-			var yNaruto4 = Vec3naruto4.y = PointNaruto4;
-			UnityEngine.Vector3 rhsNaruto4;
-			this.cam4.transform.position = rhsNaruto4 = Vec3naruto4;
+			Vec3naruto4.y = -37;
+			this.cam4.transform.position = Vec3naruto4;
 			this.sss4 = 1;
 		}
 		
-		if (UnityEngine.Input.GetMouseButtonDown(0) && this.cam4.active == bau && UnityEngine.Physics.Raycast(Cast, out Getobj) && Getobj.collider.name == "roupacustom2naruto1")
+		if (UnityEngine.Input.GetMouseButtonDown(0) && this.cam4.active && UnityEngine.Physics.Raycast(Cast, out Getobj) && Getobj.collider.name == "roupacustom2naruto1")
 		{
 			this.soundSelect.Play();
-			var PointNaruto5 = -87;
 			var Vec3naruto5 = this.cam4.transform.position;
-			var yNaruto5 = Vec3naruto5.y = PointNaruto5;
-			UnityEngine.Vector3 rhsNaruto5;
-			this.cam4.transform.position = rhsNaruto5 = Vec3naruto5;
+			Vec3naruto5.y = -87;
+			this.cam4.transform.position = Vec3naruto5;
 			// Tier 2 view, so the price label shows 60.
 			this.sss4 = 2;
 		}
 		
-		if (UnityEngine.Input.GetMouseButtonDown(0) && this.cam4.active == bau && UnityEngine.Physics.Raycast(Cast, out Getobj) && Getobj.collider.name == "roupacustom2naruto2")
+		if (UnityEngine.Input.GetMouseButtonDown(0) && this.cam4.active && UnityEngine.Physics.Raycast(Cast, out Getobj) && Getobj.collider.name == "roupacustom2naruto2")
 		{
 			this.soundSelect.Play();
-			var PointNaruto6 = -87;
 			var Vec3naruto6 = this.cam4.transform.position;
-			var yNaruto6 = Vec3naruto6.y = PointNaruto6;
-			UnityEngine.Vector3 rhsNaruto6;
-			this.cam4.transform.position = rhsNaruto6 = Vec3naruto6;
+			Vec3naruto6.y = -87;
+			this.cam4.transform.position = Vec3naruto6;
 			this.sss4 = 2;
 		}
 		
-		if (UnityEngine.Input.GetMouseButtonDown(0) && this.cam4.active == bau && UnityEngine.Physics.Raycast(Cast, out Getobj) && Getobj.collider.name == "roupacustom2naruto3")
+		if (UnityEngine.Input.GetMouseButtonDown(0) && this.cam4.active && UnityEngine.Physics.Raycast(Cast, out Getobj) && Getobj.collider.name == "roupacustom2naruto3")
 		{
 			this.soundSelect.Play();
-			var PointNaruto7 = -87;
 			var Vec3naruto7 = this.cam4.transform.position;
-			var yNaruto7 = Vec3naruto7.y = PointNaruto7;
-			UnityEngine.Vector3 rhsNaruto7;
-			this.cam4.transform.position = rhsNaruto7 = Vec3naruto7;
+			Vec3naruto7.y = -87;
+			this.cam4.transform.position = Vec3naruto7;
 			this.sss4 = 2;
 		}
 		
-		if (UnityEngine.Input.GetMouseButtonDown(0) && this.cam4.active == bau && UnityEngine.Physics.Raycast(Cast, out Getobj) && Getobj.collider.name == "roupacustom2naruto4")
+		if (UnityEngine.Input.GetMouseButtonDown(0) && this.cam4.active && UnityEngine.Physics.Raycast(Cast, out Getobj) && Getobj.collider.name == "roupacustom2naruto4")
 		{
 			this.soundSelect.Play();
-			var PointNaruto8 = -87;
 			var Vec3naruto8 = this.cam4.transform.position;
-			var yNaruto8 = Vec3naruto8.y = PointNaruto8;
-			UnityEngine.Vector3 rhsNaruto8;
-			this.cam4.transform.position = rhsNaruto8 = Vec3naruto8;
+			Vec3naruto8.y = -87;
+			this.cam4.transform.position = Vec3naruto8;
 			this.sss4 = 2;
 		}
 		
-		if (UnityEngine.Input.GetMouseButtonDown(0) && this.cam4.active == bau && UnityEngine.Physics.Raycast(Cast, out Getobj) && Getobj.collider.name == "roupacustom3naruto1")
+		if (UnityEngine.Input.GetMouseButtonDown(0) && this.cam4.active && UnityEngine.Physics.Raycast(Cast, out Getobj) && Getobj.collider.name == "roupacustom3naruto1")
 		{
 			this.soundSelect.Play();
-			var PointNaruto9 = -137;
 			var Vec3naruto9 = this.cam4.transform.position;
-			var yNaruto9 = Vec3naruto9.y = PointNaruto9;
-			UnityEngine.Vector3 rhsNaruto9;
-			this.cam4.transform.position = rhsNaruto9 = Vec3naruto9;
+			Vec3naruto9.y = -137;
+			this.cam4.transform.position = Vec3naruto9;
 			// Tier 3 view, so the price label shows 70.
 			this.sss4 = 3;
 		}
 		
-		if (UnityEngine.Input.GetMouseButtonDown(0) && this.cam4.active == bau && UnityEngine.Physics.Raycast(Cast, out Getobj) && Getobj.collider.name == "roupacustom3naruto2")
+		if (UnityEngine.Input.GetMouseButtonDown(0) && this.cam4.active && UnityEngine.Physics.Raycast(Cast, out Getobj) && Getobj.collider.name == "roupacustom3naruto2")
 		{
 			this.soundSelect.Play();
-			var PointNaruto10 = -137;
 			var Vec3naruto10 = this.cam4.transform.position;
-			var yNaruto10 = Vec3naruto10.y = PointNaruto10;
-			UnityEngine.Vector3 rhsNaruto10;
-			this.cam4.transform.position = rhsNaruto10 = Vec3naruto10;
+			Vec3naruto10.y = -137;
+			this.cam4.transform.position = Vec3naruto10;
 			this.sss4 = 3;
 		}
 		
-		if (UnityEngine.Input.GetMouseButtonDown(0) && this.cam4.active == bau && UnityEngine.Physics.Raycast(Cast, out Getobj) && Getobj.collider.name == "roupacustom3naruto3")
+		if (UnityEngine.Input.GetMouseButtonDown(0) && this.cam4.active && UnityEngine.Physics.Raycast(Cast, out Getobj) && Getobj.collider.name == "roupacustom3naruto3")
 		{
 			this.soundSelect.Play();
-			var PointNaruto11 = -137;
 			var Vec3naruto11 = this.cam4.transform.position;
-			var yNaruto11 = Vec3naruto11.y = PointNaruto11;
-			UnityEngine.Vector3 rhsNaruto11;
-			this.cam4.transform.position = rhsNaruto11 = Vec3naruto11;
+			Vec3naruto11.y = -137;
+			this.cam4.transform.position = Vec3naruto11;
 			this.sss4 = 3;
 		}
 		
-		if (UnityEngine.Input.GetMouseButtonDown(0) && this.cam4.active == bau && UnityEngine.Physics.Raycast(Cast, out Getobj) && Getobj.collider.name == "roupacustom3naruto4")
+		if (UnityEngine.Input.GetMouseButtonDown(0) && this.cam4.active && UnityEngine.Physics.Raycast(Cast, out Getobj) && Getobj.collider.name == "roupacustom3naruto4")
 		{
 			this.soundSelect.Play();
-			var PointNaruto12 = -137;
 			var Vec3naruto12 = this.cam4.transform.position;
-			var yNaruto12 = Vec3naruto12.y = PointNaruto12;
-			UnityEngine.Vector3 rhsNaruto12;
-			this.cam4.transform.position = rhsNaruto12 = Vec3naruto12;
+			Vec3naruto12.y = -137;
+			this.cam4.transform.position = Vec3naruto12;
 			this.sss4 = 3;
 		}
 		
-		if (UnityEngine.Input.GetMouseButtonDown(0) && this.cam4.active == bau && UnityEngine.Physics.Raycast(Cast, out Getobj) && Getobj.collider.name == "roupacustom0Basicnaruto1")
+		if (UnityEngine.Input.GetMouseButtonDown(0) && this.cam4.active && UnityEngine.Physics.Raycast(Cast, out Getobj) && Getobj.collider.name == "roupacustom0Basicnaruto1")
 		{
 			this.soundSelect.Play();
-			var PointNaruto13 = 13;
 			var Vec3naruto13 = this.cam4.transform.position;
-			var yNaruto13 = Vec3naruto13.y = PointNaruto13;
-			UnityEngine.Vector3 rhsNaruto13;
-			this.cam4.transform.position = rhsNaruto13 = Vec3naruto13;
+			Vec3naruto13.y = 13;
+			this.cam4.transform.position = Vec3naruto13;
 			// Choosing the basic outfit clears the selection to -1 and saves -1 under
 			// NarutoRoupa0. It also hides the price text through sss4 = 0.
 			this.narutoroupa0 = -1;
@@ -272,42 +244,36 @@ public class ia : UnityEngine.MonoBehaviour
 			this.sss4 = 0;
 		}
 		
-		if (UnityEngine.Input.GetMouseButtonDown(0) && this.cam4.active == bau && UnityEngine.Physics.Raycast(Cast, out Getobj) && Getobj.collider.name == "roupacustom0Basicnaruto2")
+		if (UnityEngine.Input.GetMouseButtonDown(0) && this.cam4.active && UnityEngine.Physics.Raycast(Cast, out Getobj) && Getobj.collider.name == "roupacustom0Basicnaruto2")
 		{
 			this.soundSelect.Play();
-			var PointNaruto14 = 13;
 			var Vec3naruto14 = this.cam4.transform.position;
-			var yNaruto14 = Vec3naruto14.y = PointNaruto14;
-			UnityEngine.Vector3 rhsNaruto14;
-			this.cam4.transform.position = rhsNaruto14 = Vec3naruto14;
+			Vec3naruto14.y = 13;
+			this.cam4.transform.position = Vec3naruto14;
 			this.narutoroupa0 = -1;
 			this.narutoroupa1Selecionada = -1;
 			UnityEngine.PlayerPrefs.SetInt("NarutoRoupa0", this.narutoroupa0);
 			this.sss4 = 0;
 		}
 		
-		if (UnityEngine.Input.GetMouseButtonDown(0) && this.cam4.active == bau && UnityEngine.Physics.Raycast(Cast, out Getobj) && Getobj.collider.name == "roupacustom0Basicnaruto3")
+		if (UnityEngine.Input.GetMouseButtonDown(0) && this.cam4.active && UnityEngine.Physics.Raycast(Cast, out Getobj) && Getobj.collider.name == "roupacustom0Basicnaruto3")
 		{
 			this.soundSelect.Play();
-			var PointNaruto15 = 13;
 			var Vec3naruto15 = this.cam4.transform.position;
-			var yNaruto15 = Vec3naruto15.y = PointNaruto15;
-			UnityEngine.Vector3 rhsNaruto15;
-			this.cam4.transform.position = rhsNaruto15 = Vec3naruto15;
+			Vec3naruto15.y = 13;
+			this.cam4.transform.position = Vec3naruto15;
 			this.narutoroupa0 = -1;
 			this.narutoroupa1Selecionada = -1;
 			UnityEngine.PlayerPrefs.SetInt("NarutoRoupa0", this.narutoroupa0);
 			this.sss4 = 0;
 		}
 		
-		if (UnityEngine.Input.GetMouseButtonDown(0) && this.cam4.active == bau && UnityEngine.Physics.Raycast(Cast, out Getobj) && Getobj.collider.name == "roupacustom0Basicnaruto4")
+		if (UnityEngine.Input.GetMouseButtonDown(0) && this.cam4.active && UnityEngine.Physics.Raycast(Cast, out Getobj) && Getobj.collider.name == "roupacustom0Basicnaruto4")
 		{
 			this.soundSelect.Play();
-			var PointNaruto16 = 13;
 			var Vec3naruto16 = this.cam4.transform.position;
-			var yNaruto16 = Vec3naruto16.y = PointNaruto16;
-			UnityEngine.Vector3 rhsNaruto16;
-			this.cam4.transform.position = rhsNaruto16 = Vec3naruto16;
+			Vec3naruto16.y = 13;
+			this.cam4.transform.position = Vec3naruto16;
 			this.narutoroupa0 = -1;
 			this.narutoroupa1Selecionada = -1;
 			UnityEngine.PlayerPrefs.SetInt("NarutoRoupa0", this.narutoroupa0);
@@ -317,7 +283,7 @@ public class ia : UnityEngine.MonoBehaviour
 		// A purchase needs all of these: the select button is still hidden (not yet owned), this
 		// is panel 3, and there is enough silver. For example, 100 silver buying the 60-cost
 		// outfit leaves 40, which is saved right away.
-		if (UnityEngine.Input.GetMouseButtonDown(0) && this.cam4.active == bau && UnityEngine.Physics.Raycast(Cast, out Getobj) && Getobj.collider.name == "roupaunlocknaruto1Obj3" && this.Select1.active == false && this.NumeroDaPlayer == 3 && this.dinheiroSilver >= 40)
+		if (UnityEngine.Input.GetMouseButtonDown(0) && this.cam4.active && UnityEngine.Physics.Raycast(Cast, out Getobj) && Getobj.collider.name == "roupaunlocknaruto1Obj3" && this.Select1.active == false && this.NumeroDaPlayer == 3 && this.dinheiroSilver >= 40)
 		{
 			UnityEngine.Debug.Log("1222222222222223");
 			this.SoundUnlock.Play();
@@ -329,7 +295,7 @@ public class ia : UnityEngine.MonoBehaviour
 			UnityEngine.PlayerPrefs.SetInt("DinheiroSilver", this.dinheiroSilver);
 		}
 		
-		if (UnityEngine.Input.GetMouseButtonDown(0) && this.cam4.active == bau && UnityEngine.Physics.Raycast(Cast, out Getobj) && Getobj.collider.name == "roupaunlocknaruto2Obj3" && this.Select2.active == false && this.NumeroDaPlayer == 3 && this.dinheiroSilver >= 60)
+		if (UnityEngine.Input.GetMouseButtonDown(0) && this.cam4.active && UnityEngine.Physics.Raycast(Cast, out Getobj) && Getobj.collider.name == "roupaunlocknaruto2Obj3" && this.Select2.active == false && this.NumeroDaPlayer == 3 && this.dinheiroSilver >= 60)
 		{
 			UnityEngine.Debug.Log("1222222222222223");
 			this.SoundUnlock.Play();
@@ -339,7 +305,7 @@ public class ia : UnityEngine.MonoBehaviour
 			UnityEngine.PlayerPrefs.SetInt("DinheiroSilver", this.dinheiroSilver);
 		}
 		
-		if (UnityEngine.Input.GetMouseButtonDown(0) && this.cam4.active == bau && UnityEngine.Physics.Raycast(Cast, out Getobj) && Getobj.collider.name == "roupaunlocknaruto3Obj3" && this.Select3.active == false && this.NumeroDaPlayer == 3 && this.dinheiroSilver >= 70)
+		if (UnityEngine.Input.GetMouseButtonDown(0) && this.cam4.active && UnityEngine.Physics.Raycast(Cast, out Getobj) && Getobj.collider.name == "roupaunlocknaruto3Obj3" && this.Select3.active == false && this.NumeroDaPlayer == 3 && this.dinheiroSilver >= 70)
 		{
 			UnityEngine.Debug.Log("1222222222222223");
 			this.SoundUnlock.Play();
@@ -351,7 +317,7 @@ public class ia : UnityEngine.MonoBehaviour
 		
 		// Selecting re-marks the outfit as owned and makes it current. No silver is checked here;
 		// the button is only shown once the outfit is owned.
-		if (UnityEngine.Input.GetMouseButtonDown(0) && this.cam4.active == bau && UnityEngine.Physics.Raycast(Cast, out Getobj) && Getobj.collider.name == "SelectroupanarutoSage")
+		if (UnityEngine.Input.GetMouseButtonDown(0) && this.cam4.active && UnityEngine.Physics.Raycast(Cast, out Getobj) && Getobj.collider.name == "SelectroupanarutoSage")
 		{
 			this.narutoroupa1 = 1;
 			this.narutoroupa1Selecionada = 1;
@@ -359,7 +325,7 @@ public class ia : UnityEngine.MonoBehaviour
 			this.soundSelect.Play();
 		}
 		
-		if (UnityEngine.Input.GetMouseButtonDown(0) && this.cam4.active == bau && UnityEngine.Physics.Raycast(Cast, out Getobj) && Getobj.collider.name == "SelectroupanarutoKcm")
+		if (UnityEngine.Input.GetMouseButtonDown(0) && this.cam4.active && UnityEngine.Physics.Raycast(Cast, out Getobj) && Getobj.collider.name == "SelectroupanarutoKcm")
 		{
 			this.narutoroupa2 = 2;
 			this.narutoroupa1Selecionada = 2;
@@ -367,7 +333,7 @@ public class ia : UnityEngine.MonoBehaviour
 			this.soundSelect.Play();
 		}
 		
-		if (UnityEngine.Input.GetMouseButtonDown(0) && this.cam4.active == bau && UnityEngine.Physics.Raycast(Cast, out Getobj) && Getobj.collider.name == "SelectroupanarutoKcm2")
+		if (UnityEngine.Input.GetMouseButtonDown(0) && this.cam4.active && UnityEngine.Physics.Raycast(Cast, out Getobj) && Getobj.collider.name == "SelectroupanarutoKcm2")
 		{
 			this.narutoroupa3 = 3;
 			this.narutoroupa1Selecionada = 3;
