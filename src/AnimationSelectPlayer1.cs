@@ -18,12 +18,8 @@ public class AnimationSelectPlayer1 : MonoBehaviour {
 
     void Update()
     {
-        bool isTrue = true;
-        float i = 0;
         RaycastHit hit;
         Ray myRay = Camera.main.ScreenPointToRay(Input.mousePosition);
-        Vector3 p = myRay.GetPoint(i);
-        Quaternion rotationObject = Quaternion.LookRotation(p - transform.position);
         
         // Only objects tagged Player can be grabbed; a click on anything else leaves the drag
         // state unchanged.
@@ -42,7 +38,7 @@ public class AnimationSelectPlayer1 : MonoBehaviour {
             connectedToMouse = false;
             objconected = null;
         }
-        if (connectedToMouse == isTrue)
+        if (connectedToMouse)
         {
             // The mouse's pixels since the press turn the model from its grabbed yaw, so moving 90
             // pixels right turns it 90 degrees the other way.

@@ -55,15 +55,13 @@ public class ChangeMeshKakashiAnbu : UnityEngine.MonoBehaviour
 		// the Instantiate calls above, and they return the first match if several copies exist.
 		this.timermagiaMadara = UnityEngine.GameObject.Find("TimermagiaMadara(Clone)").guiText;
 		this.BotaoEspecial2 = UnityEngine.GameObject.Find("SegundoBotaoEspecial(Clone)").guiTexture;
-		Kamui Kamui = (Kamui) this.gameObject.GetComponent(typeof(Kamui));
-		((Kamui) Kamui.GetComponent(typeof(Kamui))).enabled = true;
+		this.gameObject.GetComponent<Kamui>().enabled = true;
 		// Read once; a later change to KakashiRoupa needs a scene reload to take effect here.
 		this.kakashiAnburoupa1 = UnityEngine.PlayerPrefs.GetInt("KakashiRoupa");
 	}
 	
 	public void Update()
 	{
-		var bau = true;
 		// Renderers are fetched again every frame, so swapping the assigned objects at runtime
 		// takes effect immediately.
 		this.cabelo = (UnityEngine.SkinnedMeshRenderer) this.cabeloChange.GetComponent(typeof(UnityEngine.SkinnedMeshRenderer));
@@ -84,7 +82,7 @@ public class ChangeMeshKakashiAnbu : UnityEngine.MonoBehaviour
 			this.kcmhand2Change.renderer.material = this.material3;
 		}
 		
-		if (this.shop == bau)
+		if (this.shop)
 		{
 			this.corpoChange.renderer.material = this.material;
 			this.cabelo.sharedMesh = this.n[0];
@@ -103,10 +101,10 @@ public class ChangeMeshKakashiAnbu : UnityEngine.MonoBehaviour
 		// While Kamui.anim1 is true, movement is cancelled and LightTransmission plus its timer
 		// are active. Both are switched off again on the first frame it turns false.
 		this.t = Kamui.anim1;
-		if (this.t == bau)
+		if (this.t)
 		{
 			kakashimove.Cancelado = true;
-			((LightTransmission) LightTransmission.GetComponent(typeof(LightTransmission))).enabled = true;
+			LightTransmission.enabled = true;
 			UnityEngine.Debug.Log("BUUUUUUU");
 			LightTransmission.timermagia.active = true;
 		}
@@ -115,7 +113,7 @@ public class ChangeMeshKakashiAnbu : UnityEngine.MonoBehaviour
 		{
 			kakashimove.Cancelado = false;
 			LightTransmission.timermagia.active = false;
-			((LightTransmission) LightTransmission.GetComponent(typeof(LightTransmission))).enabled = false;
+			LightTransmission.enabled = false;
 		}
 	}
 }

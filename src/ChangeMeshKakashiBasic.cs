@@ -25,13 +25,10 @@ public class ChangeMeshKakashiBasic : UnityEngine.MonoBehaviour
 		// copies receive.
 		this.timermagiaMadara = UnityEngine.GameObject.Find("TimermagiaMadara(Clone)").guiText;
 		this.BotaoEspecial2 = UnityEngine.GameObject.Find("SegundoBotaoEspecial(Clone)").guiTexture;
-		Chidori Chidori = (Chidori) this.gameObject.GetComponent(typeof(Chidori));
-		((Chidori) Chidori.GetComponent(typeof(Chidori))).enabled = true;
-		PakkunSummoning PakkunSummoning = (PakkunSummoning) this.gameObject.GetComponent(typeof(PakkunSummoning));
-		((PakkunSummoning) PakkunSummoning.GetComponent(typeof(PakkunSummoning))).enabled = true;
-		kakashimove kakashimove1 = (kakashimove) this.gameObject.GetComponent(typeof(kakashimove));
+		this.gameObject.GetComponent<Chidori>().enabled = true;
+		this.gameObject.GetComponent<PakkunSummoning>().enabled = true;
 		// Set once at start; nothing in this class clears it again.
-		kakashimove1.Cancelado = true;
+		this.gameObject.GetComponent<kakashimove>().Cancelado = true;
 	}
 	
 	public void Update()

@@ -36,7 +36,6 @@ public class ChangeMeshMadaraNew : MonoBehaviour
     
     public virtual void Update()
     {
-        bool a = true;
         // Renderers are fetched again every frame from the Change objects, so those objects must
         // stay assigned and keep a SkinnedMeshRenderer.
         corpo = (SkinnedMeshRenderer) corpoChange.GetComponent(typeof(SkinnedMeshRenderer));
@@ -57,7 +56,7 @@ public class ChangeMeshMadaraNew : MonoBehaviour
             kcmhand2Change.renderer.material = material;
         }
         
-        if (shop == a)
+        if (shop)
         {
             corpo.sharedMesh = n[0];
             corpoChange.renderer.material = material;

@@ -16,16 +16,15 @@ public class ChangeMeshNarutoBasic : MonoBehaviour
     {
         // Both prefabs are placed at fixed positions, then found by their "(Clone)" names; if a
         // prefab is renamed, Find returns null and these lines throw.
-        Instantiate(BotaoEspecial2gb, new Vector3(0.9491805f, 0.3f, (float) 0), transform.rotation);
+        Instantiate(BotaoEspecial2gb, new Vector3(0.9491805f, 0.3f, 0), transform.rotation);
         Instantiate(timermagiaMadaragb, new Vector3(0.9191992f, 0.2815399f, 0.9975295f), transform.rotation);
 
-        timermagiaMadara = (GUIText) GameObject.Find("TimermagiaMadara(Clone)").guiText; 	
-		BotaoEspecial2 = (GUITexture) GameObject.Find("SegundoBotaoEspecial(Clone)").guiTexture; 
+        timermagiaMadara = GameObject.Find("TimermagiaMadara(Clone)").guiText; 	
+		BotaoEspecial2 = GameObject.Find("SegundoBotaoEspecial(Clone)").guiTexture; 
 
 
         // Turns on the shadowcloneattack component on this object, which must already carry one.
-        shadowcloneattack other8 = (shadowcloneattack) gameObject.GetComponent(typeof(shadowcloneattack));
-        ((shadowcloneattack) other8.GetComponent(typeof(shadowcloneattack))).enabled = true;
+        gameObject.GetComponent<shadowcloneattack>().enabled = true;
     }
     
     public virtual void Update()

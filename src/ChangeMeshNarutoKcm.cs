@@ -42,11 +42,11 @@ public class ChangeMeshNarutoKcm : MonoBehaviour
     {
         // The button and timer go in at fixed positions; the two Find calls below depend on the
         // clone names SegundoBotaoEspecial(Clone) and TimermagiaMadara(Clone).
-        Instantiate(BotaoEspecial2gb, new Vector3(0.9491805f, 0.3f, (float) 0), transform.rotation);
+        Instantiate(BotaoEspecial2gb, new Vector3(0.9491805f, 0.3f, 0), transform.rotation);
         Instantiate(timermagiaMadaragb, new Vector3(0.9191992f, 0.2815399f, 0.9975295f), transform.rotation);
 
-        timermagiaMadara = (GUIText) GameObject.Find("TimermagiaMadara(Clone)").guiText; 	
-		BotaoEspecial2 = (GUITexture) GameObject.Find("SegundoBotaoEspecial(Clone)").guiTexture; 
+        timermagiaMadara = GameObject.Find("TimermagiaMadara(Clone)").guiText; 	
+		BotaoEspecial2 = GameObject.Find("SegundoBotaoEspecial(Clone)").guiTexture; 
 
         // A missing key reads as 0, which never matches 2, so only the shop flag can show this
         // outfit until a value is stored.
@@ -54,20 +54,16 @@ public class ChangeMeshNarutoKcm : MonoBehaviour
 
         // RasenShuriken and miniRasenShuriken must both be on this object; GetComponent gives null
         // otherwise and enabling it throws.
-        RasenShuriken other9 = (RasenShuriken) gameObject.GetComponent(typeof(RasenShuriken));
-        ((RasenShuriken) other9.GetComponent(typeof(RasenShuriken))).enabled = true;
+        gameObject.GetComponent<RasenShuriken>().enabled = true;
 
-        miniRasenShuriken other10 = (miniRasenShuriken) gameObject.GetComponent(typeof(miniRasenShuriken));
-        ((miniRasenShuriken) other10.GetComponent(typeof(miniRasenShuriken))).enabled = true;
+        gameObject.GetComponent<miniRasenShuriken>().enabled = true;
 
-        movementnaruto other11 = (movementnaruto) gameObject.GetComponent(typeof(movementnaruto));
         // Sets Cancelado on the movementnaruto component of this object, which must be present.
-        other11.Cancelado = true;
+        gameObject.GetComponent<movementnaruto>().Cancelado = true;
     }
     
     public virtual void Update()
     {
-        bool a = true;
         // All six Change objects are read every frame and each must keep a SkinnedMeshRenderer.
         cabelo = (SkinnedMeshRenderer) cabeloChange.GetComponent(typeof(SkinnedMeshRenderer));
         corpo = (SkinnedMeshRenderer) corpoChange.GetComponent(typeof(SkinnedMeshRenderer));
@@ -100,7 +96,7 @@ public class ChangeMeshNarutoKcm : MonoBehaviour
         }
         
         // The shop preview applies the same look even when the saved outfit differs.
-        if (shop == a)
+        if (shop)
         {
             corpo.sharedMesh = n[0];
             corpoChange.renderer.material = material;

@@ -42,23 +42,21 @@ public class ChangeMeshNarutoKcm2 : MonoBehaviour
     {
         // Each outfit component creates its own copies of the button and timer. If two are active
         // at once, Find may return either copy.
-        Instantiate(BotaoEspecial2gb, new Vector3(0.9491805f, 0.3f, (float) 0), transform.rotation);
+        Instantiate(BotaoEspecial2gb, new Vector3(0.9491805f, 0.3f, 0), transform.rotation);
         Instantiate(timermagiaMadaragb, new Vector3(0.9191992f, 0.2815399f, 0.9975295f), transform.rotation);
 
-        timermagiaMadara = (GUIText) GameObject.Find("TimermagiaMadara(Clone)").guiText; 	
-		BotaoEspecial2 = (GUITexture) GameObject.Find("SegundoBotaoEspecial(Clone)").guiTexture; 
+        timermagiaMadara = GameObject.Find("TimermagiaMadara(Clone)").guiText; 	
+		BotaoEspecial2 = GameObject.Find("SegundoBotaoEspecial(Clone)").guiTexture; 
 
         // A missing key reads as 0, so this look appears only if 3 was stored or shop is true.
         narutoKcm2roupa3 = PlayerPrefs.GetInt("NarutoRoupa");
 
         // Only miniRasenShuriken is enabled here; it must exist on this object.
-        miniRasenShuriken other12 = (miniRasenShuriken) gameObject.GetComponent(typeof(miniRasenShuriken));
-        ((miniRasenShuriken) other12.GetComponent(typeof(miniRasenShuriken))).enabled = true;
+        gameObject.GetComponent<miniRasenShuriken>().enabled = true;
     }
     
     public virtual void Update()
     {
-        bool a = true;
         cabelo = (SkinnedMeshRenderer) cabeloChange.GetComponent(typeof(SkinnedMeshRenderer));
         corpo = (SkinnedMeshRenderer) corpoChange.GetComponent(typeof(SkinnedMeshRenderer));
         mao = (SkinnedMeshRenderer) maoChange.GetComponent(typeof(SkinnedMeshRenderer));
@@ -89,7 +87,7 @@ public class ChangeMeshNarutoKcm2 : MonoBehaviour
             kcmhand2Change.renderer.material = material;
         }
         
-        if (shop == a)
+        if (shop)
         {
             corpo.sharedMesh = n[0];
             corpoChange.renderer.material = material;

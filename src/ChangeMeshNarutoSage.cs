@@ -36,24 +36,22 @@ public class ChangeMeshNarutoSage : MonoBehaviour
 
     public virtual void Start()
     {
-        Instantiate(BotaoEspecial2gb, new Vector3(0.9491805f, 0.3f, (float) 0), transform.rotation);
+        Instantiate(BotaoEspecial2gb, new Vector3(0.9491805f, 0.3f, 0), transform.rotation);
         Instantiate(timermagiaMadaragb, new Vector3(0.9191992f, 0.2815399f, 0.9975295f), transform.rotation);
 
-        timermagiaMadara = (GUIText) GameObject.Find("TimermagiaMadara(Clone)").guiText; 	
-		BotaoEspecial2 = (GUITexture) GameObject.Find("SegundoBotaoEspecial(Clone)").guiTexture; 
+        timermagiaMadara = GameObject.Find("TimermagiaMadara(Clone)").guiText; 	
+		BotaoEspecial2 = GameObject.Find("SegundoBotaoEspecial(Clone)").guiTexture; 
 
         // The key is shared with the other Naruto outfits, so only one of them matches a given
         // stored value.
         narutoSageroupa1 = PlayerPrefs.GetInt("NarutoRoupa");
 
         // RasenRengan must be on this object, or this line throws.
-        RasenRengan other13 = (RasenRengan) gameObject.GetComponent(typeof(RasenRengan));
-        ((RasenRengan) other13.GetComponent(typeof(RasenRengan))).enabled = true;
+        gameObject.GetComponent<RasenRengan>().enabled = true;
     }
     
     public virtual void Update()
     {
-        bool a = true;
         capa = (SkinnedMeshRenderer) capaChange.GetComponent(typeof(SkinnedMeshRenderer));
         pergaminho = (SkinnedMeshRenderer) pergaminhoChange.GetComponent(typeof(SkinnedMeshRenderer));
         corpo = (SkinnedMeshRenderer) corpoChange.GetComponent(typeof(SkinnedMeshRenderer));
@@ -76,7 +74,7 @@ public class ChangeMeshNarutoSage : MonoBehaviour
             mao.sharedMesh = n[3];
         }
         
-        if (shop == a)
+        if (shop)
         {
             capa.sharedMesh = n[0];
             capaChange.renderer.material = material;

@@ -34,30 +34,26 @@ public class ChangeMeshSasukeAkatsuki : MonoBehaviour
 
     public virtual void Start()
     {
-        Instantiate(BotaoEspecial2gb, new Vector3(0.9491805f, 0.3f, (float) 0), transform.rotation);
+        Instantiate(BotaoEspecial2gb, new Vector3(0.9491805f, 0.3f, 0), transform.rotation);
         Instantiate(timermagiaMadaragb, new Vector3(0.9191992f, 0.2815399f, 0.9975295f), transform.rotation);
 
-        timermagiaMadara = (GUIText) GameObject.Find("TimermagiaMadara(Clone)").guiText; 	
-		BotaoEspecial2 = (GUITexture) GameObject.Find("SegundoBotaoEspecial(Clone)").guiTexture; 
+        timermagiaMadara = GameObject.Find("TimermagiaMadara(Clone)").guiText; 	
+		BotaoEspecial2 = GameObject.Find("SegundoBotaoEspecial(Clone)").guiTexture; 
 
         // A key that was never saved reads 0 and matches no Sasuke outfit.
         sasukeroupa1 = PlayerPrefs.GetInt("SasukeRoupa");
 
         // Chidori and Amaterasu must both be on this object; Cancelado is also set on
         // sasukemovement.
-        Chidori other14 = (Chidori) gameObject.GetComponent(typeof(Chidori));
-        ((Chidori) other14.GetComponent(typeof(Chidori))).enabled = true;
+        gameObject.GetComponent<Chidori>().enabled = true;
 
-        Amaterasu other15 = (Amaterasu) gameObject.GetComponent(typeof(Amaterasu));
-        ((Amaterasu) other15.GetComponent(typeof(Amaterasu))).enabled = true;
+        gameObject.GetComponent<Amaterasu>().enabled = true;
 
-        sasukemovement other16 = (sasukemovement) gameObject.GetComponent(typeof(sasukemovement));
-        other16.Cancelado = true;
+        gameObject.GetComponent<sasukemovement>().Cancelado = true;
     }
     
     public virtual void Update()
     {
-        bool a = true;
         corpo = (SkinnedMeshRenderer) corpoChange.GetComponent(typeof(SkinnedMeshRenderer));
         kcmhand2 = (SkinnedMeshRenderer) kcmhand2Change.GetComponent(typeof(SkinnedMeshRenderer));
 
@@ -73,7 +69,7 @@ public class ChangeMeshSasukeAkatsuki : MonoBehaviour
             kcmhand2Change.renderer.material = material;
         }
         
-        if (shop == a)
+        if (shop)
         {
             corpo.sharedMesh = n[0];
             corpoChange.renderer.material = material;

@@ -19,14 +19,13 @@ public class ChangeMeshSasukeBasic : MonoBehaviour
     {
         // The clone names found below come from these prefabs; renaming a prefab breaks both Find
         // calls.
-        Instantiate(BotaoEspecial2gb, new Vector3(0.9491805f, 0.3f, (float) 0), transform.rotation);
+        Instantiate(BotaoEspecial2gb, new Vector3(0.9491805f, 0.3f, 0), transform.rotation);
         Instantiate(timermagiaMadaragb, new Vector3(0.9191992f, 0.2815399f, 0.9975295f), transform.rotation);
 
-        timermagiaMadara = (GUIText) GameObject.Find("TimermagiaMadara(Clone)").guiText; 	
-		BotaoEspecial2 = (GUITexture) GameObject.Find("SegundoBotaoEspecial(Clone)").guiTexture; 
+        timermagiaMadara = GameObject.Find("TimermagiaMadara(Clone)").guiText; 	
+		BotaoEspecial2 = GameObject.Find("SegundoBotaoEspecial(Clone)").guiTexture; 
 
-        Chidori other17 = (Chidori) gameObject.GetComponent(typeof(Chidori));
-        ((Chidori) other17.GetComponent(typeof(Chidori))).enabled = true;
+        gameObject.GetComponent<Chidori>().enabled = true;
     }
     
     public virtual void Update()

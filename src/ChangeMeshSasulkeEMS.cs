@@ -42,30 +42,26 @@ public class ChangeMeshSasulkeEMS : MonoBehaviour
 
     public virtual void Start()
     {
-        Instantiate(BotaoEspecial2gb, new Vector3(0.9491805f, 0.3f, (float) 0), transform.rotation);
+        Instantiate(BotaoEspecial2gb, new Vector3(0.9491805f, 0.3f, 0), transform.rotation);
         Instantiate(timermagiaMadaragb, new Vector3(0.9191992f, 0.2815399f, 0.9975295f), transform.rotation);
 
-        timermagiaMadara = (GUIText) GameObject.Find("TimermagiaMadara(Clone)").guiText; 	
-		BotaoEspecial2 = (GUITexture) GameObject.Find("SegundoBotaoEspecial(Clone)").guiTexture; 
+        timermagiaMadara = GameObject.Find("TimermagiaMadara(Clone)").guiText; 	
+		BotaoEspecial2 = GameObject.Find("SegundoBotaoEspecial(Clone)").guiTexture; 
 
         // Shares the SasukeRoupa key with the Akatsuki outfit, which matches 1 instead.
         sasukeroupa2 = PlayerPrefs.GetInt("SasukeRoupa");
 
         // susanoochild and Amaterasu must be on this object; Cancelado is then set on
         // sasukemovement.
-        susanoochild other18 = (susanoochild) gameObject.GetComponent(typeof(susanoochild));
-        ((susanoochild) other18.GetComponent(typeof(susanoochild))).enabled = true;
+        gameObject.GetComponent<susanoochild>().enabled = true;
 
-        Amaterasu other19 = (Amaterasu) gameObject.GetComponent(typeof(Amaterasu));
-        ((Amaterasu) other19.GetComponent(typeof(Amaterasu))).enabled = true;
+        gameObject.GetComponent<Amaterasu>().enabled = true;
 
-        sasukemovement other20 = (sasukemovement) gameObject.GetComponent(typeof(sasukemovement));
-        other20.Cancelado = true;
+        gameObject.GetComponent<sasukemovement>().Cancelado = true;
     }
     
     public virtual void Update()
     {
-        bool a = true;
         // Six renderers are read every frame; rosto is used only for its material and needs no
         // skinned renderer.
         casaco = (SkinnedMeshRenderer) casacoChange.GetComponent(typeof(SkinnedMeshRenderer));
@@ -101,7 +97,7 @@ public class ChangeMeshSasulkeEMS : MonoBehaviour
             rosto.renderer.material = material4;
         }
         
-        if (shop == a)
+        if (shop)
         {
             corpo.sharedMesh = n[0];
             corpoChange.renderer.material = material;

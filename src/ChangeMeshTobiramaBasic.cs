@@ -18,14 +18,13 @@ public class ChangeMeshTobiramaBasic : MonoBehaviour
     public virtual void Start()
     {
         // Fixed positions; the Find calls below rely on these prefabs keeping their clone names.
-        Instantiate(BotaoEspecial2gb, new Vector3(0.9491805f, 0.3f, (float) 0), transform.rotation);
+        Instantiate(BotaoEspecial2gb, new Vector3(0.9491805f, 0.3f, 0), transform.rotation);
         Instantiate(timermagiaMadaragb, new Vector3(0.9191992f, 0.2815399f, 0.9975295f), transform.rotation);
 
-        timermagiaMadara = (GUIText) GameObject.Find("TimermagiaMadara(Clone)").guiText; 	
-		BotaoEspecial2 = (GUITexture) GameObject.Find("SegundoBotaoEspecial(Clone)").guiTexture; 
+        timermagiaMadara = GameObject.Find("TimermagiaMadara(Clone)").guiText; 	
+		BotaoEspecial2 = GameObject.Find("SegundoBotaoEspecial(Clone)").guiTexture; 
 
-        SuitonSui other21 = (SuitonSui) gameObject.GetComponent(typeof(SuitonSui));
-        ((SuitonSui) other21.GetComponent(typeof(SuitonSui))).enabled = true;
+        gameObject.GetComponent<SuitonSui>().enabled = true;
     }
     
     public virtual void Update()

@@ -24,14 +24,11 @@ public class RotetSelectedMadara : MonoBehaviour
 	
 	{
 	
-		bool f;
-	
-		f = true;
-		
+
 		animation.Play ( "rigAction" );
 		
 		// A drag starts only inside rotatearea, but a release anywhere ends it.
-		if ( Input.GetMouseButtonDown ( 0 ) &&  rotatearea.HitTest ( Input.mousePosition ) == true ) 
+		if ( Input.GetMouseButtonDown ( 0 ) &&  rotatearea.HitTest ( Input.mousePosition ) ) 
 		
 		{
 			
@@ -47,7 +44,7 @@ public class RotetSelectedMadara : MonoBehaviour
 			
 			connectedToMouse = false;
 		
-		if ( connectedToMouse == f )
+		if ( connectedToMouse )
 			
 		{
 			

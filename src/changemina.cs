@@ -10,7 +10,6 @@ public class changemina : MonoBehaviour
 	public GUIText timermagiaMadara;
 	public GameObject timermagiaMadaragb;
 
-	public changemina() { }
 
 	public virtual void Start()
 	{

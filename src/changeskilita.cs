@@ -21,7 +21,6 @@ public virtual void Start () {
 /// katonIta, otherwise the reverse. Exactly one is active at a time.
 /// </summary>
 public virtual void Update () {
-	bool T = true;
 	itachiMovement corvo = null;
 	BlackFlames fogoPreto = null;
 	katonIta fogo = null;
@@ -31,7 +30,7 @@ public virtual void Update () {
 	fogoPreto = this.gameObject.GetComponent<BlackFlames>();
 	fogo = this.gameObject.GetComponent<katonIta>();
 	t = corvo.corvoawakening;
-	if(t == T){
+	if(t){
 		fogoPreto.GetComponent<BlackFlames>().enabled = true;
 		Debug.Log("BUUUUUUU");
 		fogo.GetComponent<katonIta>().enabled = false;

@@ -18,21 +18,20 @@ public class rotateselectedjiraya : UnityEngine.MonoBehaviour
 	
 	public virtual void Update()
 	{
-		bool yes = true;
-		((UnityEngine.Component)this).animation.Play("rigAction_015");
-		if (UnityEngine.Input.GetMouseButtonDown(0) && ((UnityEngine.GUIElement)rotatearea).HitTest(UnityEngine.Input.mousePosition))
+		animation.Play("rigAction_015");
+		if (UnityEngine.Input.GetMouseButtonDown(0) && rotatearea.HitTest(UnityEngine.Input.mousePosition))
 		{
 			originalMouseX = UnityEngine.Input.mousePosition.x;
-			rot = ((UnityEngine.Component)this).transform.localEulerAngles.y;
+			rot = transform.localEulerAngles.y;
 			connectedToMouse = true;
 		}
 		if (UnityEngine.Input.GetMouseButtonUp(0))
 		{
 			connectedToMouse = false;
 		}
-		if (connectedToMouse == yes)
+		if (connectedToMouse)
 		{
-			((UnityEngine.Component)this).transform.localEulerAngles = new UnityEngine.Vector3(0, rot + UnityEngine.Input.mousePosition.x - originalMouseX, (float)0);
+			transform.localEulerAngles = new UnityEngine.Vector3(0, rot + UnityEngine.Input.mousePosition.x - originalMouseX, 0);
 		}
 	}
 }

@@ -19,7 +19,6 @@ public class selection : MonoBehaviour
 		/// </summary>
 		void Update () 
 		{
-		bool select2 = true; 
 		
 		if( Input.GetMouseButtonDown(0) && select == false && selectGUI.HitTest(Input.mousePosition))
 			{
@@ -27,7 +26,7 @@ public class selection : MonoBehaviour
 				selectGUI.texture = selectedimg;
 				Debug.Log ("eeeeeeeee");
 			}
-		else if(Input.GetMouseButtonDown(0) && select == select2 && selectGUI.HitTest(Input.mousePosition))
+		else if(Input.GetMouseButtonDown(0) && select && selectGUI.HitTest(Input.mousePosition))
 			{
 				select = false;
 				selectGUI.texture = selectimg;

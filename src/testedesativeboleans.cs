@@ -53,7 +53,6 @@ public class testedesativeboleans : MonoBehaviour
 
     public virtual void Update()
     {
-        bool sexo = true;
         // Runs every frame, so the stored index always follows the last value computed in the
         // previous frame.
         UnityEngine.PlayerPrefs.SetInt("NumPlayerSelecionado", this.NumeroPlayerSelecionado);
@@ -72,7 +71,7 @@ public class testedesativeboleans : MonoBehaviour
         UnityEngine.RaycastHit hit = default(UnityEngine.RaycastHit);
         // Each fighter button is seen by its own camera, so a ray is built from the mouse position
         // per camera.
-        var jiraia = cam1.ScreenPointToRay(UnityEngine.Input.mousePosition);
+        var ray1 = cam1.ScreenPointToRay(UnityEngine.Input.mousePosition);
         var ray2 = cam2.ScreenPointToRay(UnityEngine.Input.mousePosition);
         var ray3 = cam3.ScreenPointToRay(UnityEngine.Input.mousePosition);
         var ray4 = cam4.ScreenPointToRay(UnityEngine.Input.mousePosition);
@@ -82,42 +81,42 @@ public class testedesativeboleans : MonoBehaviour
         var ray8 = cam8.ScreenPointToRay(UnityEngine.Input.mousePosition);
         // These checks run in index order, so if several flags are true the highest index wins
         // both the texture and NumeroPlayerSelecionado.
-        if (Selects[0] == sexo)
+        if (Selects[0])
         {
             this.SelectNJ.renderer.material.mainTexture = this.selectedimg;
             this.NumeroPlayerSelecionado = 0;
         }
-        if (Selects[1] == sexo)
+        if (Selects[1])
         {
             this.SelectM.renderer.material.mainTexture = this.selectedimg;
             this.NumeroPlayerSelecionado = 1;
         }
-        if (Selects[2] == sexo)
+        if (Selects[2])
         {
             this.SelectS.renderer.material.mainTexture = this.selectedimg;
             this.NumeroPlayerSelecionado = 2;
         }
-        if (Selects[3] == sexo)
+        if (Selects[3])
         {
             this.SelectN.renderer.material.mainTexture = this.selectedimg;
             this.NumeroPlayerSelecionado = 3;
         }
-        if (Selects[4] == sexo)
+        if (Selects[4])
         {
             this.SelectK.renderer.material.mainTexture = this.selectedimg;
             this.NumeroPlayerSelecionado = 4;
         }
-        if (Selects[5] == sexo)
+        if (Selects[5])
         {
             this.SelectT.renderer.material.mainTexture = this.selectedimg;
             this.NumeroPlayerSelecionado = 5;
         }
-        if (Selects[6] == sexo)
+        if (Selects[6])
         {
             this.SelectMina.renderer.material.mainTexture = this.selectedimg;
             this.NumeroPlayerSelecionado = 6;
         }
-        if (Selects[7] == sexo)
+        if (Selects[7])
         {
             this.SelectIta.renderer.material.mainTexture = this.selectedimg;
             this.NumeroPlayerSelecionado = 7;
@@ -129,8 +128,8 @@ public class testedesativeboleans : MonoBehaviour
         {
             // A button counts only while its camera is active, the click began this frame and the
             // ray hits the collider named for that slot.
-            if (UnityEngine.Input.GetMouseButtonDown(0) && cam1.active == sexo
-                                                        && UnityEngine.Physics.Raycast(jiraia, out hit) && ((Component) hit.collider).name
+            if (UnityEngine.Input.GetMouseButtonDown(0) && cam1.active
+                                                        && UnityEngine.Physics.Raycast(ray1, out hit) && hit.collider.name
                                                         == "SelectObj0")
             {
                 // The clicked slot is set first, so the next frames show it selected.
@@ -140,24 +139,24 @@ public class testedesativeboleans : MonoBehaviour
                 if (this.SelectNJ.renderer.material.mainTexture == this.selectimg)
                 {
                     this.soundSelect.Play();
-                    if (Selects[0] == sexo)
+                    if (Selects[0])
                         Selects[this.i] = false;
                 }
             }
-            if (UnityEngine.Input.GetMouseButtonDown(0) && cam2.active == sexo
-                                                        && UnityEngine.Physics.Raycast(ray2, out hit) && ((Component) hit.collider).name
+            if (UnityEngine.Input.GetMouseButtonDown(0) && cam2.active
+                                                        && UnityEngine.Physics.Raycast(ray2, out hit) && hit.collider.name
                                                         == "SelectObj1")
             {
                 Selects[1] = true;
                 if (this.SelectM.renderer.material.mainTexture == this.selectimg)
                 {
                     this.soundSelect.Play();
-                    if (Selects[1] == sexo)
+                    if (Selects[1])
                         Selects[this.i] = false;
                 }
             }
-            if (UnityEngine.Input.GetMouseButtonDown(0) && cam3.active == sexo
-                                                        && UnityEngine.Physics.Raycast(ray3, out hit) && ((Component) hit.collider).name
+            if (UnityEngine.Input.GetMouseButtonDown(0) && cam3.active
+                                                        && UnityEngine.Physics.Raycast(ray3, out hit) && hit.collider.name
                                                         == "SelectObj2")
             {
                 UnityEngine.Debug.Log("AAAAAAAAAAAAAAAAAAAAAAAAaaa");
@@ -165,67 +164,67 @@ public class testedesativeboleans : MonoBehaviour
                 if (this.SelectS.renderer.material.mainTexture == this.selectimg)
                 {
                     this.soundSelect.Play();
-                    if (Selects[2] == sexo)
+                    if (Selects[2])
                         Selects[this.i] = false;
                 }
             }
-            if (UnityEngine.Input.GetMouseButtonDown(0) && cam4.active == sexo
-                                                        && UnityEngine.Physics.Raycast(ray4, out hit) && ((Component) hit.collider).name
+            if (UnityEngine.Input.GetMouseButtonDown(0) && cam4.active
+                                                        && UnityEngine.Physics.Raycast(ray4, out hit) && hit.collider.name
                                                         == "SelectObj3")
             {
                 Selects[3] = true;
                 if (this.SelectN.renderer.material.mainTexture == this.selectimg)
                 {
                     this.soundSelect.Play();
-                    if (Selects[3] == sexo)
+                    if (Selects[3])
                         Selects[this.i] = false;
                 }
             }
-            if (UnityEngine.Input.GetMouseButtonDown(0) && cam5.active == sexo
-                                                        && UnityEngine.Physics.Raycast(ray5, out hit) && ((Component) hit.collider).name
+            if (UnityEngine.Input.GetMouseButtonDown(0) && cam5.active
+                                                        && UnityEngine.Physics.Raycast(ray5, out hit) && hit.collider.name
                                                         == "SelectObj4")
             {
                 Selects[4] = true;
                 if (this.SelectK.renderer.material.mainTexture == this.selectimg)
                 {
                     this.soundSelect.Play();
-                    if (Selects[4] == sexo)
+                    if (Selects[4])
                         Selects[this.i] = false;
                 }
             }
-            if (UnityEngine.Input.GetMouseButtonDown(0) && cam6.active == sexo
-                                                        && UnityEngine.Physics.Raycast(ray6, out hit) && ((Component) hit.collider).name
+            if (UnityEngine.Input.GetMouseButtonDown(0) && cam6.active
+                                                        && UnityEngine.Physics.Raycast(ray6, out hit) && hit.collider.name
                                                         == "SelectObj5")
             {
                 Selects[5] = true;
                 if (this.SelectT.renderer.material.mainTexture == this.selectimg)
                 {
                     this.soundSelect.Play();
-                    if (Selects[5] == sexo)
+                    if (Selects[5])
                         Selects[this.i] = false;
                 }
             }
-            if (UnityEngine.Input.GetMouseButtonDown(0) && cam7.active == sexo
-                                                        && UnityEngine.Physics.Raycast(ray7, out hit) && ((Component) hit.collider).name
+            if (UnityEngine.Input.GetMouseButtonDown(0) && cam7.active
+                                                        && UnityEngine.Physics.Raycast(ray7, out hit) && hit.collider.name
                                                         == "SelectObj6")
             {
                 Selects[6] = true;
                 if (this.SelectMina.renderer.material.mainTexture == this.selectimg)
                 {
                     this.soundSelect.Play();
-                    if (Selects[6] == sexo)
+                    if (Selects[6])
                         Selects[this.i] = false;
                 }
             }
-            if (UnityEngine.Input.GetMouseButtonDown(0) && cam8.active == sexo
-                                                        && UnityEngine.Physics.Raycast(ray8, out hit) && ((Component) hit.collider).name
+            if (UnityEngine.Input.GetMouseButtonDown(0) && cam8.active
+                                                        && UnityEngine.Physics.Raycast(ray8, out hit) && hit.collider.name
                                                         == "SelectObj7")
             {
                 Selects[7] = true;
                 if (this.SelectIta.renderer.material.mainTexture == this.selectimg)
                 {
                     this.soundSelect.Play();
-                    if (Selects[7] == sexo)
+                    if (Selects[7])
                         Selects[this.i] = false;
                 }
             }
