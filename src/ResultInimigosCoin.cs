@@ -98,7 +98,7 @@ public class ResultInimigosCoin : MonoBehaviour
 			numberinimigosmortos += Time.deltaTime * SlowT;
 		
 		// This trims the last step's overshoot so the display stops exactly on the total.
-		if ( numberinimigosmortos > enemiesmortos == true )
+		if ( numberinimigosmortos > enemiesmortos )
 		{
 			
 			numberinimigosmortos = enemiesmortos;

@@ -42,7 +42,6 @@ public class SpawnMasterNaruto : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
 		inimigosmortos = PlayerPrefs.GetInt("inimigosmortos");
 		// Publishes the wave size every frame for other scripts to read.
 		PlayerPrefs.SetInt("QuantEnemies", amountEnemies);
@@ -57,10 +56,9 @@ public class SpawnMasterNaruto : MonoBehaviour
 			{
 				Spawnbool = true;
 			}
-			int num = 1;
-			i += num;
+			i++;
 		}
-		if (Spawnbool == flag)
+		if (Spawnbool)
 		{
 			// A wave starts only when Spawnbool is already set, no enemies are present and the
 			// last wave has finished spawning. Clearing Spawnbool here keeps the next frame from

@@ -24,7 +24,6 @@ public class SpawnPointTimeSpeciais : MonoBehaviour {
 	}
 	
 	void Awake(){
-		PlayerPrefs.GetInt("NumeroDaFase");
 		numerodafase = PlayerPrefs.GetInt("NumeroDaFase");
 	
 	}
@@ -75,22 +74,22 @@ public class SpawnPointTimeSpeciais : MonoBehaviour {
 		// A float Random.Range gives, for example, 2 to 5 seconds before each enemy.
 		yield return new WaitForSeconds(Random.Range(yieldTimeMin, yieldTimeMax));
 	
-		GameObject spawnPoint2 = enemyPrefabs2[Random.Range(0, enemyPrefabs2.Length)];
-		Transform spawn2 = spawnPoints[Random.Range(0, spawnPoints.Length)];
+		GameObject prefab = enemyPrefabs2[Random.Range(0, enemyPrefabs2.Length)];
+		Transform point = spawnPoints[Random.Range(0, spawnPoints.Length)];
 		
 		// Each enemy takes Mira's rotation, not the spawn point's.
-		Instantiate(spawnPoint2, spawn2.position, Mira.rotation);
+		Instantiate(prefab, point.position, Mira.rotation);
 		
 		}
 		}
 		if (numerodafase > 5 && numerodafase < 8){
-		for (var Core=0; Core<amountEnemies; Core++) {
+		for (int i=0; i<amountEnemies; i++) {
 		yield return new WaitForSeconds(Random.Range(yieldTimeMin, yieldTimeMax));
 	
-		GameObject spawnPointCore = enemyPrefabs3[Random.Range(0, enemyPrefabs3.Length)];
-		Transform spawn3 = spawnPoints[Random.Range(0, spawnPoints.Length)];
+		GameObject prefab = enemyPrefabs3[Random.Range(0, enemyPrefabs3.Length)];
+		Transform point = spawnPoints[Random.Range(0, spawnPoints.Length)];
 		
-		Instantiate(spawnPointCore, spawn3.position, Mira.rotation);
+		Instantiate(prefab, point.position, Mira.rotation);
 		
 		}
 		

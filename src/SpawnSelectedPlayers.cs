@@ -26,10 +26,6 @@ public class SpawnSelectedPlayers : MonoBehaviour
 
 	public GameObject Player10;
 
-	public SpawnSelectedPlayers()
-	{
-	}
-
 	public virtual void Start()
 	{
 		// Reads the same "NumPlayerSelecionado" key that the carousel loads. A missing key reads

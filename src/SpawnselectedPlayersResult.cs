@@ -21,11 +21,7 @@ public class SpawnselectedPlayersResult : MonoBehaviour
     public GameObject Player9;
     public GameObject Player10;
 
-    public SpawnselectedPlayersResult()
-    {
-    }
-
-    public virtual new void Start()
+    public virtual void Start()
     {
         // A missing key reads as 0, and any value outside 1 to 10 matches no branch below, so
         // nothing is spawned.
@@ -33,11 +29,11 @@ public class SpawnselectedPlayersResult : MonoBehaviour
         spanwplayerSelected();
     }
 
-    public virtual new void Update()
+    public virtual void Update()
     {
     }
 
-    public virtual new void spanwplayerSelected()
+    public virtual void spanwplayerSelected()
     {
         // Numbers map one-to-one onto Player1 to Player10. Each copy takes this object's position
         // and rotation. An unassigned field for the chosen number makes Instantiate throw.
@@ -63,7 +59,7 @@ public class SpawnselectedPlayersResult : MonoBehaviour
             UnityEngine.Object.Instantiate(Player10, transform.position, transform.rotation);
     }
 
-    public virtual new void Main()
+    public virtual void Main()
     {
     }
 }

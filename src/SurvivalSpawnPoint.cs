@@ -60,12 +60,10 @@ public class SurvivalSpawnPoint : MonoBehaviour
 	{
 		// The kill count is reset when the scene loads, so a new run starts at wave one.
 		PlayerPrefs.SetInt("inimigosmortos", 0);
-		PlayerPrefs.GetInt("NumeroDaFase");
 	}
 
 	public virtual void Update()
 	{
-		bool flag = true;
 		// The kill count is read back from PlayerPrefs, where SurvivalContarinimigos.QuantEnemies
 		// writes it on each enemy death.
 		inimigosmortos = PlayerPrefs.GetInt("inimigosmortos");
@@ -81,7 +79,7 @@ public class SurvivalSpawnPoint : MonoBehaviour
 		// Spawn clears Spawnbool as the first wave begins, so only one first wave runs.
 		if (inimigosmortos == 0)
 		{
-			if (Spawnbool == flag)
+			if (Spawnbool)
 			{
 				StartCoroutine_Auto(Spawn());
 			}
@@ -90,7 +88,7 @@ public class SurvivalSpawnPoint : MonoBehaviour
 		// at once so repeated frames at 50 do not start more coroutines.
 		if (inimigosmortos == 50)
 		{
-			if (Spawnbool2 == flag)
+			if (Spawnbool2)
 			{
 				StartCoroutine_Auto(Spawn());
 				Spawnbool2 = false;
@@ -99,7 +97,7 @@ public class SurvivalSpawnPoint : MonoBehaviour
 		}
 		if (inimigosmortos == 100)
 		{
-			if (Spawnbool3 == flag)
+			if (Spawnbool3)
 			{
 				StartCoroutine_Auto(Spawn());
 				Spawnbool3 = false;
@@ -108,7 +106,7 @@ public class SurvivalSpawnPoint : MonoBehaviour
 		}
 		if (inimigosmortos == 200)
 		{
-			if (Spawnbool4 == flag)
+			if (Spawnbool4)
 			{
 				StartCoroutine_Auto(Spawn());
 				Spawnbool4 = false;
@@ -116,7 +114,7 @@ public class SurvivalSpawnPoint : MonoBehaviour
 		}
 		if (inimigosmortos == 300)
 		{
-			if (Spawnbool5 == flag)
+			if (Spawnbool5)
 			{
 				StartCoroutine_Auto(Spawn());
 				Spawnbool5 = false;
@@ -126,10 +124,9 @@ public class SurvivalSpawnPoint : MonoBehaviour
 
 	public virtual System.Collections.IEnumerator Spawn()
 	{
-		bool flag = true;
 		// Each block rechecks the count when the coroutine starts, so a coroutine started at 50
 		// kills runs only the second wave.
-		if (inimigosmortos == 0 && Spawnbool == flag)
+		if (inimigosmortos == 0 && Spawnbool)
 		{
 			Spawnbool = false;
 			for (int i = 0; i < amountEnemies; i++)
@@ -144,7 +141,7 @@ public class SurvivalSpawnPoint : MonoBehaviour
 				Instantiate(prefab, point.position, Mira.rotation);
 			}
 		}
-		if (inimigosmortos == 50 && Spawnbool2 == flag)
+		if (inimigosmortos == 50 && Spawnbool2)
 		{
 			for (int i = 0; i < amountEnemies; i++)
 			{
@@ -155,7 +152,7 @@ public class SurvivalSpawnPoint : MonoBehaviour
 				Spawnbool2 = false;
 			}
 		}
-		if (inimigosmortos == 100 && Spawnbool3 == flag)
+		if (inimigosmortos == 100 && Spawnbool3)
 		{
 			for (int i = 0; i < amountEnemies; i++)
 			{
@@ -166,7 +163,7 @@ public class SurvivalSpawnPoint : MonoBehaviour
 				Spawnbool3 = false;
 			}
 		}
-		if (inimigosmortos == 200 && Spawnbool4 == flag)
+		if (inimigosmortos == 200 && Spawnbool4)
 		{
 			for (int i = 0; i < amountEnemies; i++)
 			{
@@ -177,7 +174,7 @@ public class SurvivalSpawnPoint : MonoBehaviour
 				Spawnbool4 = false;
 			}
 		}
-		if (inimigosmortos == 300 && Spawnbool5 == flag)
+		if (inimigosmortos == 300 && Spawnbool5)
 		{
 			for (int i = 0; i < amountEnemies; i++)
 			{

@@ -12,6 +12,6 @@ public class resultscreenanimationMadara : UnityEngine.MonoBehaviour
 	
 	public virtual void Update()
 	{
-		((UnityEngine.Component)this).animation.Play("ParadoMadara");
+		animation.Play("ParadoMadara");
 	}
 }

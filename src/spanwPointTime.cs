@@ -26,7 +26,6 @@ public class spanwPointTime : MonoBehaviour {
 	
 	
 	void Awake(){
-		PlayerPrefs.GetInt("NumeroDaFase");
 		// A stage outside 1-7 keeps the Inspector values, and Spawn creates nothing for stages
 		// above 7.
 		numerodafase = PlayerPrefs.GetInt("NumeroDaFase");
