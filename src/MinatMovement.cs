@@ -134,7 +134,6 @@ public class MinatMovement : UnityEngine.MonoBehaviour
 
     public virtual void Update()
     {
-        bool flag = true;
         // Saved before the clamp below, so a frame can store an unclamped value left by a pickup
         // or hit. For example, a potion at 3 health stores 13.
         UnityEngine.PlayerPrefs.SetInt("VIDA", this.vida);
@@ -213,7 +212,7 @@ public class MinatMovement : UnityEngine.MonoBehaviour
         }
         // The dash window lasts jfcooldown seconds, 5 by default, once JF arms it. The last tick
         // always takes the timer below zero, and that triggers the reset below.
-        if (this.jfTimer > 0f && this.JFFF == flag)
+        if (this.jfTimer > 0f && this.JFFF)
         {
             this.jfTimer -= UnityEngine.Time.deltaTime;
             this.jf = true;
@@ -265,13 +264,13 @@ public class MinatMovement : UnityEngine.MonoBehaviour
                 }
             }
         }
-        if (this.hitado == flag)
+        if (this.hitado)
         {
             // Pushes the hero backward in local space at 50 units per second. Over the 0.7 s of
             // MenosVida that is about 35 units.
             base.transform.Translate(UnityEngine.Vector3.back * UnityEngine.Time.deltaTime * 50f);
         }
-        if (this.odamaanim == flag)
+        if (this.odamaanim)
         {
             base.animation.CrossFade("OdamaRasengan");
         }
@@ -280,29 +279,29 @@ public class MinatMovement : UnityEngine.MonoBehaviour
         // destination. point and quaternion are recomputed whenever a raycast below hits the
         // plane.
         UnityEngine.Plane plane = new UnityEngine.Plane(UnityEngine.Vector3.up, this.myTransform.position);
-        float duration = 0f;
+        float hitdist = 0f;
         UnityEngine.RaycastHit hit = new UnityEngine.RaycastHit();
         UnityEngine.Ray ray;
         ray = UnityEngine.Camera.main.ScreenPointToRay(UnityEngine.Input.mousePosition);
 
         UnityEngine.Vector3 point;
-        point = ray.GetPoint(duration);
+        point = ray.GetPoint(hitdist);
         UnityEngine.Quaternion quaternion;
 
-        quaternion = UnityEngine.Quaternion.LookRotation(point - ((UnityEngine.Component)this).transform.position);
+        quaternion = UnityEngine.Quaternion.LookRotation(point - base.transform.position);
 
-        if (this.ataque == flag)
+        if (this.ataque)
         {
             base.animation.Play("slashM");
             base.animation["slashM"].speed = 3f;
             this.moveSpeed = 0f;
         }
         // Order matters: congelado is checked last, so freezing wins over slowing.
-        if (this.MenosVelocidade == flag && this.moveSpeed > 0f)
+        if (this.MenosVelocidade && this.moveSpeed > 0f)
         {
             this.moveSpeed = 37.5f;
         }
-        if (this.congelado == flag)
+        if (this.congelado)
         {
             this.moveSpeed = 0f;
         }
@@ -348,7 +347,7 @@ public class MinatMovement : UnityEngine.MonoBehaviour
         // Awakening travel runs at a fixed 500 units per second with the body hidden, the collider
         // off and layers 9 and 21 ignoring each other. On arrival only minat1 is shown again, and
         // collision between 9 and 21 returns.
-        if (this.awakening == flag)
+        if (this.awakening)
         {
             if (this.destinationDistance > 3f)
             {
@@ -382,7 +381,7 @@ public class MinatMovement : UnityEngine.MonoBehaviour
         }
         // An awakening click sets h to 1 and HiraiEffect resets it to 0 at once, so each click
         // starts at most one arrival effect.
-        if (this.destinationDistance < 7f && this.destinationDistance > 0f && this.awakening == flag)
+        if (this.destinationDistance < 7f && this.destinationDistance > 0f && this.awakening)
         {
             this.hirai = true;
             if (this.h == 1)
@@ -401,11 +400,11 @@ public class MinatMovement : UnityEngine.MonoBehaviour
 
             UnityEngine.Physics.IgnoreLayerCollision(9, 10, false);
 
-            if (plane.Raycast(ray, out duration))
+            if (plane.Raycast(ray, out hitdist))
             {
-                this.destinationPosition = ray.GetPoint(duration);
-                point = ray.GetPoint(duration);
-                quaternion = UnityEngine.Quaternion.LookRotation(point - ((UnityEngine.Component)this).transform.position);
+                this.destinationPosition = ray.GetPoint(hitdist);
+                point = ray.GetPoint(hitdist);
+                quaternion = UnityEngine.Quaternion.LookRotation(point - base.transform.position);
                 this.myTransform.rotation = quaternion;
             }
         }
@@ -415,7 +414,7 @@ public class MinatMovement : UnityEngine.MonoBehaviour
         {
             // GetButtonDown gives one jump per press while awakening. The effect is left at the
             // starting point.
-            UnityEngine.Object.Instantiate(this.hiraishieffect, ((UnityEngine.Component)this).transform.position, this.targetrasengan.transform.rotation);
+            UnityEngine.Object.Instantiate(this.hiraishieffect, base.transform.position, this.targetrasengan.transform.rotation);
 
             this.moveSpeed = 75f;
             this.h = 1;
@@ -423,16 +422,16 @@ public class MinatMovement : UnityEngine.MonoBehaviour
 
             UnityEngine.Physics.IgnoreLayerCollision(9, 10, false);
 
-            if (plane.Raycast(ray, out duration))
+            if (plane.Raycast(ray, out hitdist))
             {
-                this.destinationPosition = ray.GetPoint(duration);
-                point = ray.GetPoint(duration);
-                quaternion = UnityEngine.Quaternion.LookRotation(point - ((UnityEngine.Component)this).transform.position);
+                this.destinationPosition = ray.GetPoint(hitdist);
+                point = ray.GetPoint(hitdist);
+                quaternion = UnityEngine.Quaternion.LookRotation(point - base.transform.position);
                 this.myTransform.rotation = quaternion;
             }
         }
         // Mouse left click
-        if (UnityEngine.Input.GetMouseButtonDown(0) && this.tocandoemGUIs == false && this.JFativar == flag)
+        if (UnityEngine.Input.GetMouseButtonDown(0) && this.tocandoemGUIs == false && this.JFativar)
         {
             // JFativar is true only for 0.1 s inside JF, so only a click in that window arms the
             // dash.
@@ -440,7 +439,7 @@ public class MinatMovement : UnityEngine.MonoBehaviour
             UnityEngine.Object.Instantiate(this.slashColisor1, this.targetrasengan.transform.position, this.targetrasengan.transform.rotation);
         }
         // Mouse left click
-        if (UnityEngine.Input.GetMouseButtonDown(0) && this.tocandoemGUIs == false && this.JFFF == flag)
+        if (UnityEngine.Input.GetMouseButtonDown(0) && this.tocandoemGUIs == false && this.JFFF)
         {
             // Runs in the same frame as the block above, so the arming click also starts the 300
             // units-per-second dash. wSound only plays at 75, so the dash is silent.
@@ -449,11 +448,11 @@ public class MinatMovement : UnityEngine.MonoBehaviour
 
             UnityEngine.Physics.IgnoreLayerCollision(9, 10, false);
 
-            if (plane.Raycast(ray, out duration))
+            if (plane.Raycast(ray, out hitdist))
             {
-                this.destinationPosition = ray.GetPoint(duration);
-                point = ray.GetPoint(duration);
-                quaternion = UnityEngine.Quaternion.LookRotation(point - ((UnityEngine.Component)this).transform.position);
+                this.destinationPosition = ray.GetPoint(hitdist);
+                point = ray.GetPoint(hitdist);
+                quaternion = UnityEngine.Quaternion.LookRotation(point - base.transform.position);
                 this.myTransform.rotation = quaternion;
             }
         }
@@ -462,7 +461,7 @@ public class MinatMovement : UnityEngine.MonoBehaviour
         // The ray still comes from Input.mousePosition, which Unity also updates from touches by
         // default. The outer loop repeats the inner one once per touch, so each Began touch is
         // handled touchCount times.
-        foreach (UnityEngine.Touch widw in UnityEngine.Input.touches)
+        foreach (UnityEngine.Touch touch in UnityEngine.Input.touches)
         {
             for (num = 0; num < UnityEngine.Input.touchCount; num++)
             {
@@ -473,18 +472,18 @@ public class MinatMovement : UnityEngine.MonoBehaviour
 
                     UnityEngine.Physics.IgnoreLayerCollision(9, 10, false);
 
-                    if (plane.Raycast(ray, out duration))
+                    if (plane.Raycast(ray, out hitdist))
                     {
-                        this.destinationPosition = ray.GetPoint(duration);
-                        point = ray.GetPoint(duration);
+                        this.destinationPosition = ray.GetPoint(hitdist);
+                        point = ray.GetPoint(hitdist);
                         // Make the character rotate towards the target
-                        quaternion = UnityEngine.Quaternion.LookRotation(point - ((UnityEngine.Component)this).transform.position);
+                        quaternion = UnityEngine.Quaternion.LookRotation(point - base.transform.position);
                         this.myTransform.rotation = quaternion;
                     }
                 }
                 if (this.awakening == true && UnityEngine.Input.GetTouch(num).phase == UnityEngine.TouchPhase.Began && this.tocandoemGUIs == false && this.JFFF == false)
                 {
-                    UnityEngine.Object.Instantiate(this.hiraishieffect, ((UnityEngine.Component)this).transform.position, this.targetrasengan.transform.rotation);
+                    UnityEngine.Object.Instantiate(this.hiraishieffect, base.transform.position, this.targetrasengan.transform.rotation);
 
                     this.moveSpeed = 75f;
                     this.h = 1;
@@ -493,12 +492,12 @@ public class MinatMovement : UnityEngine.MonoBehaviour
 
                     UnityEngine.Physics.IgnoreLayerCollision(9, 10, false);
 
-                    if (plane.Raycast(ray, out duration))
+                    if (plane.Raycast(ray, out hitdist))
                     {
-                        this.destinationPosition = ray.GetPoint(duration);
-                        point = ray.GetPoint(duration);
+                        this.destinationPosition = ray.GetPoint(hitdist);
+                        point = ray.GetPoint(hitdist);
                         // Make the character rotate towards the target
-                        quaternion = UnityEngine.Quaternion.LookRotation(point - ((UnityEngine.Component)this).transform.position);
+                        quaternion = UnityEngine.Quaternion.LookRotation(point - base.transform.position);
                         this.myTransform.rotation = quaternion;
                     }
                 }
@@ -546,17 +545,17 @@ public class MinatMovement : UnityEngine.MonoBehaviour
     {
         // Pickups add to vida with no cap here. Update clamps it to 3 on the next frame, so a
         // potion at any level just fills health.
-        if (((UnityEngine.Object)collision.collider).name == "Heart")
+        if (collision.collider.name == "Heart")
         {
             this.vida++;
             UnityEngine.Object.Destroy(collision.gameObject);
         }
-        if (((UnityEngine.Object)collision.collider).name == "Heart(Clone)")
+        if (collision.collider.name == "Heart(Clone)")
         {
             this.vida++;
             UnityEngine.Object.Destroy(collision.gameObject);
         }
-        if (((UnityEngine.Object)collision.collider).name == "Pocao(Clone)")
+        if (collision.collider.name == "Pocao(Clone)")
         {
             this.vida += 10;
             UnityEngine.Object.Destroy(collision.gameObject);
@@ -743,7 +742,7 @@ public class MinatMovement : UnityEngine.MonoBehaviour
         // restored at 2.0 s. While odamaanim is true, Update crossfades OdamaRasengan and contact
         // hits are skipped.
         this.attackTimer = this.cooldown;
-        ((UnityEngine.Component)this).collider.enabled = false;
+        base.collider.enabled = false;
         this.odamaanim = true;
         yield return new UnityEngine.WaitForSeconds(0.7f);
         this.odama = true;
@@ -753,7 +752,7 @@ public class MinatMovement : UnityEngine.MonoBehaviour
         yield return new UnityEngine.WaitForSeconds(0.5f);
         this.odama = false;
         this.odamaanim = false;
-        ((UnityEngine.Component)this).collider.enabled = true;
+        base.collider.enabled = true;
         yield break;
     }
 

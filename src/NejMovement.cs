@@ -150,7 +150,6 @@ public class NejMovement : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		bool y=true;
 		
 		PlayerPrefs.SetInt("VIDA", vida);
         target = GameObject.FindGameObjectsWithTag("Enemy");
@@ -252,7 +251,7 @@ public class NejMovement : MonoBehaviour {
 		
 		Displaydinheiro.text = dinheiro.ToString();
 		
-			if(meteoro==y){
+			if(meteoro){
 				StartCoroutine(MeteorosAtivar());
 			}
 			
@@ -302,20 +301,20 @@ public class NejMovement : MonoBehaviour {
 		
 		
 		
-			if(hitado==y){
+			if(hitado){
 				// Local back is the opposite of facing. At 50 units per second over MenosVida's
 				// 0.7 s, that is about 35 units of knockback.
 				transform.Translate(Vector3.back * (Time.deltaTime*50));
 			}
 			
-			if(odamaanim==y){
+			if(odamaanim){
 				animation.CrossFade("NeJpalmAtk1");
 				animation["NeJpalmAtk1"].speed=2;
 				moveSpeed=100;
 				palms.Play();
 			}
 			
-			if(odama==y){
+			if(odama){
 				rasenganeffect3.active=true;
 			}
 			
@@ -333,18 +332,18 @@ public class NejMovement : MonoBehaviour {
          Quaternion targetRotation = Quaternion.LookRotation (targetPoint - transform.position);
 		
 		//Movement
-			if(ataque==y){
+			if(ataque){
 				animation.CrossFade("NejAtkinvestida");
 			animation["NejAtkinvestida"].speed=3;
 				
 			}
 			
-			if(MenosVelocidade == y && moveSpeed > 0){
+			if(MenosVelocidade && moveSpeed > 0){
 			moveSpeed=37.5f;
 				
 			}
 			
-			if(congelado == y){
+			if(congelado){
 			moveSpeed = 0;
 			}
 			

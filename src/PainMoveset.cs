@@ -248,7 +248,6 @@ void Awake(){
 	// Update is called once per frame
 	void Update ()
 	{
-		bool rr = true;
 		// Life is stored under "VIDA" every frame, before this frame's clamp.
 		PlayerPrefs.SetInt("VIDA",vida);
 		
@@ -383,7 +382,7 @@ void Awake(){
 	}
 	
 	// The second button fires a different special depending on Budamodo. Both share attackTimer2.
-	if( Budamodo ==rr && Input.GetMouseButtonDown(0) && BotaoEspecial2.HitTest(Input.mousePosition) )
+	if( Budamodo && Input.GetMouseButtonDown(0) && BotaoEspecial2.HitTest(Input.mousePosition) )
 	{
 			
 				tocandoemGUIs =true;
@@ -412,7 +411,7 @@ void Awake(){
 		
 	
 		// While hit, the character is pushed backwards at 50 units per second.
-		if(hitado ==rr)
+		if(hitado)
 		transform.Translate(Vector3.back * Time.deltaTime * 50);
 		
 	  //create a Plane at transform.position facing Vector3.up
@@ -431,10 +430,10 @@ void Awake(){
 		
 		
 		// Order matters: slow halves a run to 37.5, then freeze sets it to 0, so freeze wins.
-		if(  MenosVelocidade == rr && moveSpeed > 0)
+		if(  MenosVelocidade && moveSpeed > 0)
 		moveSpeed = 37.5f;
 			
-		if(  congelado == rr)
+		if(  congelado)
 		moveSpeed = 0;
 			
 		if(moveSpeed == 0)
@@ -453,7 +452,7 @@ void Awake(){
 			
 			}
 		
-		if(atkanim ==rr){
+		if(atkanim){
 			animation ["WeaponAtk"].speed =4f;
 			animation.Play("WeaponAtk");
 			
@@ -594,7 +593,6 @@ void OnTriggerStay(Collider addf){
 	{
 		// Unity runs this as a coroutine, so a wait in one branch delays the later tag checks for
 		// the same collision.
-		bool s = true;
 		if(
 			collision.collider.name == "Heart" ){
 				vida ++;
@@ -623,7 +621,7 @@ void OnTriggerStay(Collider addf){
 		
 		
 		// BUDA JUTSUUU
-		if(Budamodo ==s){
+		if(Budamodo){
 			
 			if(collision.gameObject.tag == "Enemy"){
 				moveSpeed =0;
@@ -974,8 +972,7 @@ attackTimer = cooldown;
 	//pantera2//
 	
 	IEnumerator susanooslash2(){
-	bool s =true;
-	if(Budamodo ==s){
+	if(Budamodo){
 	attackTimer2 = cooldown2;
 	
 	yield return new WaitForSeconds(0.5f);	

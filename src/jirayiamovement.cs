@@ -143,7 +143,6 @@ public class jirayiamovement : MonoBehaviour
 	// Update is called once per frame
 	public void Update () {
 
-        bool r = true;
 
         // Health is saved before the clamp below, so the stored value can be out of range for a
         // frame, e.g. 13 right after a potion.
@@ -245,7 +244,7 @@ public class jirayiamovement : MonoBehaviour
 
         // While a special plays, moveSpeed is forced to 0 every frame. This also stops the walk
         // sound and the run animation.
-        if (gamakenanim == r)
+        if (gamakenanim)
         {
             moveSpeed = 0;
             animation.CrossFade("InvocacaoGamaken");
@@ -253,10 +252,10 @@ public class jirayiamovement : MonoBehaviour
         }
 
 		// Knockback while hitado is set: 50 units per second for 0.7 s, about 35 units.
-		if (hitado == r)
+		if (hitado)
 			transform.Translate (Vector3.back * Time.deltaTime * 50);
         
-		if (katonendananim == r)
+		if (katonendananim)
 		{
 			moveSpeed = 0;
             animation.CrossFade("KatonJiraya");
@@ -275,7 +274,7 @@ public class jirayiamovement : MonoBehaviour
 		
 		// While attacking, the hair grows by 10 units of scale per second, about 10 after the
 		// one-second attack. It returns to 1 once hidden.
-		if (ataque == r)
+		if (ataque)
 		{
 			cabelo.transform.localScale = cabelo.transform.localScale + Vector3.one * 10 * Time.deltaTime;
             animation.Play("NeedleJizoJiraya");
@@ -284,14 +283,14 @@ public class jirayiamovement : MonoBehaviour
 
 	
 
-		if (MenosVelocidade == r && moveSpeed > 0) {
+		if (MenosVelocidade && moveSpeed > 0) {
 
 			moveSpeed = 37.5f;
 
 		}
 
         // Freezing is checked after slowing, so a frozen character stays still even while slowed.
-        if (congelado == r)
+        if (congelado)
         {
 			moveSpeed = 0;
         }

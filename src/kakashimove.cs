@@ -123,7 +123,6 @@ public class kakashimove : MonoBehaviour {
 	public virtual void Update () {
 		
 			
-		var v5 = true;
 		
 		// Health is written every frame, so other scenes reading "VIDA" see the clamped value from
 		// the previous frame.
@@ -229,20 +228,20 @@ public class kakashimove : MonoBehaviour {
 				}
 		}
 			
-		if (hitado == v5)
+		if (hitado)
 			transform.Translate(Vector3.back * Time.deltaTime * 50);
 		
-		if (LightningBeast == v5){
+		if (LightningBeast){
 			moveSpeed = 0;
 			animation.Play("LightBeast");
 			animation["LightBeast"].speed = 2;
 		}
 		
-		if (odamaanim == v5){
+		if (odamaanim){
 			animation.Play("rigAction_005");
 		}
 		
-		if (odama == v5){
+		if (odama){
 			
 			lightblade.transform.localScale += Vector3.one * 5 * Time.deltaTime;
 			
@@ -279,7 +278,7 @@ public class kakashimove : MonoBehaviour {
 			}
 		}
 		
-		if (ataque == v5){
+		if (ataque){
 			lightblade.transform.localScale += Vector3.one *3 * Time.deltaTime;
 			
 			lightblade1.transform.localScale += Vector3.one * 2 * Time.deltaTime;
@@ -288,11 +287,11 @@ public class kakashimove : MonoBehaviour {
 			animation["LightBlade"].speed = 2;
 		}
 		
-		if (MenosVelocidade == v5 && moveSpeed > 0)
+		if (MenosVelocidade && moveSpeed > 0)
 			moveSpeed = 37.5f;
 		
 
-		if (congelado == v5) 	
+		if (congelado) 	
 			moveSpeed = 0;
 				
 		if (moveSpeed == 0){

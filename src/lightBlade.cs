@@ -19,9 +19,8 @@ public class lightBlade : MonoBehaviour {
 	// Update is called once per frame
 	public virtual void Update () {
 		
-		var v0 = true;
 		
-		if (leghtchangeposition == v0)
+		if (leghtchangeposition)
 			transform.Translate((Time.deltaTime * lightbladePosition.x),0f,(Time.deltaTime * lightbladePosition.z));
 			
 

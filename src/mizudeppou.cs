@@ -17,10 +17,10 @@ public class mizudeppou : MonoBehaviour
     {
         // Global layer-19 ignore rules like those in SuitonSuiCollider, but layer 19 still
         // collides with itself here.
-        UnityEngine.Physics.IgnoreLayerCollision((int)(19), (int)(0), true);
-        UnityEngine.Physics.IgnoreLayerCollision((int)(19), (int)(14), true);
-        UnityEngine.Physics.IgnoreLayerCollision((int)(19), (int)(20), true);
-        UnityEngine.Physics.IgnoreLayerCollision((int)(19), (int)(21), true);
+        UnityEngine.Physics.IgnoreLayerCollision(19, 0, true);
+        UnityEngine.Physics.IgnoreLayerCollision(19, 14, true);
+        UnityEngine.Physics.IgnoreLayerCollision(19, 20, true);
+        UnityEngine.Physics.IgnoreLayerCollision(19, 21, true);
     }
 
     public virtual void OnCollisionEnter(UnityEngine.Collision collision)

@@ -87,7 +87,7 @@ public class movementnaruto : UnityEngine.MonoBehaviour
 		dinheiro = UnityEngine.PlayerPrefs.GetInt("Dinheiro");
 		dinheiroSilver = UnityEngine.PlayerPrefs.GetInt("DinheiroSilver");
 		dinheiroSoul = UnityEngine.PlayerPrefs.GetInt("DinheiroSoul");
-		Displaydinheiro = ((UnityEngine.GameObject)UnityEngine.GameObject.FindGameObjectWithTag("Displaydinheiro")).guiText;
+		Displaydinheiro = UnityEngine.GameObject.FindGameObjectWithTag("Displaydinheiro").guiText;
 		ATK.active = false;
 	}
 	
@@ -103,16 +103,15 @@ public class movementnaruto : UnityEngine.MonoBehaviour
 		//barra
 		this.vidabarra = UnityEngine.GameObject.FindGameObjectWithTag("vidabara");
 		//tempo de recarga
-		timermagia = ((UnityEngine.GameObject)UnityEngine.GameObject.FindGameObjectWithTag("timermagia")).guiText;
-		BotaoEspecial = ((UnityEngine.GameObject)UnityEngine.GameObject.FindGameObjectWithTag("BotaoEspecial")).guiTexture;
-		Displaydinheiro = ((UnityEngine.GameObject)UnityEngine.GameObject.FindGameObjectWithTag("Displaydinheiro")).guiText;
+		timermagia = UnityEngine.GameObject.FindGameObjectWithTag("timermagia").guiText;
+		BotaoEspecial = UnityEngine.GameObject.FindGameObjectWithTag("BotaoEspecial").guiTexture;
+		Displaydinheiro = UnityEngine.GameObject.FindGameObjectWithTag("Displaydinheiro").guiText;
 		timermagia.active = false;
 		narutoKcmroupa2 = UnityEngine.PlayerPrefs.GetInt("NarutoRoupa");
 	}
 	
 	public virtual void  Update (){
-		bool y = true;
-		UnityEngine.PlayerPrefs.SetInt("VIDA",(int) vida);
+		UnityEngine.PlayerPrefs.SetInt("VIDA", vida);
 		//ataque
 		target = UnityEngine.GameObject.FindGameObjectsWithTag("Enemy");
 		//vida
@@ -160,7 +159,7 @@ public class movementnaruto : UnityEngine.MonoBehaviour
 		BotaoEspecial.guiTexture.color = cor;
 		Displaydinheiro.text = dinheiro.ToString();
 		//meteoros
-		if(meteoro == y)
+		if(meteoro)
 		{
 		}
 		if(!Cancelado &&UnityEngine.Input.GetMouseButtonDown(0) && BotaoEspecial.HitTest(UnityEngine.Input.mousePosition))
@@ -175,16 +174,16 @@ public class movementnaruto : UnityEngine.MonoBehaviour
 				StartCoroutine(Odamarasengan());
 			}
 		}
-		if(hitado == y)this.transform.Translate(UnityEngine.Vector3.back *UnityEngine.Time.deltaTime * 50);
+		if(hitado)this.transform.Translate(UnityEngine.Vector3.back *UnityEngine.Time.deltaTime * 50);
 		
-		if(odamaanim == y)
+		if(odamaanim)
 		{
 			this.animation.CrossFade("OdamaRasengan");
 			ATK.active = true;
 			this.rasengan.active = true;
 			rasengan1.active = true;
 		}
-		if(odama == y)
+		if(odama)
 		{
 			// The spheres grow 5 and 4 units per second. Over the 1.3 s that odama stays true,
 			// that adds about 6.5 and 5.2.
@@ -215,13 +214,13 @@ public class movementnaruto : UnityEngine.MonoBehaviour
 			rasengan1.transform.localScale = new UnityEngine.Vector3(0.81f,0.81f,0.81f);
 		}
 		
-		if(ataque == y && narutoKcmroupa2 <2)
+		if(ataque && narutoKcmroupa2 <2)
 		{
 			this.rasengan.transform.localScale = this.rasengan.transform.localScale+(UnityEngine.Vector3.one*3) * UnityEngine.Time.deltaTime;
 			rasengan1.transform.localScale = rasengan1.transform.localScale+(UnityEngine.Vector3.one*2) * UnityEngine.Time.deltaTime;
 			this.animation.Play("Rasengan");
 		}
-		if(narutoKcmroupa2 == 2 && ataque == y)
+		if(narutoKcmroupa2 == 2 && ataque)
 		{
 			this.rasengan.transform.localScale = this.rasengan.transform.localScale+(UnityEngine.Vector3.one*3) * UnityEngine.Time.deltaTime;
 			rasengan1.transform.localScale = rasengan1.transform.localScale+(UnityEngine.Vector3.one*2) * UnityEngine.Time.deltaTime;

@@ -181,10 +181,6 @@ public class sasukemovement : MonoBehaviour {
 	/// </summary>
 	void Update () 
 	{
-		// These two locals are only true and false constants; comparisons against them below are
-		// plain true or false checks.
-		bool BothaoEspecialdown =  true;
-		bool BothaoEspecialup = false;
 		
 		
 		// Health is written to PlayerPrefs every frame, so other scenes and scripts read the value
@@ -331,7 +327,7 @@ public class sasukemovement : MonoBehaviour {
 		
 		// While hit, the player is pushed backwards at 50 units per second for the 0.7 s set in
 		// MenosVida.
-		if (hitado == BothaoEspecialdown)
+		if (hitado)
 		{
 			gameObject.transform.Translate(Vector3.back * Time.deltaTime * 50);
 			
@@ -345,7 +341,7 @@ public class sasukemovement : MonoBehaviour {
 		//Animacoes do Susanoo ataque.
 		//
 		
-		if (odamaanim == BothaoEspecialdown)
+		if (odamaanim)
 		{
 			animation.Play("SusanooAtaqueSasuke");
 			animation["SusanooAtaqueSasuke"].speed = 3;
@@ -356,7 +352,7 @@ public class sasukemovement : MonoBehaviour {
 		
 		
 		
-		if (odama == BothaoEspecialdown) 
+		if (odama) 
 		{
 			
 			// The two shapes grow at different rates, 5 and 4 units per second, during the strike;
@@ -365,7 +361,7 @@ public class sasukemovement : MonoBehaviour {
 			susanoo1.transform.localScale = susanoo1.transform.localScale + Vector3.one * 4 *Time.deltaTime;
 		}
 		
-		if (odama == BothaoEspecialup && susanoo.active == false) 
+		if (!odama && susanoo.active == false) 
 		{
 			
 			susanoo.transform.localScale = new Vector3(1,1,1);
@@ -380,27 +376,27 @@ public class sasukemovement : MonoBehaviour {
 		// With a distance of 0 this is the ray origin, so the facing stays unchanged unless a
 		// click or touch hits the plane.
 		float hitdist = 0;
-		Ray locat = Camera.main.ScreenPointToRay(Input.mousePosition);
-		Vector3 targetpoint = locat.GetPoint(hitdist);
+		Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition);
+		Vector3 targetpoint = ray.GetPoint(hitdist);
 		Quaternion targetrotation = Quaternion.LookRotation(targetpoint - transform.position);
 		
 		
 		
 		
-		if(ataque == BothaoEspecialup && susanoo.active == BothaoEspecialup)
+		if(!ataque && !susanoo.active)
 		{
-			slash.active = BothaoEspecialup;
-			katana.active = BothaoEspecialup;
-			katana2.active = BothaoEspecialup;
+			slash.active = false;
+			katana.active = false;
+			katana2.active = false;
 		}
 		
 		
-		if(MenosVelocidade == BothaoEspecialdown && moveSpeed > 0)
+		if(MenosVelocidade && moveSpeed > 0)
 		{
 			moveSpeed = 37.5f;
 		}
 		
-		if(congelado == BothaoEspecialdown)
+		if(congelado)
 		{
 			moveSpeed = 0;
 		}
@@ -425,7 +421,7 @@ public class sasukemovement : MonoBehaviour {
 		
 		
 		
-		if(atkanim == BothaoEspecialdown && sasukeroupa2 < 2)
+		if(atkanim && sasukeroupa2 < 2)
 		{
 			
 			animation.CrossFade("SlashSasuke");
@@ -434,7 +430,7 @@ public class sasukemovement : MonoBehaviour {
 			
 		}
 		
-		if(atkanim == BothaoEspecialdown && sasukeroupa2 == 2)
+		if(atkanim && sasukeroupa2 == 2)
 		{
 			
 			animation.CrossFade("slashS");
@@ -481,11 +477,11 @@ public class sasukemovement : MonoBehaviour {
 			wSound();
 			Physics.IgnoreLayerCollision (9, 10, false);
 			
-			if (playerPlane.Raycast(locat, out hitdist))
+			if (playerPlane.Raycast(ray, out hitdist))
 			{
 				
-				destinationPosition = locat.GetPoint(hitdist);
-				targetpoint = locat.GetPoint(hitdist);
+				destinationPosition = ray.GetPoint(hitdist);
+				targetpoint = ray.GetPoint(hitdist);
 				
 				
 				targetrotation = Quaternion.LookRotation(targetpoint - transform.position);
@@ -517,11 +513,11 @@ public class sasukemovement : MonoBehaviour {
 				Physics.IgnoreLayerCollision (9,10, false);
 				
 				
-				if (playerPlane.Raycast(locat, out hitdist))
+				if (playerPlane.Raycast(ray, out hitdist))
 				{
 					
-					destinationPosition = locat.GetPoint(hitdist);
-					targetpoint = locat.GetPoint(hitdist);
+					destinationPosition = ray.GetPoint(hitdist);
+					targetpoint = ray.GetPoint(hitdist);
 					
 					
 					targetrotation = Quaternion.LookRotation(targetpoint - transform.position);

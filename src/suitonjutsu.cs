@@ -16,7 +16,7 @@ public class suitonjutsu : MonoBehaviour
     public virtual void Update()
     {
         // Grows 30 units per second on x and z, with no upper limit, while height stays fixed.
-        transform.localScale = transform.localScale + new UnityEngine.Vector3(30 * (UnityEngine.Time.deltaTime),(float)(0),
+        transform.localScale = transform.localScale + new UnityEngine.Vector3(30 * (UnityEngine.Time.deltaTime), 0,
             30 * (UnityEngine.Time.deltaTime));
     }
 

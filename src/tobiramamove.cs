@@ -111,7 +111,6 @@ public class tobiramamove : MonoBehaviour {
 	public void Update()
 	{
 	
-		bool acesso = true; 
 		
 		// The heart bar reads "VIDA" every frame. The value is written before the clamp below, so
 		// one frame may store a value outside 0 to 3.
@@ -208,19 +207,19 @@ public class tobiramamove : MonoBehaviour {
 		
 		// Pushes the hero back at 50 units per second for the 0.7 s that MenosVida keeps hitado
 		// set.
-		if(hitado == acesso) 
+		if(hitado) 
 		{
 			transform.Translate(Vector3.back * Time.deltaTime*50);
 		}
 		
-		if(sj == acesso)
+		if(sj)
 		{
 			animation.Play("SuitonJutsuTobirama");
 			animation["SuitonJutsuTobirama"].speed = 2;
 		}
 		
 		
-		if(sja == acesso)
+		if(sja)
 		{
 			// The spin is 3 degrees per frame, so its speed follows the frame rate. The scale
 			// grows by 0.03 per second.
@@ -237,7 +236,7 @@ public class tobiramamove : MonoBehaviour {
 			suitojutsu1.transform.localScale = new Vector3(0.09f,0.09f,0.09f);
 		}
 		
-		if(odamaanim == acesso)
+		if(odamaanim)
 		{
 			animation.Play("SuitonAtaqueTobirama");
 			animation["SuitonAtaqueTobirama"].speed = 3;
@@ -262,16 +261,16 @@ public class tobiramamove : MonoBehaviour {
 		///////////////////////////////FIM DO POINTER////////////////////////////////////////////
 		
 		
-		if(ataque == acesso)
+		if(ataque)
 		{
 			animation.Play("SuitonAtaqueTobirama");
 			animation["SuitonAtaqueTobirama"].speed = 3;
 		}
-		if(MenosVelocidade == acesso && moveSpeed > 0)
+		if(MenosVelocidade && moveSpeed > 0)
 		moveSpeed = 37.5f;
 		
 		// Checked after the slow effect, so freezing wins when both are set.
-		if(congelado == acesso)
+		if(congelado)
 		moveSpeed = 0;
 		
 		if(moveSpeed == 0)

@@ -33,7 +33,6 @@ public class zigzagthunderbest : MonoBehaviour {
 	
 	// Update is called once per frame
 	public virtual void Update () {
-		var v0 = true;
 		// Layer 19 ignores layers 0, 14, 20 and 21. This is set again every frame.
 		Physics.IgnoreLayerCollision (19,0,true);
 		Physics.IgnoreLayerCollision (19,14,true);
@@ -56,10 +55,10 @@ public class zigzagthunderbest : MonoBehaviour {
 			t = cooldown;
 			}
 		
-		if (left == v0)
+		if (left)
 		transform.Translate(Vector3.left * Time.deltaTime * Random.Range(0, 100));
 		
-		if (right == v0)
+		if (right)
 		transform.Translate(Vector3.right * Time.deltaTime * Random.Range(0, 100));
 			
 			
