@@ -42,15 +42,14 @@ public class Chidori : UnityEngine.MonoBehaviour
 		timermagiaMadara = UnityEngine.GameObject.Find("TimermagiaMadara(Clone)").guiText;
 		BotaoEspecial2 = UnityEngine.GameObject.Find("SegundoBotaoEspecial(Clone)").guiTexture;
 		playerselecionado = UnityEngine.PlayerPrefs.GetInt("NumPlayerSelecionado");
-		((UnityEngine.Component)this).animation["LightBladeCharge"].layer = 2;
-		((UnityEngine.Component)this).animation["LightBlade"].layer = 1;
+		animation["LightBladeCharge"].layer = 2;
+		animation["LightBlade"].layer = 1;
 		bone = UnityEngine.GameObject.Find("ORG-hand_R");
 		player = UnityEngine.GameObject.FindGameObjectWithTag("Player");
 	}
 	
 	public virtual void Update()
 	{
-		bool yes = true;
 		// Leaving the arena bounds cancels both animation phases; the check against 280 never
 		// fires once the one against 270 has.
 		if (!(player.transform.position.x <= 270))
@@ -73,20 +72,20 @@ public class Chidori : UnityEngine.MonoBehaviour
 			anim = false;
 			anim1 = false;
 		}
-		((UnityEngine.Collider)player.collider).enabled = true;
+		player.collider.enabled = true;
 		// The button is usable only when the timer is exactly 0, which the clamp below guarantees
 		// once it runs down.
 		if (attackTimer2 == 0)
 		{
 			// Ready colour comes from the four Inspector fields aa to aaaaa.
 			cor2 = new UnityEngine.Color(aa, aaa, aaaa, aaaaa);
-			((UnityEngine.Component)timermagiaMadara).active = false;
+			timermagiaMadara.active = false;
 		}
 		if (!(attackTimer2 <= 0))
 		{
-			((UnityEngine.Component)timermagiaMadara).active = true;
+			timermagiaMadara.active = true;
 			// Format "0" rounds, so 4.6 seconds left shows as 5.
-			timermagiaMadara.text = ((float)attackTimer2).ToString("0");
+			timermagiaMadara.text = attackTimer2.ToString("0");
 			cor2 = new UnityEngine.Color(0.5f, 0.5f, 0.5f, 0.2f);
 			attackTimer2 -= UnityEngine.Time.deltaTime;
 			if (!(attackTimer2 >= 0))
@@ -94,54 +93,45 @@ public class Chidori : UnityEngine.MonoBehaviour
 				attackTimer2 = 0;
 			}
 		}
-		((UnityEngine.Component)BotaoEspecial2).guiTexture.color = cor2;
+		BotaoEspecial2.guiTexture.color = cor2;
 		sasukemovement sasukeMove;
 		movementnaruto narutoMove;
 		kakashimove kakashiMove;
-		float sasukeBoneX;
 		UnityEngine.Vector3 sasukeTargetPosX;
-		float sasukeBoneZ;
 		UnityEngine.Vector3 sasukeTargetPosZ;
-		float narutoBoneX;
 		UnityEngine.Vector3 narutoTargetPosX;
-		float narutoBoneZ;
 		UnityEngine.Vector3 narutoTargetPosZ;
-		float kakashiBoneX;
 		UnityEngine.Vector3 kakashiTargetPosX;
-		float kakashiBoneZ;
 		UnityEngine.Vector3 kakashiTargetPosZ;
 		if (playerselecionado == 3)
 		{
-			sasukeMove = null;
-			sasukeMove = (sasukemovement)((UnityEngine.Component)this).GetComponent(typeof(sasukemovement));
+			sasukeMove = (sasukemovement)GetComponent(typeof(sasukemovement));
 			target2 = UnityEngine.GameObject.Find("Target(Clone)");
-			if (anim == yes)
+			if (anim)
 			{
-				((UnityEngine.Component)this).animation.CrossFade("LightBladeCharge");
+				animation.CrossFade("LightBladeCharge");
 				sasukeMove.moveSpeed = 0;
-				((UnityEngine.Collider)player.collider).enabled = false;
+				player.collider.enabled = false;
 			}
-			if (anim1 == yes)
+			if (anim1)
 			{
 				// The target follows the hand bone only in x and z, keeping its own height, while
 				// the hero dashes forward at 130 units per second.
-				sasukeBoneX = bone.transform.position.x;
 				sasukeTargetPosX = target2.transform.position;
-				sasukeTargetPosX.x = sasukeBoneX;
+				sasukeTargetPosX.x = bone.transform.position.x;
 				target2.transform.position = sasukeTargetPosX;
-				sasukeBoneZ = bone.transform.position.z;
 				sasukeTargetPosZ = target2.transform.position;
-				sasukeTargetPosZ.z = sasukeBoneZ;
+				sasukeTargetPosZ.z = bone.transform.position.z;
 				target2.transform.position = sasukeTargetPosZ;
 				target2.transform.rotation = bone.transform.rotation;
-				((UnityEngine.Collider)player.collider).enabled = false;
-				((UnityEngine.Component)this).animation.Play("LightBlade");
-				((UnityEngine.Component)this).transform.Translate(UnityEngine.Vector3.forward * UnityEngine.Time.deltaTime * (float)130);
+				player.collider.enabled = false;
+				animation.Play("LightBlade");
+				transform.Translate(UnityEngine.Vector3.forward * UnityEngine.Time.deltaTime * 130);
 				sasukeMove.moveSpeed = 0;
 			}
 			// A cast needs a fresh press on the button and a finished cooldown; the matching
 			// movement component must be on this object.
-			if (UnityEngine.Input.GetMouseButtonDown(0) && ((UnityEngine.GUIElement)BotaoEspecial2).HitTest(UnityEngine.Input.mousePosition) && attackTimer2 == 0)
+			if (UnityEngine.Input.GetMouseButtonDown(0) && BotaoEspecial2.HitTest(UnityEngine.Input.mousePosition) && attackTimer2 == 0)
 			{
 				sasukeMove.TocandoGUIs();
 				targets();
@@ -150,32 +140,29 @@ public class Chidori : UnityEngine.MonoBehaviour
 		}
 		if (playerselecionado == 4)
 		{
-			narutoMove = null;
-			narutoMove = (movementnaruto)((UnityEngine.Component)this).GetComponent(typeof(movementnaruto));
+			narutoMove = (movementnaruto)GetComponent(typeof(movementnaruto));
 			target2 = UnityEngine.GameObject.Find("Target(Clone)");
-			if (anim == yes)
+			if (anim)
 			{
-				((UnityEngine.Component)this).animation.CrossFade("LightBladeCharge");
+				animation.CrossFade("LightBladeCharge");
 				narutoMove.moveSpeed = 0;
-				((UnityEngine.Collider)player.collider).enabled = false;
+				player.collider.enabled = false;
 			}
-			if (anim1 == yes)
+			if (anim1)
 			{
-				narutoBoneX = bone.transform.position.x;
 				narutoTargetPosX = target2.transform.position;
-				narutoTargetPosX.x = narutoBoneX;
+				narutoTargetPosX.x = bone.transform.position.x;
 				target2.transform.position = narutoTargetPosX;
-				narutoBoneZ = bone.transform.position.z;
 				narutoTargetPosZ = target2.transform.position;
-				narutoTargetPosZ.z = narutoBoneZ;
+				narutoTargetPosZ.z = bone.transform.position.z;
 				target2.transform.position = narutoTargetPosZ;
 				target2.transform.rotation = bone.transform.rotation;
-				((UnityEngine.Collider)player.collider).enabled = false;
-				((UnityEngine.Component)this).animation.Play("LightBlade");
-				((UnityEngine.Component)this).transform.Translate(UnityEngine.Vector3.forward * UnityEngine.Time.deltaTime * (float)130);
+				player.collider.enabled = false;
+				animation.Play("LightBlade");
+				transform.Translate(UnityEngine.Vector3.forward * UnityEngine.Time.deltaTime * 130);
 				narutoMove.moveSpeed = 0;
 			}
-			if (UnityEngine.Input.GetMouseButtonDown(0) && ((UnityEngine.GUIElement)BotaoEspecial2).HitTest(UnityEngine.Input.mousePosition) && attackTimer2 == 0)
+			if (UnityEngine.Input.GetMouseButtonDown(0) && BotaoEspecial2.HitTest(UnityEngine.Input.mousePosition) && attackTimer2 == 0)
 			{
 				narutoMove.TocandoGUIs();
 				targets();
@@ -184,32 +171,29 @@ public class Chidori : UnityEngine.MonoBehaviour
 		}
 		if (playerselecionado == 5)
 		{
-			kakashiMove = null;
-			kakashiMove = (kakashimove)((UnityEngine.Component)this).GetComponent(typeof(kakashimove));
+			kakashiMove = (kakashimove)GetComponent(typeof(kakashimove));
 			target2 = UnityEngine.GameObject.Find("Target(Clone)");
-			if (anim == yes)
+			if (anim)
 			{
-				((UnityEngine.Component)this).animation.CrossFade("LightBladeCharge");
+				animation.CrossFade("LightBladeCharge");
 				kakashiMove.moveSpeed = 0;
-				((UnityEngine.Collider)player.collider).enabled = false;
+				player.collider.enabled = false;
 			}
-			if (anim1 == yes)
+			if (anim1)
 			{
-				kakashiBoneX = bone.transform.position.x;
 				kakashiTargetPosX = target2.transform.position;
-				kakashiTargetPosX.x = kakashiBoneX;
+				kakashiTargetPosX.x = bone.transform.position.x;
 				target2.transform.position = kakashiTargetPosX;
-				kakashiBoneZ = bone.transform.position.z;
 				kakashiTargetPosZ = target2.transform.position;
-				kakashiTargetPosZ.z = kakashiBoneZ;
+				kakashiTargetPosZ.z = bone.transform.position.z;
 				target2.transform.position = kakashiTargetPosZ;
 				target2.transform.rotation = bone.transform.rotation;
-				((UnityEngine.Collider)player.collider).enabled = false;
-				((UnityEngine.Component)this).animation.Play("LightBlade");
-				((UnityEngine.Component)this).transform.Translate(UnityEngine.Vector3.forward * UnityEngine.Time.deltaTime * (float)130);
+				player.collider.enabled = false;
+				animation.Play("LightBlade");
+				transform.Translate(UnityEngine.Vector3.forward * UnityEngine.Time.deltaTime * 130);
 				kakashiMove.moveSpeed = 0;
 			}
-			if (UnityEngine.Input.GetMouseButtonDown(0) && ((UnityEngine.GUIElement)BotaoEspecial2).HitTest(UnityEngine.Input.mousePosition) && attackTimer2 == 0)
+			if (UnityEngine.Input.GetMouseButtonDown(0) && BotaoEspecial2.HitTest(UnityEngine.Input.mousePosition) && attackTimer2 == 0)
 			{
 				kakashiMove.TocandoGUIs();
 				targets();
@@ -231,15 +215,15 @@ public class Chidori : UnityEngine.MonoBehaviour
 	public virtual IEnumerator rasenShuriken()
 	{
 		attackTimer2 = cooldown2;
-		yield return (object)new UnityEngine.WaitForSeconds((float)1);
-		((UnityEngine.Rigidbody)player.rigidbody).AddForce(player.transform.forward * (float)10000);
+		yield return new UnityEngine.WaitForSeconds(1);
+		player.rigidbody.AddForce(player.transform.forward * 10000);
 		UnityEngine.GameObject clone1 = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(rasenshuriken, new UnityEngine.Vector3(target2.transform.position.x, 5, target2.transform.position.z), target2.transform.rotation);
 		clone1.transform.rotation = player.transform.rotation;
 		anim = false;
-		yield return (object)new UnityEngine.WaitForSeconds((float)1);
+		yield return new UnityEngine.WaitForSeconds(1);
 		anim1 = true;
 		clone1.transform.rotation = player.transform.rotation;
-		yield return (object)new UnityEngine.WaitForSeconds((float)1);
+		yield return new UnityEngine.WaitForSeconds(1);
 		anim1 = false;
 		UnityEngine.Object.Destroy(clone1.gameObject);
 	}

@@ -28,48 +28,47 @@ public class dr : UnityEngine.MonoBehaviour
     public dr()
     {
         // Default cooldown in seconds. A value serialized in the inspector replaces it.
-        this.cooldown2 = (float) 5;
+        this.cooldown2 = 5;
     }
 
     public virtual void Start()
     {
-        UnityEngine.Object.Instantiate(this.BotaoEspecial2gb, new UnityEngine.Vector3(0.9491805f, 0.3f, (float) 0), base.transform.rotation);
+        UnityEngine.Object.Instantiate(this.BotaoEspecial2gb, new UnityEngine.Vector3(0.9491805f, 0.3f, 0), base.transform.rotation);
         UnityEngine.Object.Instantiate(this.timermagiaMadaragb, new UnityEngine.Vector3(0.9191992f, 0.2815399f, 0.9975295f), base.transform.rotation);
         // Find must come after the Instantiate calls above, since Unity names instantiated copies
         // with the "(Clone)" suffix.
-        this.timermagiaMadara = (UnityEngine.GUIText) UnityEngine.GameObject.Find("TimermagiaMadara(Clone)").guiText;
-        this.BotaoEspecial2 = (UnityEngine.GUITexture) UnityEngine.GameObject.Find("SegundoBotaoEspecial(Clone)").guiTexture;
+        this.timermagiaMadara = UnityEngine.GameObject.Find("TimermagiaMadara(Clone)").guiText;
+        this.BotaoEspecial2 = UnityEngine.GameObject.Find("SegundoBotaoEspecial(Clone)").guiTexture;
         // GetInt returns 0 when the key is missing, and then none of the hero branches (3, 4, 5,
         // 7) run.
-        this.playerselecionado = (int) UnityEngine.PlayerPrefs.GetInt("NumPlayerSelecionado");
-        this.bone = (UnityEngine.GameObject) UnityEngine.GameObject.Find("ORG-hand_R");
-        this.player = (UnityEngine.GameObject) UnityEngine.GameObject.FindGameObjectWithTag("Player");
+        this.playerselecionado = UnityEngine.PlayerPrefs.GetInt("NumPlayerSelecionado");
+        this.bone = UnityEngine.GameObject.Find("ORG-hand_R");
+        this.player = UnityEngine.GameObject.FindGameObjectWithTag("Player");
     }
 
     public virtual void Update()
     {
-        bool emptyScript = true;
         // Leaving the arena clears both attack states: x outside -270..270 or z below -330. This
         // halts the charge and dash, but a running rasenShuriken coroutine keeps going.
-        if (!(((float) this.player.transform.position.x) <= 270))
+        if (!(this.player.transform.position.x <= 270))
         {
             this.anim = false;
             this.anim1 = false;
         }
 
-        if (!(((float) this.player.transform.position.x) >= -270))
+        if (!(this.player.transform.position.x >= -270))
         {
             this.anim = false;
             this.anim1 = false;
         }
 
-        if (!(((float) this.player.transform.position.z) >= -330))
+        if (!(this.player.transform.position.z >= -330))
         {
             this.anim = false;
             this.anim1 = false;
         }
 
-        if (!(((float) this.player.transform.position.x) <= 280))
+        if (!(this.player.transform.position.x <= 280))
         {
             this.anim = false;
             this.anim1 = false;
@@ -82,7 +81,7 @@ public class dr : UnityEngine.MonoBehaviour
         // colour (aa..aaaaa) and hiding the countdown.
         if (this.attackTimer2 == 0)
         {
-            this.cor2 = new UnityEngine.Color((float) this.aa, (float) this.aaa, (float) this.aaaa, (float) this.aaaaa);
+            this.cor2 = new UnityEngine.Color(this.aa, this.aaa, this.aaaa, this.aaaaa);
             this.timermagiaMadara.active = false;
         }
 
@@ -91,64 +90,52 @@ public class dr : UnityEngine.MonoBehaviour
             this.timermagiaMadara.active = true;
             // The "0" format rounds, so 4.6 s remaining shows as "5".
             this.timermagiaMadara.text = this.attackTimer2.ToString("0");
-            this.cor2 = new UnityEngine.Color((float) 0.5, (float) 0.5, (float) 0.5, (float) 0.1);
+            this.cor2 = new UnityEngine.Color(0.5f, 0.5f, 0.5f, 0.1f);
             this.attackTimer2 -= UnityEngine.Time.deltaTime;
             if (!(this.attackTimer2 >= 0))
             {
                 // Clamping to exactly zero is required because readiness is tested with
                 // attackTimer2 == 0; a slightly negative leftover would keep the button locked
                 // forever.
-                this.attackTimer2 = (float) 0;
+                this.attackTimer2 = 0;
             }
         }
 
-        this.BotaoEspecial2.guiTexture.color = (UnityEngine.Color) this.cor2;
+        this.BotaoEspecial2.guiTexture.color = this.cor2;
         if (this.playerselecionado == 3)
         {
-            sasukemovement s = null;
-            s = (sasukemovement) this.GetComponent(typeof(sasukemovement));
-            this.target2 = (UnityEngine.GameObject) UnityEngine.GameObject.Find("Target(Clone)");
-            // emptyScript is always true, so this runs while anim is set. That is from targets()
-            // until the last projectile spawns.
-            if (this.anim == emptyScript)
+            sasukemovement s = (sasukemovement) this.GetComponent(typeof(sasukemovement));
+            this.target2 = UnityEngine.GameObject.Find("Target(Clone)");
+            // Runs while anim is set, from targets() until the last projectile spawns.
+            if (this.anim)
             {
                 this.animation.CrossFade("LightBladeCharge");
-                s.moveSpeed = (int) 0;
+                s.moveSpeed = 0;
                 this.player.collider.enabled = false;
             }
 
-            if (this.anim1 == emptyScript)
+            if (this.anim1)
             {
-                float aj;
-                float aw;
-                UnityEngine.Vector3 ao;
-                UnityEngine.Vector3 ay;
                 // Copies only the bone's x and z onto the marker and keeps the marker's own
                 // height, then takes the bone's rotation.
-                aj = this.bone.transform.position.x;
-                ao = this.target2.transform.position;
-                float al;
-                ao.x = al = (float) aj;
-                UnityEngine.Vector3 ap;
-                this.target2.transform.position = ap = (UnityEngine.Vector3) ao;
-                aw = this.bone.transform.position.z;
-                ay = this.target2.transform.position;
-                float ax;
-                ay.z = ax = (float) aw;
-                UnityEngine.Vector3 az;
-                this.target2.transform.position = az = (UnityEngine.Vector3) ay;
-                this.target2.transform.rotation = (UnityEngine.Quaternion) this.bone.transform.rotation;
+                UnityEngine.Vector3 targetPosX = this.target2.transform.position;
+                targetPosX.x = this.bone.transform.position.x;
+                this.target2.transform.position = targetPosX;
+                UnityEngine.Vector3 targetPosZ = this.target2.transform.position;
+                targetPosZ.z = this.bone.transform.position.z;
+                this.target2.transform.position = targetPosZ;
+                this.target2.transform.rotation = this.bone.transform.rotation;
                 this.player.collider.enabled = false;
                 this.animation.Play("LightBlade");
                 // Moves this object along its local forward at 500 units per second. At 60 fps
                 // that is about 8.3 units per frame. The other heroes use 130 or 150.
-                this.transform.Translate(UnityEngine.Vector3.forward * (float) UnityEngine.Time.deltaTime * 500);
-                s.moveSpeed = (int) 0;
+                this.transform.Translate(UnityEngine.Vector3.forward * UnityEngine.Time.deltaTime * 500);
+                s.moveSpeed = 0;
             }
 
             // GetMouseButtonDown is true only on the frame the press begins, so holding the button
             // cannot trigger repeated attacks.
-            if (((bool) UnityEngine.Input.GetMouseButtonDown(0)) && (((bool) this.BotaoEspecial2.HitTest(UnityEngine.Input.mousePosition)) && (this.attackTimer2 == 0)))
+            if (UnityEngine.Input.GetMouseButtonDown(0) && this.BotaoEspecial2.HitTest(UnityEngine.Input.mousePosition) && this.attackTimer2 == 0)
             {
                 s.TocandoGUIs();
                 this.targets();
@@ -158,42 +145,31 @@ public class dr : UnityEngine.MonoBehaviour
 
         if (this.playerselecionado == 4)
         {
-            movementnaruto m1 = null;
-            m1 = (movementnaruto) this.GetComponent(typeof(movementnaruto));
-            this.target2 = (UnityEngine.GameObject) UnityEngine.GameObject.Find("Target(Clone)");
-            if (this.anim == emptyScript)
+            movementnaruto m1 = (movementnaruto) this.GetComponent(typeof(movementnaruto));
+            this.target2 = UnityEngine.GameObject.Find("Target(Clone)");
+            if (this.anim)
             {
                 this.animation.CrossFade("LightBladeCharge");
-                m1.moveSpeed = (int) 0;
+                m1.moveSpeed = 0;
                 this.player.collider.enabled = false;
             }
 
-            if (this.anim1 == emptyScript)
+            if (this.anim1)
             {
-                float ah;
-                float au;
-                UnityEngine.Vector3 am;
-                UnityEngine.Vector3 aw;
-                ah = this.bone.transform.position.x;
-                am = this.target2.transform.position;
-                float ai;
-                am.x = ai = (float) ah;
-                UnityEngine.Vector3 an;
-                this.target2.transform.position = an = (UnityEngine.Vector3) am;
-                au = this.bone.transform.position.z;
-                aw = this.target2.transform.position;
-                float av;
-                aw.z = av = (float) au;
-                UnityEngine.Vector3 ax;
-                this.target2.transform.position = ax = (UnityEngine.Vector3) aw;
-                this.target2.transform.rotation = (UnityEngine.Quaternion) this.bone.transform.rotation;
+                UnityEngine.Vector3 targetPosX = this.target2.transform.position;
+                targetPosX.x = this.bone.transform.position.x;
+                this.target2.transform.position = targetPosX;
+                UnityEngine.Vector3 targetPosZ = this.target2.transform.position;
+                targetPosZ.z = this.bone.transform.position.z;
+                this.target2.transform.position = targetPosZ;
+                this.target2.transform.rotation = this.bone.transform.rotation;
                 this.player.collider.enabled = false;
                 this.animation.Play("LightBlade");
-                this.transform.Translate(UnityEngine.Vector3.forward * (float) UnityEngine.Time.deltaTime * 130);
-                m1.moveSpeed = (int) 0;
+                this.transform.Translate(UnityEngine.Vector3.forward * UnityEngine.Time.deltaTime * 130);
+                m1.moveSpeed = 0;
             }
 
-            if (((bool) UnityEngine.Input.GetMouseButtonDown(0)) && (((bool) this.BotaoEspecial2.HitTest(UnityEngine.Input.mousePosition)) && (this.attackTimer2 == 0)))
+            if (UnityEngine.Input.GetMouseButtonDown(0) && this.BotaoEspecial2.HitTest(UnityEngine.Input.mousePosition) && this.attackTimer2 == 0)
             {
                 m1.TocandoGUIs();
                 this.targets();
@@ -203,42 +179,31 @@ public class dr : UnityEngine.MonoBehaviour
 
         if (this.playerselecionado == 5)
         {
-            kakashimove k = null;
-            k = (kakashimove) this.GetComponent(typeof(kakashimove));
-            this.target2 = (UnityEngine.GameObject) UnityEngine.GameObject.Find("Target(Clone)");
-            if (this.anim == emptyScript)
+            kakashimove k = (kakashimove) this.GetComponent(typeof(kakashimove));
+            this.target2 = UnityEngine.GameObject.Find("Target(Clone)");
+            if (this.anim)
             {
                 this.animation.CrossFade("LightBladeCharge");
-                k.moveSpeed = (int) 0;
+                k.moveSpeed = 0;
                 this.player.collider.enabled = false;
             }
 
-            if (this.anim1 == emptyScript)
+            if (this.anim1)
             {
-                float aa;
-                float ak;
-                UnityEngine.Vector3 ag;
-                UnityEngine.Vector3 aq;
-                aa = this.bone.transform.position.x;
-                ag = this.target2.transform.position;
-                float ae;
-                ag.x = ae = (float) aa;
-                UnityEngine.Vector3 af;
-                this.target2.transform.position = af = (UnityEngine.Vector3) ag;
-                ak = this.bone.transform.position.z;
-                aq = this.target2.transform.position;
-                float am;
-                aq.z = am = (float) ak;
-                UnityEngine.Vector3 ap;
-                this.target2.transform.position = ap = (UnityEngine.Vector3) aq;
-                this.target2.transform.rotation = (UnityEngine.Quaternion) this.bone.transform.rotation;
+                UnityEngine.Vector3 targetPosX = this.target2.transform.position;
+                targetPosX.x = this.bone.transform.position.x;
+                this.target2.transform.position = targetPosX;
+                UnityEngine.Vector3 targetPosZ = this.target2.transform.position;
+                targetPosZ.z = this.bone.transform.position.z;
+                this.target2.transform.position = targetPosZ;
+                this.target2.transform.rotation = this.bone.transform.rotation;
                 this.player.collider.enabled = false;
                 this.animation.Play("LightBlade");
-                this.transform.Translate(UnityEngine.Vector3.forward * (float) UnityEngine.Time.deltaTime * 130);
-                k.moveSpeed = (int) 0;
+                this.transform.Translate(UnityEngine.Vector3.forward * UnityEngine.Time.deltaTime * 130);
+                k.moveSpeed = 0;
             }
 
-            if (((bool) UnityEngine.Input.GetMouseButtonDown(0)) && (((bool) this.BotaoEspecial2.HitTest(UnityEngine.Input.mousePosition)) && (this.attackTimer2 == 0)))
+            if (UnityEngine.Input.GetMouseButtonDown(0) && this.BotaoEspecial2.HitTest(UnityEngine.Input.mousePosition) && this.attackTimer2 == 0)
             {
                 k.TocandoGUIs();
                 this.targets();
@@ -248,55 +213,44 @@ public class dr : UnityEngine.MonoBehaviour
 
         if (this.playerselecionado == 7)
         {
-            MinatMovement m = null;
-            m = (MinatMovement) this.GetComponent(typeof(MinatMovement));
-            this.target2 = (UnityEngine.GameObject) UnityEngine.GameObject.Find("Target(Clone)");
-            if (this.anim == emptyScript)
+            MinatMovement m = (MinatMovement) this.GetComponent(typeof(MinatMovement));
+            this.target2 = UnityEngine.GameObject.Find("Target(Clone)");
+            if (this.anim)
             {
                 this.animation.CrossFade("slide");
-                m.moveSpeed = (int) 0;
+                m.moveSpeed = 0;
                 this.player.collider.enabled = false;
             }
 
-            if (this.anim1 == emptyScript)
+            if (this.anim1)
             {
-                float c;
-                float k;
-                UnityEngine.Vector3 i;
-                UnityEngine.Vector3 w;
-                c = this.bone.transform.position.x;
-                i = this.target2.transform.position;
-                float e;
-                i.x = e = (float) c;
-                UnityEngine.Vector3 f;
-                this.target2.transform.position = f = (UnityEngine.Vector3) i;
-                k = this.bone.transform.position.z;
-                w = this.target2.transform.position;
-                float aq;
-                w.z = aq = (float) k;
-                UnityEngine.Vector3 ap;
-                this.target2.transform.position = ap = (UnityEngine.Vector3) w;
-                this.target2.transform.rotation = (UnityEngine.Quaternion) this.bone.transform.rotation;
+                UnityEngine.Vector3 targetPosX = this.target2.transform.position;
+                targetPosX.x = this.bone.transform.position.x;
+                this.target2.transform.position = targetPosX;
+                UnityEngine.Vector3 targetPosZ = this.target2.transform.position;
+                targetPosZ.z = this.bone.transform.position.z;
+                this.target2.transform.position = targetPosZ;
+                this.target2.transform.rotation = this.bone.transform.rotation;
                 this.player.collider.enabled = false;
-                this.transform.Translate(UnityEngine.Vector3.forward * (float) UnityEngine.Time.deltaTime * 150);
-                m.moveSpeed = (int) 0;
+                this.transform.Translate(UnityEngine.Vector3.forward * UnityEngine.Time.deltaTime * 150);
+                m.moveSpeed = 0;
                 // Called every frame of the dash; invisioff below runs every frame anim1 is false.
                 m.invision();
             }
 
-            if (!((bool) this.anim1))
+            if (!this.anim1)
             {
                 m.invisioff();
             }
 
-            if (((bool) this.slideanim))
+            if (this.slideanim)
             {
                 this.animation.CrossFade("slide");
             }
 
             // Hero 7 also requires awakening to be off. It starts Ativaralvo before the shared
             // attack sequence.
-            if (((!((bool) m.awakening)) && ((bool) UnityEngine.Input.GetMouseButtonDown(0))) && ((((bool) this.BotaoEspecial2.HitTest(UnityEngine.Input.mousePosition)) && (this.attackTimer2 == 0))))
+            if (!m.awakening && UnityEngine.Input.GetMouseButtonDown(0) && this.BotaoEspecial2.HitTest(UnityEngine.Input.mousePosition) && this.attackTimer2 == 0)
             {
                 m.TocandoGUIs();
                 this.StartCoroutine_Auto(m.Ativaralvo());
@@ -311,51 +265,43 @@ public class dr : UnityEngine.MonoBehaviour
         // Starts the charge state at once. The marker is placed at the hero's x and z, at height
         // 5, facing the way the hero faces.
         this.anim = true;
-        UnityEngine.Object.Instantiate(this.target1, new UnityEngine.Vector3((float) this.player.transform.position.x, 5, (float) this.player.transform.position.z), this.player.transform.rotation);
+        UnityEngine.Object.Instantiate(this.target1, new UnityEngine.Vector3(this.player.transform.position.x, 5, this.player.transform.position.z), this.player.transform.rotation);
     }
 
     public virtual System.Collections.IEnumerator rasenShuriken()
     {
-        UnityEngine.GameObject clone;
-        UnityEngine.GameObject clone1;
-        UnityEngine.GameObject clone2;
-        UnityEngine.GameObject clone3;
-        UnityEngine.GameObject clone4;
-        UnityEngine.GameObject clone5;
-        UnityEngine.GameObject clone6;
-        UnityEngine.GameObject clone7;
         // The cooldown starts at the tap, before the 1 s wind-up, so the button locks at once.
         // With cooldown2 at 5, the button is ready again about 5 s after the tap, while the attack
         // itself ends about 2.3 s after it.
-        this.attackTimer2 = (float) this.cooldown2;
-        yield return new UnityEngine.WaitForSeconds((float) 1);
+        this.attackTimer2 = this.cooldown2;
+        yield return new UnityEngine.WaitForSeconds(1);
         this.anim1 = true;
         // The dash pushes the player's rigidbody once, with force 10000 along its forward.
         this.player.rigidbody.AddForce(this.player.transform.forward * 10000);
         // Each spawn reads target2's position at that moment. While anim1 is true, Update keeps
         // moving the marker onto the bone, so later projectiles follow the dash.
-        clone = (UnityEngine.GameObject) UnityEngine.Object.Instantiate(this.rasenshuriken1, new UnityEngine.Vector3((float) this.target2.transform.position.x, 5, (float) this.target2.transform.position.z), this.target2.transform.rotation);
+        UnityEngine.Object.Instantiate(this.rasenshuriken1, new UnityEngine.Vector3(this.target2.transform.position.x, 5, this.target2.transform.position.z), this.target2.transform.rotation);
         // Offsets are along world x, not the marker's facing. The side spawns alternate +30, -30
         // every 0.2 s, then the last one is centred. The last spawn comes at 1 + 6 × 0.2 = 2.2 s.
-        clone1 = (UnityEngine.GameObject) UnityEngine.Object.Instantiate(this.rasenshuriken, new UnityEngine.Vector3((float) this.target2.transform.position.x + 30, 5, (float) this.target2.transform.position.z), this.target2.transform.rotation);
-        yield return new UnityEngine.WaitForSeconds((float) 0.2f);
-        clone2 = (UnityEngine.GameObject) UnityEngine.Object.Instantiate(this.rasenshuriken, new UnityEngine.Vector3((float) this.target2.transform.position.x - 30, 5, (float) this.target2.transform.position.z), this.target2.transform.rotation);
-        yield return new UnityEngine.WaitForSeconds((float) 0.2f);
-        clone3 = (UnityEngine.GameObject) UnityEngine.Object.Instantiate(this.rasenshuriken, new UnityEngine.Vector3((float) this.target2.transform.position.x + 30, 5, (float) this.target2.transform.position.z), this.target2.transform.rotation);
-        yield return new UnityEngine.WaitForSeconds((float) 0.2f);
-        clone4 = (UnityEngine.GameObject) UnityEngine.Object.Instantiate(this.rasenshuriken, new UnityEngine.Vector3((float) this.target2.transform.position.x - 30, 5, (float) this.target2.transform.position.z), this.target2.transform.rotation);
-        yield return new UnityEngine.WaitForSeconds((float) 0.2f);
-        clone5 = (UnityEngine.GameObject) UnityEngine.Object.Instantiate(this.rasenshuriken, new UnityEngine.Vector3((float) this.target2.transform.position.x + 30, 5, (float) this.target2.transform.position.z), this.target2.transform.rotation);
-        yield return new UnityEngine.WaitForSeconds((float) 0.2f);
-        clone6 = (UnityEngine.GameObject) UnityEngine.Object.Instantiate(this.rasenshuriken, new UnityEngine.Vector3((float) this.target2.transform.position.x - 30, 5, (float) this.target2.transform.position.z), this.target2.transform.rotation);
-        yield return new UnityEngine.WaitForSeconds((float) 0.2f);
-        clone7 = (UnityEngine.GameObject) UnityEngine.Object.Instantiate(this.rasenshuriken, new UnityEngine.Vector3((float) this.target2.transform.position.x, 5, (float) this.target2.transform.position.z), this.target2.transform.rotation);
+        UnityEngine.GameObject clone1 = (UnityEngine.GameObject) UnityEngine.Object.Instantiate(this.rasenshuriken, new UnityEngine.Vector3(this.target2.transform.position.x + 30, 5, this.target2.transform.position.z), this.target2.transform.rotation);
+        yield return new UnityEngine.WaitForSeconds(0.2f);
+        UnityEngine.Object.Instantiate(this.rasenshuriken, new UnityEngine.Vector3(this.target2.transform.position.x - 30, 5, this.target2.transform.position.z), this.target2.transform.rotation);
+        yield return new UnityEngine.WaitForSeconds(0.2f);
+        UnityEngine.Object.Instantiate(this.rasenshuriken, new UnityEngine.Vector3(this.target2.transform.position.x + 30, 5, this.target2.transform.position.z), this.target2.transform.rotation);
+        yield return new UnityEngine.WaitForSeconds(0.2f);
+        UnityEngine.Object.Instantiate(this.rasenshuriken, new UnityEngine.Vector3(this.target2.transform.position.x - 30, 5, this.target2.transform.position.z), this.target2.transform.rotation);
+        yield return new UnityEngine.WaitForSeconds(0.2f);
+        UnityEngine.Object.Instantiate(this.rasenshuriken, new UnityEngine.Vector3(this.target2.transform.position.x + 30, 5, this.target2.transform.position.z), this.target2.transform.rotation);
+        yield return new UnityEngine.WaitForSeconds(0.2f);
+        UnityEngine.Object.Instantiate(this.rasenshuriken, new UnityEngine.Vector3(this.target2.transform.position.x - 30, 5, this.target2.transform.position.z), this.target2.transform.rotation);
+        yield return new UnityEngine.WaitForSeconds(0.2f);
+        UnityEngine.Object.Instantiate(this.rasenshuriken, new UnityEngine.Vector3(this.target2.transform.position.x, 5, this.target2.transform.position.z), this.target2.transform.rotation);
         // The charge state ends as the last projectile spawns, and the one-second slide state
         // takes over.
         this.anim = false;
         this.StartCoroutine_Auto(this.Slide());
-        yield return new UnityEngine.WaitForSeconds((float) 0);
-        yield return new UnityEngine.WaitForSeconds((float) 0.1f);
+        yield return new UnityEngine.WaitForSeconds(0);
+        yield return new UnityEngine.WaitForSeconds(0.1f);
         // anim1 clears about 2.3 s after the tap. For hero 7, that also calls invisioff on the
         // next frame.
         this.anim1 = false;
@@ -367,7 +313,7 @@ public class dr : UnityEngine.MonoBehaviour
     {
         // Only hero 7 reads slideanim, crossfading to "slide" on each frame for this one second.
         this.slideanim = true;
-        yield return new UnityEngine.WaitForSeconds((float) 1);
+        yield return new UnityEngine.WaitForSeconds(1);
         this.slideanim = false;
     }
 }
