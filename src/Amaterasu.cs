@@ -53,7 +53,6 @@ public class Amaterasu : MonoBehaviour
 
     public void Update()
     {
-        bool x = true;
 
         // Looked up every frame. The cooldown display matches the player script: grey while
         // counting, and an exact 0 frees the button.
@@ -81,15 +80,13 @@ public class Amaterasu : MonoBehaviour
 
         if (playerselecionado == 3)
         {
-            sasukemovement sasuke = null;
-
-            sasuke = (sasukemovement)GetComponent(typeof(sasukemovement));
+            sasukemovement sasuke = (sasukemovement)GetComponent(typeof(sasukemovement));
 
             // rasenShuriken reads target2 one second after the press, so an object named
             // "Target(Clone)" must exist by then.
             target2 = GameObject.Find("Target(Clone)");
 
-            if (anim == x)
+            if (anim)
             {
                 animation.CrossFade("KatonJutsuPose");
                 sasuke.moveSpeed = 0;
@@ -111,13 +108,11 @@ public class Amaterasu : MonoBehaviour
 
         if (playerselecionado == 4)
         {
-            movementnaruto naruto = null;
-
-            naruto = (movementnaruto)GetComponent(typeof(movementnaruto));
+            movementnaruto naruto = (movementnaruto)GetComponent(typeof(movementnaruto));
 
             target2 = GameObject.Find("Target(Clone)");
 
-            if (anim == x)
+            if (anim)
             {
                 animation.CrossFade("KatonJutsuPose");
                 naruto.moveSpeed = 0;

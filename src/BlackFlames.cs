@@ -64,7 +64,6 @@ public class BlackFlames : MonoBehaviour
     // Update is called once per frame
     private void Update()
     {
-        bool x = true;
         if (anim1 == true)
         {
             animation.CrossFade("GenjutsuBlackFlamesDisparar");
@@ -110,28 +109,25 @@ public class BlackFlames : MonoBehaviour
         BotaoEspecial2.guiTexture.color = cor2;
         if (playerselecionado == 3)
         {
-            sasukemovement sasuke = null;
-            sasuke = (sasukemovement)GetComponent(typeof(sasukemovement));
+            sasukemovement sasuke = (sasukemovement)GetComponent(typeof(sasukemovement));
             // This is re-found every frame. It returns null until targets has spawned a
             // "Target(Clone)", so reading it under anim1 before that object exists throws.
             target2 = GameObject.Find("Target(Clone)");
-            if (anim == x)
+            if (anim)
             {
                 animation.CrossFade("LightBladeCharge");
                 sasuke.moveSpeed = 0;
                 player.collider.enabled = false;
             }
-            if (anim1 == x)
+            if (anim1)
             {
                 // The target takes the hand bone's x, z and rotation but keeps its own y, so the
                 // projectile later spawns at height 5 in line with the hand.
-                float x1 = bone.transform.position.x;
                 Vector3 vec = target2.transform.position;
-                vec.x = x1;
+                vec.x = bone.transform.position.x;
                 target2.transform.position = vec;
-                float z1 = bone.transform.position.z;
                 Vector3 vec1 = target2.transform.position;
-                vec1.z = z1;
+                vec1.z = bone.transform.position.z;
                 target2.transform.position = vec1;
                 target2.transform.rotation = bone.transform.rotation;
                 player.collider.enabled = false;
@@ -152,24 +148,21 @@ public class BlackFlames : MonoBehaviour
         }
         if (playerselecionado == 4)
         {
-            movementnaruto naruto = null;
-            naruto = (movementnaruto)GetComponent(typeof(movementnaruto));
+            movementnaruto naruto = (movementnaruto)GetComponent(typeof(movementnaruto));
             target2 = GameObject.Find("Target(Clone)");
-            if (anim == x)
+            if (anim)
             {
                 animation.CrossFade("LightBladeCharge");
                 naruto.moveSpeed = 0;
                 player.collider.enabled = false;
             }
-            if (anim1 == x)
+            if (anim1)
             {
-                float x1 = bone.transform.position.x;
                 Vector3 vec = target2.transform.position;
-                vec.x = x1;
+                vec.x = bone.transform.position.x;
                 target2.transform.position = vec;
-                float z1 = bone.transform.position.z;
                 Vector3 vec1 = target2.transform.position;
-                vec1.z = z1;
+                vec1.z = bone.transform.position.z;
                 target2.transform.position = vec1;
                 target2.transform.rotation = bone.transform.rotation;
                 player.collider.enabled = false;
@@ -186,24 +179,21 @@ public class BlackFlames : MonoBehaviour
         }
         if (playerselecionado == 5)
         {
-            kakashimove kakashi = null;
-            kakashi = (kakashimove)GetComponent(typeof(kakashimove));
+            kakashimove kakashi = (kakashimove)GetComponent(typeof(kakashimove));
             target2 = GameObject.Find("Target(Clone)");
-            if (anim == x)
+            if (anim)
             {
                 animation.CrossFade("LightBladeCharge");
                 kakashi.moveSpeed = 0;
                 player.collider.enabled = false;
             }
-            if (anim1 == x)
+            if (anim1)
             {
-                float x1 = bone.transform.position.x;
                 Vector3 vec = target2.transform.position;
-                vec.x = x1;
+                vec.x = bone.transform.position.x;
                 target2.transform.position = vec;
-                float z1 = bone.transform.position.z;
                 Vector3 vec1 = target2.transform.position;
-                vec1.z = z1;
+                vec1.z = bone.transform.position.z;
                 target2.transform.position = vec1;
                 target2.transform.rotation = bone.transform.rotation;
                 player.collider.enabled = false;
@@ -220,23 +210,20 @@ public class BlackFlames : MonoBehaviour
         }
         if (playerselecionado == 8)
         {
-            itachiMovement itachi = null;
-            itachi = (itachiMovement)GetComponent(typeof(itachiMovement));
+            itachiMovement itachi = (itachiMovement)GetComponent(typeof(itachiMovement));
             target2 = GameObject.Find("Target(Clone)");
-            if (anim == x)
+            if (anim)
             {
                 itachi.moveSpeed = 0;
                 player.collider.enabled = false;
             }
-            if (anim1 == x)
+            if (anim1)
             {
-                float x1 = bone.transform.position.x;
                 Vector3 vec = target2.transform.position;
-                vec.x = x1;
+                vec.x = bone.transform.position.x;
                 target2.transform.position = vec;
-                float z1 = bone.transform.position.z;
                 Vector3 vec1 = target2.transform.position;
-                vec1.z = z1;
+                vec1.z = bone.transform.position.z;
                 target2.transform.position = vec1;
                 target2.transform.rotation = bone.transform.rotation;
                 player.collider.enabled = false;

@@ -50,16 +50,14 @@ playerselecionado = PlayerPrefs.GetInt("NumPlayerSelecionado");
 public virtual void Update () {
 	// Update repeats the same block for each character number 1 to 8; only the movement component
 	// type and a few calls differ.
-	bool t = true;
 	if(playerselecionado == 1){
 		// The counter text is refreshed every frame, so it always shows the current stock.
 		TimerShuriken.text = quantkunay.ToString();
-		NejMovement Move = null;
-		Move = GetComponent<NejMovement>();
+		NejMovement Move = GetComponent<NejMovement>();
 		
 		// tGUI stays true for the one-second wait inside Shurikenn, so the throw animation is
 		// crossfaded every frame during that window.
-		if(tGUI == t){
+		if(tGUI){
 		animation.CrossFade("KunayJogar");
 		animation["KunayJogar"].speed = 1.5f;
 		}
@@ -92,10 +90,9 @@ public virtual void Update () {
 	if(playerselecionado == 2){
 		TimerShuriken.text = quantkunay.ToString();
 		// Character 2 starts no Ativaralvo coroutine, unlike 1, 7 and 8.
-		madaraMovement Move = null;
-		Move = GetComponent<madaraMovement>();
+		madaraMovement Move = GetComponent<madaraMovement>();
 		
-		if(tGUI == t){
+		if(tGUI){
 		animation.CrossFade("KunayJogar");
 		animation["KunayJogar"].speed = 1.5f;
 		}
@@ -118,10 +115,9 @@ public virtual void Update () {
 //===========================================================================================================================================
 	if(playerselecionado == 3){
 		TimerShuriken.text = quantkunay.ToString();
-		sasukemovement Move = null;
-		Move = GetComponent<sasukemovement>();
+		sasukemovement Move = GetComponent<sasukemovement>();
 		
-		if(tGUI == t){
+		if(tGUI){
 		animation.CrossFade("KunayJogar");
 		animation["KunayJogar"].speed = 1.5f;
 		}
@@ -143,10 +139,9 @@ public virtual void Update () {
 //===========================================================================================================================================
 	if(playerselecionado == 4){
 		TimerShuriken.text = quantkunay.ToString();
-		movementnaruto Move = null;
-		Move = GetComponent<movementnaruto>();
+		movementnaruto Move = GetComponent<movementnaruto>();
 		
-		if(tGUI == t){
+		if(tGUI){
 		animation.CrossFade("KunayJogar");
 		animation["KunayJogar"].speed = 1.5f;
 		}
@@ -168,10 +163,9 @@ public virtual void Update () {
 //=========================================================================================================
 	if(playerselecionado == 5){
 		TimerShuriken.text = quantkunay.ToString();
-		kakashimove Move = null;
-		Move = GetComponent<kakashimove>();
+		kakashimove Move = GetComponent<kakashimove>();
 		
-		if(tGUI == t){
+		if(tGUI){
 		animation.CrossFade("KunayJogar");
 		animation["KunayJogar"].speed = 1.5f;
 		}
@@ -193,8 +187,7 @@ public virtual void Update () {
 //=================================================================================================================
 	if(playerselecionado == 6){
 		TimerShuriken.text = quantkunay.ToString();
-		tobiramamove Move = null;
-		Move = GetComponent<tobiramamove>();
+		tobiramamove Move = GetComponent<tobiramamove>();
 	
 	// Characters 6 to 8 reset these layer-pair ignores every frame while selected; the setting is
 	// global to the physics scene.
@@ -205,7 +198,7 @@ public virtual void Update () {
 	
 
 
-		if(tGUI == t){
+		if(tGUI){
 		animation.CrossFade("KunayJogar");
 		animation["KunayJogar"].speed = 1.5f;
 		}
@@ -227,8 +220,7 @@ public virtual void Update () {
 //===================================================================================================================
 	if(playerselecionado == 7){
 		TimerShuriken.text = quantkunay.ToString();
-		MinatMovement Move = null;
-		Move = GetComponent<MinatMovement>();
+		MinatMovement Move = GetComponent<MinatMovement>();
 		
 	Physics.IgnoreLayerCollision(19, 0, true);
 	Physics.IgnoreLayerCollision(19, 14, true);
@@ -237,7 +229,7 @@ public virtual void Update () {
 	
 
 
-		if(tGUI == t){
+		if(tGUI){
 		animation.CrossFade("KunayJogar");
 		animation["KunayJogar"].speed = 1.5f;
 		}
@@ -260,8 +252,7 @@ public virtual void Update () {
 //===================================================================================================================
 	if(playerselecionado == 8){
 		TimerShuriken.text = quantkunay.ToString();
-		itachiMovement Move = null;
-		Move = GetComponent<itachiMovement>();
+		itachiMovement Move = GetComponent<itachiMovement>();
 	
 	Physics.IgnoreLayerCollision(19, 0, true);
 	Physics.IgnoreLayerCollision(19, 14, true);
@@ -270,7 +261,7 @@ public virtual void Update () {
 	
 
 
-		if(tGUI == t){
+		if(tGUI){
 		animation.CrossFade("KunayJogar");
 		animation["KunayJogar"].speed = 1.5f;
 		}

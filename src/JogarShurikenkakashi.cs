@@ -25,15 +25,13 @@ public class JogarShurikenkakashi : MonoBehaviour
 
     public virtual void Update()
     {
-        var isTrue = true;
-        kakashimove movimento = null;
-        movimento = (kakashimove)this.GetComponent(typeof(kakashimove));
+        kakashimove movimento = (kakashimove)this.GetComponent(typeof(kakashimove));
         // Layer 19 ignores layers 0, 14, 20 and 21.
         Physics.IgnoreLayerCollision(19, 0, true);
         Physics.IgnoreLayerCollision(19, 14, true);
         Physics.IgnoreLayerCollision(19, 20, true);
         Physics.IgnoreLayerCollision(19, 21, true);
-        if (this.tGUI == isTrue)
+        if (this.tGUI)
         {
             this.animation.CrossFade("KunayJogar");
             this.animation["KunayJogar"].speed = 1.5F;

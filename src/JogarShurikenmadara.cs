@@ -43,7 +43,6 @@ public class JogarShurikenmadara : UnityEngine.MonoBehaviour
   }
   public virtual void Update()
   {
-    var v = true;
     if (playerselecionado == 1)
     {
       // Shows the remaining supply, refreshed every frame.
@@ -51,7 +50,7 @@ public class JogarShurikenmadara : UnityEngine.MonoBehaviour
       var obj = ((jirayiamovement)this.GetComponent(typeof(jirayiamovement)));
       // tGUI stays true for the one-second windup in Shurikenn, so the throw animation keeps being
       // cross-faded during it.
-      if (tGUI == v)
+      if (tGUI)
       {
         this.animation.CrossFade("KunayJogar");
         this.animation["KunayJogar"].speed = 1.5f;
@@ -83,7 +82,7 @@ public class JogarShurikenmadara : UnityEngine.MonoBehaviour
     {
       TimerShuriken.text = this.quantkunay.ToString();
       var obj = ((madaraMovement)this.GetComponent(typeof(madaraMovement)));
-      if (tGUI == v)
+      if (tGUI)
       {
         this.animation.CrossFade("KunayJogar");
         this.animation["KunayJogar"].speed = 1.5f;
@@ -109,7 +108,7 @@ public class JogarShurikenmadara : UnityEngine.MonoBehaviour
     {
       TimerShuriken.text = this.quantkunay.ToString();
       var obj = ((sasukemovement)this.GetComponent(typeof(sasukemovement)));
-      if (tGUI == v)
+      if (tGUI)
       {
         this.animation.CrossFade("KunayJogar");
         this.animation["KunayJogar"].speed = 1.5f;
@@ -135,7 +134,7 @@ public class JogarShurikenmadara : UnityEngine.MonoBehaviour
     {
       TimerShuriken.text = this.quantkunay.ToString();
       var obj = ((movementnaruto)this.GetComponent(typeof(movementnaruto)));
-      if (tGUI == v)
+      if (tGUI)
       {
         this.animation.CrossFade("KunayJogar");
         this.animation["KunayJogar"].speed = 1.5f;
@@ -161,7 +160,7 @@ public class JogarShurikenmadara : UnityEngine.MonoBehaviour
     {
       TimerShuriken.text = this.quantkunay.ToString();
       var obj = ((kakashimove)this.GetComponent(typeof(kakashimove)));
-      if (tGUI == v)
+      if (tGUI)
       {
         this.animation.CrossFade("KunayJogar");
         this.animation["KunayJogar"].speed = 1.5f;
@@ -193,7 +192,7 @@ public class JogarShurikenmadara : UnityEngine.MonoBehaviour
       UnityEngine.Physics.IgnoreLayerCollision(19, 14, true);
       UnityEngine.Physics.IgnoreLayerCollision(19, 20, true);
       UnityEngine.Physics.IgnoreLayerCollision(19, 21, true);
-      if (tGUI == v)
+      if (tGUI)
       {
         this.animation.CrossFade("KunayJogar");
         this.animation["KunayJogar"].speed = 1.5f;
@@ -223,7 +222,7 @@ public class JogarShurikenmadara : UnityEngine.MonoBehaviour
       UnityEngine.Physics.IgnoreLayerCollision(19, 14, true);
       UnityEngine.Physics.IgnoreLayerCollision(19, 20, true);
       UnityEngine.Physics.IgnoreLayerCollision(19, 21, true);
-      if (tGUI == v)
+      if (tGUI)
       {
         this.animation.CrossFade("KunayJogar");
         this.animation["KunayJogar"].speed = 1.5f;
@@ -253,7 +252,7 @@ public class JogarShurikenmadara : UnityEngine.MonoBehaviour
       UnityEngine.Physics.IgnoreLayerCollision(19, 14, true);
       UnityEngine.Physics.IgnoreLayerCollision(19, 20, true);
       UnityEngine.Physics.IgnoreLayerCollision(19, 21, true);
-      if (tGUI == v)
+      if (tGUI)
       {
         this.animation.CrossFade("KunayJogar");
         this.animation["KunayJogar"].speed = 1.5f;
@@ -283,7 +282,7 @@ public class JogarShurikenmadara : UnityEngine.MonoBehaviour
       UnityEngine.Physics.IgnoreLayerCollision(19, 14, true);
       UnityEngine.Physics.IgnoreLayerCollision(19, 20, true);
       UnityEngine.Physics.IgnoreLayerCollision(19, 21, true);
-      if (tGUI == v)
+      if (tGUI)
       {
         this.animation.CrossFade("KunayJogar");
         this.animation["KunayJogar"].speed = 1.5f;
@@ -313,7 +312,7 @@ public class JogarShurikenmadara : UnityEngine.MonoBehaviour
       UnityEngine.Physics.IgnoreLayerCollision(19, 14, true);
       UnityEngine.Physics.IgnoreLayerCollision(19, 20, true);
       UnityEngine.Physics.IgnoreLayerCollision(19, 21, true);
-      if (tGUI == v)
+      if (tGUI)
       {
         this.animation.CrossFade("KunayJogar");
         this.animation["KunayJogar"].speed = 1.5f;
@@ -344,7 +343,7 @@ public class JogarShurikenmadara : UnityEngine.MonoBehaviour
   {
     this.tGUI = true;
     yield return new UnityEngine.WaitForSeconds(1);
-    UnityEngine.GameObject clone1 = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(this.shuriken, new UnityEngine.Vector3((float)this.target.transform.position.x, (float)5, (float)this.target.transform.position.z), this.target.transform.rotation);
+    UnityEngine.GameObject clone1 = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(this.shuriken, new UnityEngine.Vector3(this.target.transform.position.x, 5, this.target.transform.position.z), this.target.transform.rotation);
     // AddForce in its default force mode scales with the rigidbody's mass, so the launch speed
     // depends on the prefab's mass.
     clone1.rigidbody.AddForce((clone1.transform.forward * 10000));

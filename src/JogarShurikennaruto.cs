@@ -17,7 +17,6 @@ public class JogarShurikennaruto : UnityEngine.MonoBehaviour
   }
   public virtual void Update()
   {
-    var v = true;
     // Fetched every frame; Ativaralvo is started on this component as well as TocandoGUIs.
     var obj = ((movementnaruto)this.GetComponent(typeof(movementnaruto)));
     // Global layer-collision settings, reapplied each frame.
@@ -25,7 +24,7 @@ public class JogarShurikennaruto : UnityEngine.MonoBehaviour
     UnityEngine.Physics.IgnoreLayerCollision(19, 14, true);
     UnityEngine.Physics.IgnoreLayerCollision(19, 20, true);
     UnityEngine.Physics.IgnoreLayerCollision(19, 21, true);
-    if (tGUI == v)
+    if (tGUI)
     {
       this.animation.CrossFade("KunayJogar");
       this.animation["KunayJogar"].speed = 1.5f;
@@ -44,7 +43,7 @@ public class JogarShurikennaruto : UnityEngine.MonoBehaviour
   {
     this.tGUI = true;
     yield return new UnityEngine.WaitForSeconds(1);
-    UnityEngine.GameObject clone1 = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(this.shuriken, new UnityEngine.Vector3((float)this.target.transform.position.x, (float)5, (float)this.target.transform.position.z), this.target.transform.rotation);
+    UnityEngine.GameObject clone1 = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(this.shuriken, new UnityEngine.Vector3(this.target.transform.position.x, 5, this.target.transform.position.z), this.target.transform.rotation);
     clone1.rigidbody.AddForce((clone1.transform.forward * 10000));
     this.tGUI = false;
   }

@@ -20,13 +20,12 @@ public class JogarShurikentobirama : UnityEngine.MonoBehaviour
   }
   public virtual void Update()
   {
-    var v = true;
     var obj = ((tobiramamove)this.GetComponent(typeof(tobiramamove)));
     UnityEngine.Physics.IgnoreLayerCollision(19, 0, true);
     UnityEngine.Physics.IgnoreLayerCollision(19, 14, true);
     UnityEngine.Physics.IgnoreLayerCollision(19, 20, true);
     UnityEngine.Physics.IgnoreLayerCollision(19, 21, true);
-    if (tGUI == v)
+    if (tGUI)
     {
       this.animation.CrossFade("KunayJogar");
       this.animation["KunayJogar"].speed = 1.5f;
@@ -45,7 +44,7 @@ public class JogarShurikentobirama : UnityEngine.MonoBehaviour
   {
     this.tGUI = true;
     yield return new UnityEngine.WaitForSeconds(1);
-    UnityEngine.GameObject clone1 = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(this.shuriken, new UnityEngine.Vector3((float)this.target.transform.position.x, (float)5, (float)this.target.transform.position.z), this.target.transform.rotation);
+    UnityEngine.GameObject clone1 = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(this.shuriken, new UnityEngine.Vector3(this.target.transform.position.x, 5, this.target.transform.position.z), this.target.transform.rotation);
     clone1.rigidbody.AddForce((clone1.transform.forward * 10000));
     this.tGUI = false;
   }

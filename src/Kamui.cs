@@ -90,8 +90,7 @@ BotaoEspecial2.guiTexture.color = cor2;
 
 if (playerselecionado == 4)
 {
-movementnaruto script2 = null;
-script2 = this.GetComponent<movementnaruto>();
+movementnaruto script2 = this.GetComponent<movementnaruto>();
 
 target2 = GameObject.Find("Target(Clone)");
 
@@ -122,8 +121,7 @@ if (Input.GetMouseButtonDown(0) && BotaoEspecial2.HitTest(Input.mousePosition) &
 
 if (playerselecionado == 5)
 {
-kakashimove script3 = null;
-script3 = this.GetComponent<kakashimove>();
+kakashimove script3 = this.GetComponent<kakashimove>();
 
 target2 = GameObject.Find("Target(Clone)");
 

@@ -67,8 +67,7 @@ BotaoEspecial.guiTexture.color = cor;
 
 if (playerselecionado == 4)
 {
-movementnaruto script = null;
-script = this.GetComponent<movementnaruto>();
+movementnaruto script = this.GetComponent<movementnaruto>();
 
 target2 = GameObject.Find("Target(Clone)");
 
@@ -93,8 +92,7 @@ if (Input.GetMouseButtonDown(0) && BotaoEspecial.HitTest(Input.mousePosition) &&
 }
 if (playerselecionado == 5)
 {
-kakashimove script2 = null;
-script2 = this.GetComponent<kakashimove>();
+kakashimove script2 = this.GetComponent<kakashimove>();
 
 target2 = GameObject.Find("Target(Clone)");
 

@@ -40,7 +40,6 @@ public class RasenRengan : MonoBehaviour {
 	/// frame while anim1 holds.
 	/// </summary>
 	public void Update () {
-		var perso = true;
 		player.collider.enabled = true;
 		// Limite invisível visando a main camera
 		if(player.transform.position.x <= 270)
@@ -107,32 +106,32 @@ public class RasenRengan : MonoBehaviour {
 		
 		BotaoEspecial2.guiTexture.color = cor2;
 		
-		var a = this.GetComponent(typeof(movementnaruto)) as movementnaruto;
+		var naruto = this.GetComponent(typeof(movementnaruto)) as movementnaruto;
 		
 		// Picks whichever "Target(Clone)" Find returns first; rasenShuriken reads it after its
 		// first wait, so the marker spawned by targets() is normally present.
 		target2 = GameObject.Find("Target(Clone)");
 	
-		if(anim == perso)
+		if(anim)
 		{
 			animation.CrossFade ("RasenRenganCharge");
-			a.moveSpeed = 0;
+			naruto.moveSpeed = 0;
 		}
 		
-		if(anim1 == perso)
+		if(anim1)
 		{
 			player.collider.enabled = false;
 			// 100 units per second along the local forward axis; over the one-second dash that
 			// moves about 100 units.
 			transform.Translate (Vector3.forward * Time.deltaTime * 100);
 			animation.CrossFade ("RasenRenganAttack");
-			a.moveSpeed = 0;
+			naruto.moveSpeed = 0;
 		}
 		
 			// Toque na tela
 		if(Input.GetMouseButtonDown(0) && BotaoEspecial2.HitTest(Input.mousePosition) && attackTimer2 == 0)
 		{
-			a.TocandoGUIs();
+			naruto.TocandoGUIs();
 			targets();
 			StartCoroutine(rasenShuriken());
 		}

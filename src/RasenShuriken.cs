@@ -36,7 +36,6 @@ public class RasenShuriken : MonoBehaviour {
 	}
 
 	public void Update () {
-		var perso = true;
 		
 		player.collider.enabled = true;
 		// Contagem do cooldown
@@ -61,24 +60,24 @@ public class RasenShuriken : MonoBehaviour {
 		}
 		BotaoEspecial.guiTexture.color = cor;
 		
-		var a = this.GetComponent(typeof(movementnaruto)) as movementnaruto;
+		var naruto = this.GetComponent(typeof(movementnaruto)) as movementnaruto;
 		
 		target2 = GameObject.Find("Target(Clone)"); 
 		
-		if(anim == perso)
+		if(anim)
 		{
 			// Collider stays off while anim is true and is restored at the top of the next Update
 			// once anim clears.
 			player.collider.enabled = false;
 			animation.CrossFade ("RasenShuriken");
-			a.moveSpeed = 0;
+			naruto.moveSpeed = 0;
 		}
 		
 			// Toque na tela
 		if(Input.GetMouseButtonDown(0) && BotaoEspecial.HitTest(Input.mousePosition) && attackTimer == 0)
 		{
-			a.TocandoGUIs();
-			StartCoroutine(a.Ativaralvo());
+			naruto.TocandoGUIs();
+			StartCoroutine(naruto.Ativaralvo());
 			targets();
 			StartCoroutine(rasenShuriken());
 		}

@@ -4,10 +4,6 @@ using UnityEngine;
 [Serializable]
 public class ShurikenPlayer : MonoBehaviour
 {
-	public ShurikenPlayer()
-	{
-	}
-
 	public virtual void Start()
 	{
 	}

@@ -50,7 +50,6 @@ public class SuitonSui : MonoBehaviour
 
     public virtual void Update()
     {
-        bool sexo = true;
         // Turned back on each frame; the anim branches below turn it off again while the attack
         // plays.
         this.player.collider.enabled = true;
@@ -72,22 +71,21 @@ public class SuitonSui : MonoBehaviour
             // Clamped to 0 so the exact == 0 checks for readiness succeed; without this the timer
             // would pass below zero and the button would never be ready again.
             if (! (attackTimer2 >= (float) 0))
-                this.attackTimer2 = (float)(0);
+                this.attackTimer2 = 0;
         }
         this.BotaoEspecial2.guiTexture.color = this.cor2;
         if (playerselecionado == 4)
         {
-            movementnaruto movenaru = null;
-            movenaru = (movementnaruto) GetComponent(typeof(movementnaruto));
+            movementnaruto movenaru = (movementnaruto) GetComponent(typeof(movementnaruto));
             // Looked up every frame because the marker is instantiated by targets() after a press.
             this.target2 = UnityEngine.GameObject.Find("Target(Clone)");
             // While anim is true the player stops moving and loses its collider until the
             // coroutine clears the flag.
-            if (this.anim == sexo)
+            if (this.anim)
             {
                 this.player.collider.enabled = false;
                 this.animation.Play("mizudeppou");
-                movenaru.moveSpeed = (float)(0);
+                movenaru.moveSpeed = 0;
             }
             if (UnityEngine.Input.GetMouseButtonDown(0) && this.BotaoEspecial2.HitTest(
                     UnityEngine.Input.mousePosition) && attackTimer2 == (float) 0)
@@ -99,16 +97,15 @@ public class SuitonSui : MonoBehaviour
         }
         if (playerselecionado == 6)
         {
-            tobiramamove tobimove = null;
-            tobimove = (tobiramamove) GetComponent(typeof(tobiramamove));
+            tobiramamove tobimove = (tobiramamove) GetComponent(typeof(tobiramamove));
             this.target2 = UnityEngine.GameObject.Find("Target(Clone)");
-            if (this.anim == sexo)
+            if (this.anim)
             {
                 this.player.collider.enabled = false;
                 this.animation.Play("mizudeppou");
                 // Fighter 6 plays the same clip 1.5 times faster.
                 this.animation["mizudeppou"].speed = 1.5f;
-                tobimove.moveSpeed = (float)(0);
+                tobimove.moveSpeed = 0;
             }
             if (UnityEngine.Input.GetMouseButtonDown(0) && this.BotaoEspecial2.HitTest(
                     UnityEngine.Input.mousePosition) && attackTimer2 == (float) 0)
@@ -134,7 +131,7 @@ public class SuitonSui : MonoBehaviour
     public virtual void targets()
     {
         this.anim = true;
-        UnityEngine.Object.Instantiate(this.target1, new UnityEngine.Vector3(this.player.transform.position.x,(float)(0),
+        UnityEngine.Object.Instantiate(this.target1, new UnityEngine.Vector3(this.player.transform.position.x,0,
             this.player.transform.position.z), this.player.transform.rotation);
     }
 
@@ -145,34 +142,34 @@ public class SuitonSui : MonoBehaviour
     public virtual IEnumerator rasenShuriken()
     {
         this.attackTimer2 = this.cooldown2;
-        yield return new UnityEngine.WaitForSeconds((float)(1));
+        yield return new UnityEngine.WaitForSeconds(1);
         // target2 was found in Update; if no marker exists yet this throws.
         UnityEngine.GameObject clone1 = (UnityEngine.GameObject) UnityEngine.Object.Instantiate(this.rasenshuriken,
             new UnityEngine.Vector3(this.target2.transform.position.x,5f,this.target2.transform.position.z),
             this.target2.transform.rotation);
         // Force 13000 along the marker's forward pushes each clone, which needs a Rigidbody.
-        clone1.rigidbody.AddForce(clone1.transform.forward * (float)(13000));
-        yield return new UnityEngine.WaitForSeconds((float)(1));
+        clone1.rigidbody.AddForce(clone1.transform.forward * 13000);
+        yield return new UnityEngine.WaitForSeconds(1);
         UnityEngine.GameObject clone2 = (UnityEngine.GameObject) UnityEngine.Object.Instantiate(this.rasenshuriken,
             new UnityEngine.Vector3(this.target2.transform.position.x,5f,this.target2.transform.position.z),
             this.target2.transform.rotation);
-        clone2.rigidbody.AddForce(clone2.transform.forward * (float)(13000));
-        yield return new UnityEngine.WaitForSeconds((float)(1));
+        clone2.rigidbody.AddForce(clone2.transform.forward * 13000);
+        yield return new UnityEngine.WaitForSeconds(1);
         UnityEngine.GameObject clone3 = (UnityEngine.GameObject) UnityEngine.Object.Instantiate(this.rasenshuriken,
             new UnityEngine.Vector3(this.target2.transform.position.x,5f,this.target2.transform.position.z),
             this.target2.transform.rotation);
-        clone3.rigidbody.AddForce(clone3.transform.forward * (float)(13000));
-        yield return new UnityEngine.WaitForSeconds((float)(1));
+        clone3.rigidbody.AddForce(clone3.transform.forward * 13000);
+        yield return new UnityEngine.WaitForSeconds(1);
         UnityEngine.GameObject clone4 = (UnityEngine.GameObject) UnityEngine.Object.Instantiate(this.rasenshuriken,
             new UnityEngine.Vector3(this.target2.transform.position.x,5f,this.target2.transform.position.z),
             this.target2.transform.rotation);
-        clone4.rigidbody.AddForce(clone4.transform.forward * (float)(13000));
-        yield return new UnityEngine.WaitForSeconds((float)(1));
+        clone4.rigidbody.AddForce(clone4.transform.forward * 13000);
+        yield return new UnityEngine.WaitForSeconds(1);
         UnityEngine.GameObject clone5 = (UnityEngine.GameObject) UnityEngine.Object.Instantiate(this.rasenshuriken,
             new UnityEngine.Vector3(this.target2.transform.position.x,5f,this.target2.transform.position.z),
             this.target2.transform.rotation);
-        clone5.rigidbody.AddForce(clone5.transform.forward * (float)(13000));
-        yield return new UnityEngine.WaitForSeconds((float)(0.3f));
+        clone5.rigidbody.AddForce(clone5.transform.forward * 13000);
+        yield return new UnityEngine.WaitForSeconds(0.3f);
         this.anim = false;
     }
 }

@@ -20,15 +20,15 @@ public class SuitonSuiCollider : MonoBehaviour
     public virtual void Update()
     {
         if (movendo)
-            transform.Translate(UnityEngine.Vector3.forward * UnityEngine.Time.deltaTime * (float)(70));
+            transform.Translate(UnityEngine.Vector3.forward * UnityEngine.Time.deltaTime * 70);
 
         // Layer 19 ignores collisions with layers 0, 14, 20, 21 and itself. This is a global
         // physics setting, re-applied every frame.
-        UnityEngine.Physics.IgnoreLayerCollision((int)(19), (int)(0), true);
-        UnityEngine.Physics.IgnoreLayerCollision((int)(19), (int)(14), true);
-        UnityEngine.Physics.IgnoreLayerCollision((int)(19), (int)(20), true);
-        UnityEngine.Physics.IgnoreLayerCollision((int)(19), (int)(21), true);
-        UnityEngine.Physics.IgnoreLayerCollision((int)(19), (int)(19), true);
+        UnityEngine.Physics.IgnoreLayerCollision(19, 0, true);
+        UnityEngine.Physics.IgnoreLayerCollision(19, 14, true);
+        UnityEngine.Physics.IgnoreLayerCollision(19, 20, true);
+        UnityEngine.Physics.IgnoreLayerCollision(19, 21, true);
+        UnityEngine.Physics.IgnoreLayerCollision(19, 19, true);
     }
 
     public virtual void OnCollisionEnter(UnityEngine.Collision collision)
@@ -36,14 +36,14 @@ public class SuitonSuiCollider : MonoBehaviour
         if (collision.gameObject.tag == "Enemy")
         {
             UnityEngine.Object.Destroy(collision.gameObject);
-            rigidbody.AddForce(transform.forward * (float)(10));
+            rigidbody.AddForce(transform.forward * 10);
         }
     }
 
     public virtual IEnumerator mover()
     {
         this.movendo = true;
-        yield return new UnityEngine.WaitForSeconds((float)(1));
+        yield return new UnityEngine.WaitForSeconds(1);
         this.movendo = false;
     }
 }

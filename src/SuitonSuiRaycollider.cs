@@ -23,14 +23,14 @@ public class SuitonSuiRaycollider : MonoBehaviour
     {
         UnityEngine.RaycastHit hit = default(UnityEngine.RaycastHit);
         // The ray stays off for the first 0.5 s so the effect can appear first.
-        if (ray == true && UnityEngine.Physics.Raycast(transform.position, transform.forward, out hit, (float)(100)))
+        if (ray == true && UnityEngine.Physics.Raycast(transform.position, transform.forward, out hit, 100))
         {
-            if (((Component) hit.transform).tag == "Enemy")
+            if (hit.transform.tag == "Enemy")
             {
                 // The smoke is spawned before Destroy, while the hit transform's position is still
                 // available.
                 UnityEngine.Object.Instantiate(this.fumaca, hit.transform.position, hit.transform.rotation);
-                UnityEngine.Object.Destroy(((Component) hit.transform).gameObject);
+                UnityEngine.Object.Destroy(hit.transform.gameObject);
             }
         }
     }

@@ -17,14 +17,12 @@ public void Start()
 public void Update()
 {
 
-float xx = bone.transform.position.x;
 Vector3 newX = gameObject.transform.position;
-newX.x = xx;
+newX.x = bone.transform.position.x;
 gameObject.transform.position = newX;
 
-float zz = bone.transform.position.z;
 Vector3 newZ = gameObject.transform.position;
-newZ.z = zz;
+newZ.z = bone.transform.position.z;
 gameObject.transform.position = newZ;
 
 this.gameObject.transform.rotation = bone.transform.rotation;

@@ -129,28 +129,23 @@ void Update ()
 	
 	// First shot after 1.2 s, then four more 0.2 s apart: the last leaves 2.0 s after the click.
 	yield return new WaitForSeconds(1.2f);
-	GameObject clone1;
-	clone1 = (GameObject)Instantiate(rasenshuriken, targetkaton1.transform.position, targetkaton1.transform.rotation);	
+	GameObject clone1 = (GameObject)Instantiate(rasenshuriken, targetkaton1.transform.position, targetkaton1.transform.rotation);	
 	clone1.rigidbody.AddForce(clone1.transform.forward * 5000);
 	
 	yield return new WaitForSeconds(0.2f);
-	GameObject clone2;
-	clone2 = (GameObject)Instantiate(rasenshuriken, targetkaton2.transform.position, targetkaton2.transform.rotation);	
+	GameObject clone2 = (GameObject)Instantiate(rasenshuriken, targetkaton2.transform.position, targetkaton2.transform.rotation);	
 	clone2.rigidbody.AddForce(clone2.transform.forward * 5000);
 	
 	yield return new WaitForSeconds(0.2f);
-	GameObject clone3;
-	clone3 = (GameObject)Instantiate(rasenshuriken, targetkaton3.transform.position, targetkaton3.transform.rotation);	
+	GameObject clone3 = (GameObject)Instantiate(rasenshuriken, targetkaton3.transform.position, targetkaton3.transform.rotation);	
 	clone3.rigidbody.AddForce(clone3.transform.forward * 5000);
 	
 	yield return new WaitForSeconds(0.2f);
-	GameObject clone4;
-	clone4 = (GameObject)Instantiate(rasenshuriken, targetkaton4.transform.position, targetkaton4.transform.rotation);	
+	GameObject clone4 = (GameObject)Instantiate(rasenshuriken, targetkaton4.transform.position, targetkaton4.transform.rotation);	
 	clone4.rigidbody.AddForce(clone4.transform.forward * 5000);
 	
 	yield return new WaitForSeconds(0.2f);
-	GameObject clone5;
-	clone5 = (GameObject)Instantiate(rasenshuriken, targetkaton5.transform.position, targetkaton5.transform.rotation);	
+	GameObject clone5 = (GameObject)Instantiate(rasenshuriken, targetkaton5.transform.position, targetkaton5.transform.rotation);	
 	clone5.rigidbody.AddForce(clone5.transform.forward * 5000);
 	
 	

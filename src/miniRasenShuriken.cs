@@ -35,7 +35,6 @@ public class miniRasenShuriken : MonoBehaviour {
 	}
 	
 	public void Update () {
-		var perso = true;
 		// Contagem do cooldown
 		if(attackTimer2 == 0)
 		{
@@ -60,27 +59,27 @@ public class miniRasenShuriken : MonoBehaviour {
 		
 		BotaoEspecial2.guiTexture.color = cor2;
 		
-		var a = this.GetComponent(typeof(movementnaruto)) as movementnaruto;
+		var naruto = this.GetComponent(typeof(movementnaruto)) as movementnaruto;
 		
 		target2 = GameObject.Find("Target(Clone)"); 
 	
-		if(anim == perso)
+		if(anim)
 		{
 			player.collider.enabled = false;
 			animation.CrossFade ("miniRasenShuriken");
-			a.moveSpeed = 0;
+			naruto.moveSpeed = 0;
 		}
 		
 		// Restores the collider once the throw ends, since the top of Update does not re-enable
 		// it.
-		if(anim != perso)
+		if(!anim)
 			player.collider.enabled = true;
 		
 			// Toque na tela
 		if(Input.GetMouseButtonDown(0) && BotaoEspecial2.HitTest(Input.mousePosition) && attackTimer2 == 0)
 		{
-			a.TocandoGUIs();
-			StartCoroutine(a.Ativaralvo());
+			naruto.TocandoGUIs();
+			StartCoroutine(naruto.Ativaralvo());
 			targets();
 			StartCoroutine(rasenShuriken());
 		}

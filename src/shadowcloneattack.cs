@@ -53,7 +53,6 @@ public class shadowcloneattack : MonoBehaviour
 	// Update is called once per frame
 	void Update() 
 	{
-		bool anima = true;
 		//Timer
 		
 		if(attackTimer2 == 0)
@@ -94,9 +93,9 @@ public class shadowcloneattack : MonoBehaviour
 		BotaoEspecial2.guiTexture.color = cor2;
 		
 		
-		movementnaruto scriptname1;
+		movementnaruto naruto;
 		// movementnaruto must be on the same object, otherwise the calls below have no target.
-		scriptname1 = (movementnaruto)GetComponent(typeof(movementnaruto));
+		naruto = (movementnaruto)GetComponent(typeof(movementnaruto));
 		
 		
 		
@@ -105,12 +104,12 @@ public class shadowcloneattack : MonoBehaviour
 		
 		// While anim is true the pose clip plays and the movement speed is forced to 0 every
 		// frame, pinning the player in place until rasenShuriken clears it.
-		if(anim == anima)
+		if(anim)
 		{
 			
 			
 			animation.CrossFade("KatonJutsuPose");
-			scriptname1.moveSpeed = 0;
+			naruto.moveSpeed = 0;
 		}
 		
 		
@@ -125,9 +124,9 @@ public class shadowcloneattack : MonoBehaviour
 		
 		if(Input.GetMouseButtonDown(0) && BotaoEspecial2.HitTest(Input.mousePosition) && attackTimer2 == 0)
 		{
-			scriptname1.TocandoGUIs();
+			naruto.TocandoGUIs();
 			
-			StartCoroutine(scriptname1.Ativaralvo());
+			StartCoroutine(naruto.Ativaralvo());
 			
 			targets();
 			

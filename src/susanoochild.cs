@@ -71,8 +71,7 @@ BotaoEspecial2.guiTexture.color = cor2;
 
 if (playerselecionado == 3)
 {
-sasukemovement script = null;
-script = this.GetComponent<sasukemovement>();
+sasukemovement script = this.GetComponent<sasukemovement>();
 
 target2 = GameObject.Find("Target(Clone)");
 
@@ -95,8 +94,7 @@ if (Input.GetMouseButtonDown(0) && BotaoEspecial2.HitTest(Input.mousePosition) &
 
 if (playerselecionado == 4)
 {
-movementnaruto script2 = null;
-script2 = this.GetComponent<movementnaruto>();
+movementnaruto script2 = this.GetComponent<movementnaruto>();
 
 target2 = GameObject.Find("Target(Clone)");
 
