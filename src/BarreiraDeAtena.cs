@@ -27,7 +27,7 @@ public class BarreiraDeAtena : UnityEngine.MonoBehaviour
     
     public virtual void Update()
     {
-        float distance = (float)0;
+        float distance = 0;
         UnityEngine.Ray ray = UnityEngine.Camera.main.ScreenPointToRay(UnityEngine.Input.mousePosition);
         UnityEngine.Vector3 target = ray.GetPoint(distance);
         UnityEngine.Quaternion desiredRotation = UnityEngine.Quaternion.LookRotation(target - this.transform.position);
@@ -35,15 +35,15 @@ public class BarreiraDeAtena : UnityEngine.MonoBehaviour
         // horizontal tiling then grows 2, 3, 5.
         if (this.Barreira == 8)
         {
-            this.myMaterial.mainTextureScale = new UnityEngine.Vector2((float)2, (float)2);
+            this.myMaterial.mainTextureScale = new UnityEngine.Vector2(2, 2);
             this.renderer.material = myMaterial;
         }
         
         if (this.Barreira == 4)
-            this.renderer.material.mainTextureScale = new UnityEngine.Vector2((float)3, (float)2);
+            this.renderer.material.mainTextureScale = new UnityEngine.Vector2(3, 2);
         
         if (this.Barreira == 1)
-            this.renderer.material.mainTextureScale = new UnityEngine.Vector2((float)5, (float)2);
+            this.renderer.material.mainTextureScale = new UnityEngine.Vector2(5, 2);
         
         // Destroy happens at the end of this frame, so the break effect spawns once; hits landing
         // together may take the strength below zero.

@@ -30,13 +30,11 @@ public class Kamuiatract : MonoBehaviour
 		// Looked up every frame. If no object named targetKamui exists, the next line throws.
 		target = GameObject.Find("targetKamui");
 		Collider[] ColisorKamui;
-		float x = target.transform.position.x;
 		Vector3 position = gameObject.transform.position;
-		position.x = x;
+		position.x = target.transform.position.x;
 		gameObject.transform.position = position;
-		float z = target.transform.position.z;
 		Vector3 position2 = gameObject.transform.position;
-		position2.z = z;
+		position2.z = target.transform.position.z;
 		gameObject.transform.position = position2;
 		gameObject.transform.rotation = target.transform.rotation;
 		ColisorKamui = Physics.OverlapSphere (transform.position, a, layer);

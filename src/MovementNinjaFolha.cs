@@ -49,15 +49,14 @@ public class movementninjafolha : MonoBehaviour {
 		this.rigidbody.velocity = (destinationPosition - this.transform.position).normalized * moveSpeed; 
 	}
 	public virtual void Update () {
-		bool turn = true;
 		enemiesmortos = PlayerPrefs.GetInt("inimigosmortos");
-		if(kunfuma == turn)
+		if(kunfuma)
 		{
 			this.animation.Play("KatonJutsuPose");
 			moveSpeed = 0.1f;
 		}
 		transform.rotation = Quaternion.LookRotation(this.rigidbody.velocity.normalized); 
-		if (leghtchangeposition == turn)
+		if (leghtchangeposition)
 		{
 			// While aiming, velocity is re-pointed at the destination every frame at three times
 			// moveSpeed, e.g. 0.1 gives 0.3. Clearing ball stops the rescale further down from

@@ -54,22 +54,21 @@ public class movementninjaKabuto : MonoBehaviour {
 		this.rigidbody.velocity = (destinationPosition - this.transform.position).normalized * moveSpeed; 
 	}
 	public virtual void Update () {
-		bool turn = true;
 		enemiesmortos = PlayerPrefs.GetInt("inimigosmortos");
-		if(kunfuma == turn)
+		if(kunfuma)
 		{
 			this.animation.Play("KunayJogar");
 			moveSpeed = 0.1f;
 		}
 		transform.rotation = Quaternion.LookRotation(this.rigidbody.velocity.normalized); 
-		if (leghtchangeposition == turn)
+		if (leghtchangeposition)
 		{
 			// Aims at the destination every frame at three times moveSpeed. Clearing ball keeps
 			// the rescale below from overriding it.
 			this.rigidbody.velocity = (destinationPosition - this.transform.position).normalized * moveSpeed * 3;
 			ball = false;
 		}
-		if(atacando == turn)
+		if(atacando)
 		{
 			this.animation.Play("Rasengan");
 			this.animation["Rasengan"].speed = 3;

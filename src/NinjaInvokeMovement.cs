@@ -69,12 +69,11 @@ public class NinjaInvokeMovement : MonoBehaviour
     // Update is called once per frame
     private void Update()
     {
-        bool t = true;
         // The counter is re-read from PlayerPrefs every frame; MenosVida increments the value
         // another enemy saved most recently.
         enemiesmortos = PlayerPrefs.GetInt("inimigosmortos");
 
-        if (kunfuma == t)
+        if (kunfuma)
         {
             animation.Play("DotonJutsuPose");
             moveSpeed = 0.1f;
@@ -84,13 +83,13 @@ public class NinjaInvokeMovement : MonoBehaviour
         // the default facing.
         transform.rotation = Quaternion.LookRotation(rigidbody.velocity.normalized);
 
-        if (leghtchangeposition == t)
+        if (leghtchangeposition)
         {
             rigidbody.velocity = (destinationPosition - transform.position).normalized * moveSpeed * 3;
             ball = false;
         }
 
-        if (atacando == t)
+        if (atacando)
         {
             animation.Play("Rasengan");
             animation ["Rasengan"].speed = 3;

@@ -90,10 +90,9 @@ public class NinjaJutsu : MonoBehaviour {
 	
 	void Update () {
 		
-		var kunafuma = true;
 		
 		// While a throw winds up, speed is forced to 0.1 every frame, so the enemy nearly stops.
-		if(kunfuma == kunafuma)
+		if(kunfuma)
 		{
 			
 			animation.Play("rigAction_012");

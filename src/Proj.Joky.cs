@@ -58,17 +58,16 @@ public class Jokymovement : MonoBehaviour
 
     public virtual void Update()
     {
-        bool True = true;
         // Reread every frame, as MenosVida rereads the latest saved total; a missing key reads
         // as 0.
         enemiesmortos = PlayerPrefs.GetInt("inimigosmortos");
         transform.rotation = Quaternion.LookRotation(rigidbody.velocity.normalized);
-        if (leghtchangeposition == True)
+        if (leghtchangeposition)
         {
             rigidbody.velocity = (destinationPosition - transform.position).normalized * moveSpeed * 3;
             ball = false;
         }
-        if (atacando == True)
+        if (atacando)
         {
             animation.Play("Correndo");
             animation["Correndo"].speed = 3;

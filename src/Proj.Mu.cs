@@ -81,24 +81,23 @@ public class MuMovement : MonoBehaviour
 
     public virtual void Update()
     {
-        bool True = true;
         enemiesmortos = PlayerPrefs.GetInt("inimigosmortos");
         // While kunay runs, speed is pinned to 0.1 each frame, which also keeps 'Parado' from
         // playing because its test is below 0.1.
-        if (kunfuma == True)
+        if (kunfuma)
         {
             animation.Play("DismatilingM");
             moveSpeed = 0.1f;
         }
 
         transform.rotation = Quaternion.LookRotation(rigidbody.velocity.normalized);
-        if (leghtchangeposition == True)
+        if (leghtchangeposition)
         {
             rigidbody.velocity = (destinationPosition - transform.position).normalized * moveSpeed * 3;
             ball = false;
         }
 
-        if (atacando == True)
+        if (atacando)
         {
             animation.Play("Rasengan");
             animation["Rasengan"].speed = 3;

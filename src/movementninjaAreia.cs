@@ -63,10 +63,6 @@ public class movementninjaAreia : UnityEngine.MonoBehaviour
 
     public UnityEngine.GameObject[] EspCoinPrefabs = null;
 
-    public movementninjaAreia()
-    {
-    }
-
     public virtual void Awake()
     {
         base.animation["KunayJogar"].speed = 1.5F;
@@ -87,11 +83,10 @@ public class movementninjaAreia : UnityEngine.MonoBehaviour
 
     public virtual void Update()
     {
-        bool trueValue;
         this.enemiesmortos = UnityEngine.PlayerPrefs.GetInt("inimigosmortos");
         // While throwing, speed is pinned at 0.1 each frame. That is neither below 0.1 nor above
         // 1, so neither rigAction nor Andar replaces KunayJogar.
-        if ((this.kunfuma == (trueValue = true)))
+        if (this.kunfuma)
         {
             this.animation.Play("KunayJogar");
             this.moveSpeed = 0.1F;
@@ -100,7 +95,7 @@ public class movementninjaAreia : UnityEngine.MonoBehaviour
         this.transform.rotation = UnityEngine.Quaternion.LookRotation(this.rigidbody.velocity.normalized);
         // Steers at three times moveSpeed, e.g. 0.3 while winding up. Clearing ball skips the
         // rebound rescale below.
-        if ((this.leghtchangeposition == trueValue))
+        if (this.leghtchangeposition)
         {
             this.rigidbody.velocity = (this.destinationPosition - this.transform.position).normalized * this.moveSpeed * 3;
             this.ball = false;
@@ -170,14 +165,14 @@ public class movementninjaAreia : UnityEngine.MonoBehaviour
         this.StartCoroutine(this.andardirecaoatena());
         this.Ignore();
         UnityEngine.Debug.Log("PaSoU");
-        if ((((UnityEngine.Object)hit).name == "AreaNinjasMoverProPlayer"))
+        if (hit.name == "AreaNinjasMoverProPlayer")
         {
             UnityEngine.Debug.Log("Eu To na Area");
             this.StartCoroutine(this.LGpos());
         }
 
         // podeatacar is true only during LGpos, so a throw cannot start in that window.
-        if ((((UnityEngine.Object)hit).name == "AreaNinjasJutsus" && !this.podeatacar))
+        if (hit.name == "AreaNinjasJutsus" && !this.podeatacar)
         {
             UnityEngine.Debug.Log("Eu To na Area Menor");
             this.StartCoroutine(this.kunay());
@@ -288,7 +283,7 @@ public class movementninjaAreia : UnityEngine.MonoBehaviour
         this.kunfuma = true;
         this.leghtchangeposition = true;
         yield return new UnityEngine.WaitForSeconds(1);
-        UnityEngine.GameObject clone = ((UnityEngine.GameObject)(UnityEngine.Object.Instantiate(this.fuuton, this.target.transform.position, this.target.transform.rotation)));
+        UnityEngine.GameObject clone = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(this.fuuton, this.target.transform.position, this.target.transform.rotation);
         clone.rigidbody.AddForce(clone.transform.forward * 3000);
         this.leghtchangeposition = false;
         yield return new UnityEngine.WaitForSeconds(0.5F);

@@ -91,7 +91,6 @@ public class movementninjaObito : MonoBehaviour
     public virtual void Update()
     {
         // This only serves as true in the comparisons below.
-        bool flag = true;
         mokutonobj.active = false;
         targetk = GameObject.Find("targetKamui");
         // The kill count is re-read from PlayerPrefs every frame, as MenosVida always increments
@@ -100,14 +99,14 @@ public class movementninjaObito : MonoBehaviour
         // The facing follows the rigidbody's velocity, so whatever velocity the physics or the
         // collision handlers set also sets the rotation.
         transform.rotation = Quaternion.LookRotation(rigidbody.velocity.normalized);
-        if (leghtchangeposition == flag)
+        if (leghtchangeposition)
         {
             // This takes precedence over the ball step below by clearing ball. For example,
             // moveSpeed 0.1 during LGpos gives a speed of 0.3 toward the player.
             rigidbody.velocity = (destinationPosition - transform.position).normalized * moveSpeed * 3f;
             ball = false;
         }
-        if (atacando == flag)
+        if (atacando)
         {
             // Reset to false at the top of every frame, so it stays visible only while Hit() holds
             // atacando.

@@ -39,13 +39,13 @@ public class movementninjarock : UnityEngine.MonoBehaviour
 	/// </summary>
 	public virtual void Awake()
 	{
-		((UnityEngine.Component)this).animation["DotonJutsuPose"].speed = 1.7f;
+		animation["DotonJutsuPose"].speed = 1.7f;
 		Playerr = UnityEngine.GameObject.FindGameObjectWithTag("Player");
 		Player = UnityEngine.GameObject.FindGameObjectWithTag("Player").transform;
 		// Layers 0 and 8 ignore each other until the first trigger enter calls Ignore, which turns
 		// this off again for the whole scene.
 		UnityEngine.Physics.IgnoreLayerCollision(0, 8, true);
-		((UnityEngine.Collider)((UnityEngine.Component)this).collider).enabled = false;
+		collider.enabled = false;
 		StartCoroutine(active());
 	}
 	
@@ -55,25 +55,24 @@ public class movementninjarock : UnityEngine.MonoBehaviour
 	/// </summary>
 	public virtual void Start()
 	{
-		((UnityEngine.Rigidbody)((UnityEngine.Component)this).rigidbody).velocity = (destinationPosition - ((UnityEngine.Component)this).transform.position).normalized * moveSpeed;
+		rigidbody.velocity = (destinationPosition - transform.position).normalized * moveSpeed;
 	}
 	
 	public virtual void Update()
 	{
-		bool yes = true;
 		// The stored kill count is read again every frame; MenosVida reads it afresh as well.
 		enemiesmortos = UnityEngine.PlayerPrefs.GetInt("inimigosmortos");
-		if (kunfuma == yes)
+		if (kunfuma)
 		{
-			((UnityEngine.Component)this).animation.Play("DotonJutsuPose");
+			animation.Play("DotonJutsuPose");
 			moveSpeed = 0.1f;
 		}
-		((UnityEngine.Component)this).transform.rotation = UnityEngine.Quaternion.LookRotation(((UnityEngine.Rigidbody)((UnityEngine.Component)this).rigidbody).velocity.normalized);
+		transform.rotation = UnityEngine.Quaternion.LookRotation(rigidbody.velocity.normalized);
 		// While repositioning, velocity is aimed at the player at three times moveSpeed and
 		// bouncing is stopped; during LGpos that is 0.1 * 3 = 0.3.
-		if (leghtchangeposition == yes)
+		if (leghtchangeposition)
 		{
-			((UnityEngine.Rigidbody)((UnityEngine.Component)this).rigidbody).velocity = (destinationPosition - ((UnityEngine.Component)this).transform.position).normalized * moveSpeed * (float)3;
+			rigidbody.velocity = (destinationPosition - transform.position).normalized * moveSpeed * 3;
 			ball = false;
 		}
 		UnityEngine.GameObject coinPrefab;
@@ -84,24 +83,24 @@ public class movementninjarock : UnityEngine.MonoBehaviour
 			// Random.Range with ints excludes the upper bound, so any prefab can be picked; an
 			// empty array throws here.
 			coinPrefab = EspCoinPrefabs[UnityEngine.Random.Range(0, UnityScript.Lang.Extensions.get_length(EspCoinPrefabs))];
-			UnityEngine.Object.Instantiate(coinPrefab, new UnityEngine.Vector3(((UnityEngine.Component)this).transform.position.x, 7, ((UnityEngine.Component)this).transform.position.z), UnityEngine.Quaternion.Euler((float)0, (float)0, (float)0));
-			UnityEngine.Object.Destroy(((UnityEngine.Component)this).gameObject);
+			UnityEngine.Object.Instantiate(coinPrefab, new UnityEngine.Vector3(transform.position.x, 7, transform.position.z), UnityEngine.Quaternion.Euler(0, 0, 0));
+			UnityEngine.Object.Destroy(gameObject);
 		}
 		// Below 0.1, as while casting, the idle pose plays; above 1 the run animation overrides it
 		// further down.
 		if (!(moveSpeed >= 0.1f))
 		{
-			((UnityEngine.Component)this).animation.Play("rigAction");
+			animation.Play("rigAction");
 		}
 		UnityEngine.Physics.IgnoreLayerCollision(10, 10, true);
-		z = ((UnityEngine.Rigidbody)((UnityEngine.Component)this).rigidbody).velocity.z;
+		z = rigidbody.velocity.z;
 		UnityEngine.Vector3 bounceVelocity;
 		// Bouncing keeps the current heading but rescales speed to three times moveSpeed, so each
 		// wall hit adding 1 speeds up the rebound.
 		if (ball)
 		{
-			bounceVelocity = ((UnityEngine.Rigidbody)((UnityEngine.Component)this).rigidbody).velocity.normalized * moveSpeed * (float)3;
-			((UnityEngine.Rigidbody)((UnityEngine.Component)this).rigidbody).velocity = bounceVelocity;
+			bounceVelocity = rigidbody.velocity.normalized * moveSpeed * 3;
+			rigidbody.velocity = bounceVelocity;
 		}
 		// Caps moveSpeed at 75, so bounce speed never exceeds 75 * 3 = 225.
 		if (!(moveSpeed <= 75))
@@ -110,12 +109,12 @@ public class movementninjarock : UnityEngine.MonoBehaviour
 		}
 		if (!(moveSpeed <= 1))
 		{
-			((UnityEngine.Component)this).animation.Play("Correndo");
-			((UnityEngine.Component)this).animation["Correndo"].speed = (float)3;
+			animation.Play("Correndo");
+			animation["Correndo"].speed = 3;
 		}
 		if ((bool)Player)
 		{
-			loc = ((UnityEngine.Component)Player).transform.position;
+			loc = Player.transform.position;
 		}
 		// Distance is measured to last frame's target, because destinationPosition is only updated
 		// at the end of Update.
@@ -132,7 +131,7 @@ public class movementninjarock : UnityEngine.MonoBehaviour
 	public virtual IEnumerator atacar()
 	{
 		ataque = true;
-		yield return (object)new UnityEngine.WaitForSeconds((float)1);
+		yield return new UnityEngine.WaitForSeconds(1);
 		ataque = false;
 	}
 	
@@ -145,12 +144,12 @@ public class movementninjarock : UnityEngine.MonoBehaviour
 		StartCoroutine(andardirecaoatena());
 		Ignore();
 		UnityEngine.Debug.Log((object)"PaSoU");
-		if (((UnityEngine.Object)hit).name == "AreaNinjasMoverProPlayer")
+		if (hit.name == "AreaNinjasMoverProPlayer")
 		{
 			UnityEngine.Debug.Log((object)"Eu To na Area");
 			StartCoroutine(LGpos());
 		}
-		if (((UnityEngine.Object)hit).name == "AreaNinjasJutsus" && !podeatacar)
+		if (hit.name == "AreaNinjasJutsus" && !podeatacar)
 		{
 			UnityEngine.Debug.Log((object)"Eu To na Area Menor");
 			StartCoroutine(kunay());
@@ -184,22 +183,22 @@ public class movementninjarock : UnityEngine.MonoBehaviour
 		}
 		if (collision.gameObject.tag == "GroundedUp")
 		{
-			((UnityEngine.Rigidbody)((UnityEngine.Component)this).rigidbody).velocity = new UnityEngine.Vector3(((UnityEngine.Rigidbody)((UnityEngine.Component)this).rigidbody).velocity.x, (float)0, (float)(-30));
+			rigidbody.velocity = new UnityEngine.Vector3(rigidbody.velocity.x, 0, -30);
 			UnityEngine.Debug.Log((object)"U");
 		}
 		if (collision.gameObject.tag == "GroundedRight")
 		{
-			((UnityEngine.Rigidbody)((UnityEngine.Component)this).rigidbody).velocity = new UnityEngine.Vector3(x, 0, ((UnityEngine.Rigidbody)((UnityEngine.Component)this).rigidbody).velocity.z + 10);
+			rigidbody.velocity = new UnityEngine.Vector3(x, 0, rigidbody.velocity.z + 10);
 			UnityEngine.Debug.Log((object)"R");
 		}
 		if (collision.gameObject.tag == "GroundedLeft")
 		{
-			((UnityEngine.Rigidbody)((UnityEngine.Component)this).rigidbody).velocity = new UnityEngine.Vector3(xx, 0, ((UnityEngine.Rigidbody)((UnityEngine.Component)this).rigidbody).velocity.z + 10);
+			rigidbody.velocity = new UnityEngine.Vector3(xx, 0, rigidbody.velocity.z + 10);
 			UnityEngine.Debug.Log((object)"L");
 		}
 		if (collision.gameObject.tag == "GroundedDown")
 		{
-			((UnityEngine.Rigidbody)((UnityEngine.Component)this).rigidbody).velocity = new UnityEngine.Vector3(((UnityEngine.Rigidbody)((UnityEngine.Component)this).rigidbody).velocity.x, (float)0, (float)30);
+			rigidbody.velocity = new UnityEngine.Vector3(rigidbody.velocity.x, 0, 30);
 			UnityEngine.Debug.Log((object)"D");
 		}
 	}
@@ -211,21 +210,21 @@ public class movementninjarock : UnityEngine.MonoBehaviour
 	
 	public virtual IEnumerator active()
 	{
-		yield return (object)new UnityEngine.WaitForSeconds((float)1);
-		((UnityEngine.Collider)((UnityEngine.Component)this).collider).enabled = true;
+		yield return new UnityEngine.WaitForSeconds(1);
+		collider.enabled = true;
 	}
 	
 	public virtual IEnumerator Hit()
 	{
 		atacando = true;
-		yield return (object)new UnityEngine.WaitForSeconds((float)5);
+		yield return new UnityEngine.WaitForSeconds(5);
 		atacando = false;
 	}
 	
 	public virtual IEnumerator andardirecaoatena()
 	{
 		andardirAtena = true;
-		yield return (object)new UnityEngine.WaitForSeconds(0.5f);
+		yield return new UnityEngine.WaitForSeconds(0.5f);
 		andardirAtena = false;
 	}
 	
@@ -242,9 +241,9 @@ public class movementninjarock : UnityEngine.MonoBehaviour
 		moveSpeed = 0.1f;
 		leghtchangeposition = true;
 		podeatacar = true;
-		yield return (object)new UnityEngine.WaitForSeconds(0.5f);
+		yield return new UnityEngine.WaitForSeconds(0.5f);
 		moveSpeed = 20;
-		yield return (object)new UnityEngine.WaitForSeconds((float)0);
+		yield return new UnityEngine.WaitForSeconds(0);
 		leghtchangeposition = false;
 		podeatacar = false;
 	}
@@ -257,11 +256,11 @@ public class movementninjarock : UnityEngine.MonoBehaviour
 	{
 		kunfuma = true;
 		leghtchangeposition = true;
-		yield return (object)new UnityEngine.WaitForSeconds((float)1);
+		yield return new UnityEngine.WaitForSeconds(1);
 		UnityEngine.GameObject clone = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(doton, target.transform.position, target.transform.rotation);
-		clone.rigidbody.AddForce(clone.transform.forward * (float)3000);
+		clone.rigidbody.AddForce(clone.transform.forward * 3000);
 		leghtchangeposition = false;
-		yield return (object)new UnityEngine.WaitForSeconds(0.5f);
+		yield return new UnityEngine.WaitForSeconds(0.5f);
 		kunfuma = false;
 		moveSpeed = 20;
 		ball = true;
@@ -273,7 +272,7 @@ public class movementninjarock : UnityEngine.MonoBehaviour
 	/// </summary>
 	public virtual void MenosVida()
 	{
-		UnityEngine.Object.Instantiate(explosaoninja, new UnityEngine.Vector3(((UnityEngine.Component)this).transform.position.x, 5, ((UnityEngine.Component)this).transform.position.z), ((UnityEngine.Component)this).transform.rotation);
+		UnityEngine.Object.Instantiate(explosaoninja, new UnityEngine.Vector3(transform.position.x, 5, transform.position.z), transform.rotation);
 		enemiesmortos = UnityEngine.PlayerPrefs.GetInt("inimigosmortos") + 1;
 		UnityEngine.PlayerPrefs.SetInt("inimigosmortos", enemiesmortos);
 	}

@@ -63,10 +63,6 @@ public class moventninjaclound : UnityEngine.MonoBehaviour
 
     public UnityEngine.GameObject[] EspCoinPrefabs = null;
 
-    public moventninjaclound()
-    {
-    }
-
     public virtual void Awake()
     {
         base.animation["RaitonLightBolt"].speed = 1;
@@ -86,11 +82,10 @@ public class moventninjaclound : UnityEngine.MonoBehaviour
 
     public virtual void Update()
     {
-        bool trueValue;
         this.enemiesmortos = UnityEngine.PlayerPrefs.GetInt("inimigosmortos");
         // Speed is pinned at 0.1 while casting. That is neither below 0.1 nor above 1, so
         // rigAction and Correndo leave RaitonLightBolt playing.
-        if ((this.kunfuma == (trueValue = true)))
+        if (this.kunfuma)
         {
             this.animation.Play("RaitonLightBolt");
             this.moveSpeed = 0.1F;
@@ -99,7 +94,7 @@ public class moventninjaclound : UnityEngine.MonoBehaviour
         this.transform.rotation = UnityEngine.Quaternion.LookRotation(this.rigidbody.velocity.normalized);
         // Steers at three times moveSpeed, e.g. 0.3 while casting. Clearing ball skips the rebound
         // rescale below.
-        if ((this.leghtchangeposition == trueValue))
+        if (this.leghtchangeposition)
         {
             this.rigidbody.velocity = (this.destinationPosition - this.transform.position).normalized * this.moveSpeed * 3;
             this.ball = false;
@@ -170,13 +165,13 @@ public class moventninjaclound : UnityEngine.MonoBehaviour
         this.StartCoroutine(this.andardirecaoatena());
         this.Ignore();
         UnityEngine.Debug.Log("PaSoU");
-        if ((((UnityEngine.Object)hit).name == "AreaNinjasMoverProPlayer"))
+        if (hit.name == "AreaNinjasMoverProPlayer")
         {
             UnityEngine.Debug.Log("Eu To na Area");
             this.StartCoroutine(this.LGpos());
         }
 
-        if ((((UnityEngine.Object)hit).name == "AreaNinjasJutsus" && !this.podeatacar))
+        if (hit.name == "AreaNinjasJutsus" && !this.podeatacar)
         {
             UnityEngine.Debug.Log("Eu To na Area Menor");
             this.StartCoroutine(this.kunay());
@@ -290,8 +285,8 @@ public class moventninjaclound : UnityEngine.MonoBehaviour
         // Update.
         this.transform.Rotate(0, 90, 0);
         yield return new UnityEngine.WaitForSeconds(1);
-        UnityEngine.GameObject clone = ((UnityEngine.GameObject)(UnityEngine.Object.Instantiate(this.raiton, this.target.transform.position, this.target.transform.rotation)));
-        UnityEngine.GameObject clone1 = ((UnityEngine.GameObject)(UnityEngine.Object.Instantiate(this.raiton, this.target1.transform.position, this.target1.transform.rotation)));
+        UnityEngine.GameObject clone = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(this.raiton, this.target.transform.position, this.target.transform.rotation);
+        UnityEngine.GameObject clone1 = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(this.raiton, this.target1.transform.position, this.target1.transform.rotation);
         clone1.transform.position = this.target1.transform.position;
         clone.transform.position = this.target.transform.position;
         this.leghtchangeposition = false;

@@ -89,10 +89,9 @@ public class zetsukunai : MonoBehaviour {
 	
 	void Update () {
 		
-		var kunafuma = true;
 		
 		// While kunay winds up, speed is held at 0.1 every frame.
-		if(kunfuma == kunafuma)
+		if(kunfuma)
 		{
 			
 			animation.Play("rigAction_012");
