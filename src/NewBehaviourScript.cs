@@ -18,8 +18,7 @@ public class NewBehaviourScript : MonoBehaviour {
 	
 	public virtual void OnGUI() {
 		for(int a = 0;a < TargetTags.Length;a++){
-			GameObject[] objs = null;
-			objs = GameObject.FindGameObjectsWithTag(TargetTags[a]);
+			GameObject[] objs = GameObject.FindGameObjectsWithTag(TargetTags[a]);
 			list += "------------------ \n" + TargetTags[a] +  "\n ------------------ \n";
 			foreach(GameObject obj in objs){
 				float distance = Vector3.Distance(transform.position, obj.transform.position);
