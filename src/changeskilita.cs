@@ -21,25 +21,22 @@ public virtual void Start () {
 /// katonIta, otherwise the reverse. Exactly one is active at a time.
 /// </summary>
 public virtual void Update () {
-	itachiMovement corvo = null;
-	BlackFlames fogoPreto = null;
-	katonIta fogo = null;
 	// The itachiMovement, BlackFlames and katonIta components must all be on this object; a
 	// missing one throws below.
-	corvo = this.gameObject.GetComponent<itachiMovement>();
-	fogoPreto = this.gameObject.GetComponent<BlackFlames>();
-	fogo = this.gameObject.GetComponent<katonIta>();
+	itachiMovement corvo = this.gameObject.GetComponent<itachiMovement>();
+	BlackFlames fogoPreto = this.gameObject.GetComponent<BlackFlames>();
+	katonIta fogo = this.gameObject.GetComponent<katonIta>();
 	t = corvo.corvoawakening;
 	if(t){
-		fogoPreto.GetComponent<BlackFlames>().enabled = true;
+		fogoPreto.enabled = true;
 		Debug.Log("BUUUUUUU");
-		fogo.GetComponent<katonIta>().enabled = false;
+		fogo.enabled = false;
 		
 	}
 	if(!t){
 		Debug.Log("Boooooooooooooooo");
-		fogoPreto.GetComponent<BlackFlames>().enabled = false;
-		fogo.GetComponent<katonIta>().enabled = true;
+		fogoPreto.enabled = false;
+		fogo.enabled = true;
 	}
 }
 public virtual void Main () {}
