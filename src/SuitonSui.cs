@@ -33,7 +33,7 @@ public class SuitonSui : MonoBehaviour
     {
         // Seconds between uses; the button accepts a press only once attackTimer2 is back at
         // exactly 0.
-        this.cooldown2 = (float)5;
+        this.cooldown2 = 5;
     }
 
     public virtual void Start()
@@ -55,12 +55,12 @@ public class SuitonSui : MonoBehaviour
         this.player.collider.enabled = true;
         // At exactly 0 the button takes the inspector colour from aa..aaaaa and the countdown text
         // is hidden.
-        if (attackTimer2 == (float) 0)
+        if (attackTimer2 == 0)
         {
             this.cor2 = new UnityEngine.Color(this.aa, this.aaa, this.aaaa, this.aaaaa);
             this.timermagiaMadara.active = false;
         }
-        if (! (attackTimer2 <= (float) 0))
+        if (! (attackTimer2 <= 0))
         {
             this.timermagiaMadara.active = true;
             this.timermagiaMadara.text = this.attackTimer2.ToString("0");
@@ -70,7 +70,7 @@ public class SuitonSui : MonoBehaviour
             this.attackTimer2 -= UnityEngine.Time.deltaTime;
             // Clamped to 0 so the exact == 0 checks for readiness succeed; without this the timer
             // would pass below zero and the button would never be ready again.
-            if (! (attackTimer2 >= (float) 0))
+            if (! (attackTimer2 >= 0))
                 this.attackTimer2 = 0;
         }
         this.BotaoEspecial2.guiTexture.color = this.cor2;
@@ -88,7 +88,7 @@ public class SuitonSui : MonoBehaviour
                 movenaru.moveSpeed = 0;
             }
             if (UnityEngine.Input.GetMouseButtonDown(0) && this.BotaoEspecial2.HitTest(
-                    UnityEngine.Input.mousePosition) && attackTimer2 == (float) 0)
+                    UnityEngine.Input.mousePosition) && attackTimer2 == 0)
             {
                 movenaru.TocandoGUIs();
                 this.targets();
@@ -108,7 +108,7 @@ public class SuitonSui : MonoBehaviour
                 tobimove.moveSpeed = 0;
             }
             if (UnityEngine.Input.GetMouseButtonDown(0) && this.BotaoEspecial2.HitTest(
-                    UnityEngine.Input.mousePosition) && attackTimer2 == (float) 0)
+                    UnityEngine.Input.mousePosition) && attackTimer2 == 0)
             {
                 tobimove.TocandoGUIs();
                 // Ativaralvo is started five times, matching the five projectiles fired by
